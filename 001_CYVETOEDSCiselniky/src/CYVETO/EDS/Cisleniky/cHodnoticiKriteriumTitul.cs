@@ -1,0 +1,16 @@
+using System.Xml.Serialization;
+using CYVETO.MileRio;
+using CYVETO.MileRio.Data;
+using CYVETO.MileRio.Chaos;
+using CYVETO.EDS;
+using CYVETO.EDS.Ciselniky;
+
+namespace CYVETO.EDS.Cisleniky
+{
+    /// <summary>
+    /// Declares no members.
+    /// </summary>
+    public class cHodnoticiKriteriumTitul
+    {
+    }
+}

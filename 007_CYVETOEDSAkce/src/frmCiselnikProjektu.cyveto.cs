@@ -1,0 +1,6 @@
+namespace CYVETO.EDS.Akce
+{
+    partial class frmCiselnikProjektu
+    {
+    }
+}

@@ -1,0 +1,15 @@
+using System.Activities;
+using System.Windows.Forms;
+using System.Management;
+using CYVETO.Sys;
+using CYVETO.CYVETOSharedClasses;
+
+namespace CYVETO.MileRio
+{
+    /// <summary>
+    /// Holds no members; every proxy here calls CallProcedure directly.
+    /// </summary>
+    public class CallProcedure_Proxy
+    {
+    }
+}

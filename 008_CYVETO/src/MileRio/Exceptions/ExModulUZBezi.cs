@@ -1,0 +1,12 @@
+using System;
+
+namespace CYVETO.MileRio.Exceptions
+{
+	public class ExModulUzBezi : Exception 
+	{
+		public ExModulUzBezi() : base()
+		{
+		}
+
+	}
+}

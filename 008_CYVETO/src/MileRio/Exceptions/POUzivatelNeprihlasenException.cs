@@ -1,0 +1,10 @@
+namespace CYVETO.MileRio.Exceptions
+{
+    public class POUzivatelNeprihlasenException : System.Exception
+    {
+        public POUzivatelNeprihlasenException()
+            : base("Uživatel není přihlášen k žádné pokladně.")
+        {
+        }
+    }
+}

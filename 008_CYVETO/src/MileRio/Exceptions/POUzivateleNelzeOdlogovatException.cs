@@ -1,0 +1,10 @@
+namespace CYVETO.MileRio.Exceptions
+{
+    public class POUzivateleNelzeOdlogovatException : System.Exception
+    {
+        public POUzivateleNelzeOdlogovatException(string podrobnosti)
+            : base("Uživatele nelze odlogovat.\r\n" + podrobnosti)
+        {
+        }
+    }
+}

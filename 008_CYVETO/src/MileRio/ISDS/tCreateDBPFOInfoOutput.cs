@@ -1,0 +1,36 @@
+namespace CYVETO.MileRio.ISDS {
+    using System.Xml.Serialization;
+
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://isds.czechpoint.cz/v20")]
+    public partial class tCreateDBPFOInfoOutput {
+        private string dbIDField;
+        private tDbReqStatus dbStatusField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public string dbID {
+            get {
+                return this.dbIDField;
+            }
+            set {
+                this.dbIDField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public tDbReqStatus dbStatus {
+            get {
+                return this.dbStatusField;
+            }
+            set {
+                this.dbStatusField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,24 @@
+namespace CYVETO.MileRio.ISDS {
+    using System.Xml.Serialization;
+
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://isds.czechpoint.cz/v20")]
+    public partial class tFindDBInput {
+        private tDbOwnerInfo dbOwnerInfoField;
+        
+        /// <remarks/>
+        public tDbOwnerInfo dbOwnerInfo {
+            get {
+                return this.dbOwnerInfoField;
+            }
+            set {
+                this.dbOwnerInfoField = value;
+            }
+        }
+    }
+}

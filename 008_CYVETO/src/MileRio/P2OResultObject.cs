@@ -1,0 +1,9 @@
+namespace CYVETO.MileRio
+{
+  public class P2OResultObject<T>
+  {
+    public P2OResultObject()
+    {
+    }
+  }
+}

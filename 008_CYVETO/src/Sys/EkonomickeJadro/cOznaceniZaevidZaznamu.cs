@@ -1,0 +1,12 @@
+namespace CYVETO.Sys.EkonomickeJadro
+{
+    class cOznaceniZaevidZaznamu
+    {
+        /// <summary>
+        /// Konstruktor
+        /// </summary>
+        public cOznaceniZaevidZaznamu()
+        {
+        }
+    }
+}

@@ -1,0 +1,20 @@
+namespace CYVETO.Translation.PrevodniTabulka.MELTARIA
+{
+    using System.Collections.Generic;
+
+    using CYVETO.Translation.Dictionaries;
+
+    /// <summary>
+    /// Display text for the Silent contribution type, looked up by session language.
+    /// </summary>
+    public class cCATContribution_type_Silent
+    {
+        public static string GetText(CYVETO.MileRio.DBGuid sId)
+        {
+            Dictionary<string, string> dict = Dictionary.GetDictionary(sId);
+            string retVal = dict["cCATContribution_type_Silent"];
+
+            return retVal;
+        }
+    }
+}

@@ -1,0 +1,28 @@
+using System;
+using System.Windows.Forms;
+using Monitorovani;
+using CYVETO.Prizpusobeni;
+using CYVETO.Prizpusobeni.CYVETOAplication;
+using CYVETO.MileRio;
+using CYVETO.WinControls.Interfaces;
+using CYVETO.WinControls.Agendy;
+using CYVETO.WinControls;
+using Attribute = CYVETO.MileRio.Attribute;
+using CYVETO.WinControls.Custom;
+using CYVETO.WinControls.Custom.ZalozkaObjekty;
+using CYVETO.WinControls.Custom.Ciselniky;
+using System.ServiceModel;
+using CYVETO.WinControls.Custom.AvisGridFilter;
+
+
+namespace CYVETO.XAMLControls.Agendy
+{
+    /// <summary>
+    /// Implemented by agendas that can name the columns identifying a row uniquely; the return is a
+    /// single string.
+    /// </summary>
+    public interface IUniqueColumns
+    {
+        string GetUniqueColumns();
+    }
+}

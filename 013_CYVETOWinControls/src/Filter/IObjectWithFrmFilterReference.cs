@@ -1,0 +1,10 @@
+namespace CYVETO.WinControls.Filter
+{
+    /// <summary>
+    /// Lets an object hold the filter form it belongs to.
+    /// </summary>
+    public interface IObjectWithFrmFilterReference
+    {
+        frmFilterProGrid FilterForm { get; set; }
+    }
+}
