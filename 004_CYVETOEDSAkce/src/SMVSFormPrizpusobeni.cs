@@ -1,7 +1,7 @@
 using CYVETO.WinControls.Prizpusobeni;
 using System.Drawing;
 using CYVETO.MileRio;
-using CYVETO.XAMLControls.Utils.ThemeSettings;
+using static CYVETO.XAMLControls.Utils.ThemeSettings;
 
 namespace CYVETO.EDS.Akce
 {

@@ -13,7 +13,7 @@ using CYVETO.MileRio;
 using CYVETO.CYVETONineRays;
 using Microsoft.Win32;
 using CYVETO.MileRio.Exceptions;
-using CYVETO.Prizpusobeni.CYVETOAplication;
+using static CYVETO.Prizpusobeni.CYVETOAplication;
 using CYVETO.WinControls.Interfaces;
 
 namespace CYVETO.EDS.Akce

@@ -2,7 +2,7 @@ using System;
 using CYVETO.SpolCiselniky.EDS;
 using CYVETO.WinControls.Prizpusobeni;
 using CYVETO.WinControls.Interfaces;
-using CYVETO.Prizpusobeni.CYVETOAplication;
+using static CYVETO.Prizpusobeni.CYVETOAplication;
 using CYVETO.MileRio;
 using System.Data;
 using CYVETO.SpolCiselniky.CommonTypes;

@@ -10,12 +10,13 @@ using System.Windows.Forms;
 using System.Xml;
 using CYVETO.MileRio;
 using CYVETO.Prizpusobeni;
-using CYVETO.Prizpusobeni.CYVETOAplication;
+using static CYVETO.Prizpusobeni.CYVETOAplication;
 using CYVETO.MileRio.Exceptions;
 using CYVETO.WinControls.Interfaces;
 using CYVETO.Sys;
 using CYVETO.WinControls.Custom;
 using MessageBox = CYVETO.Prizpusobeni.CYVETOAplication.MessageBox;
+using CekaciOkno = CYVETO.Prizpusobeni.CYVETOAplication.CekaciOkno;
 
 namespace CYVETO.Client
 {
@@ -207,7 +208,7 @@ namespace CYVETO.Client
                                 if (string.IsNullOrWhiteSpace(agenda.IDNadrizenaAgenda) && Enviroment.JsemNaProseku())
                                     MemoryDifferenceLoger.MakeSnapShot(agenda.ID, MemoryDifferenceLoger.TimeLinePointEnum.BeforeStart);
 
-                                if (CYVETO.Prizpusobeni.CYVETOAplication.CYVETOAplication.Instance.CYVETORozhrani == CYVETOAplication.CYVETOTypRozhrani.Winform)
+                                if (CYVETO.Prizpusobeni.CYVETOAplication.Instance.CYVETORozhrani == CYVETOAplication.CYVETOTypRozhrani.Winform)
                                 {
                                     // volam konstruktor ktery dostane definici
                                     string t = agenda.ClassName + ", " + agenda.AssemblyName;
@@ -352,7 +353,7 @@ namespace CYVETO.Client
 
             // Reached for all three cases, closing the header begun above.
             Sys.CYVETOOptimalizationLog.EndHeader(memogl);
-            CYVETO.Prizpusobeni.CYVETOAplication.CYVETOAplication.Instance.GetMainAppFormObject().UpdateStatusBar();         
+            CYVETO.Prizpusobeni.CYVETOAplication.Instance.GetMainAppFormObject().UpdateStatusBar();         
         }
 
         /// <summary>
@@ -650,7 +651,7 @@ namespace CYVETO.Client
             if (thisform != null)
                 thisform.RefreshniZahlaviAplikacePriZavPoslAg();
 
-            CYVETO.Prizpusobeni.CYVETOAplication.CYVETOAplication.Instance.GetMainAppFormObject().UpdateStatusBar();
+            CYVETO.Prizpusobeni.CYVETOAplication.Instance.GetMainAppFormObject().UpdateStatusBar();
         }
 
         /// <summary>

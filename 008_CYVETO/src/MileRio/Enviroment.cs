@@ -16,7 +16,6 @@ using System.Security.Principal;
 using System.Management;
 
 using CYVETO.Sys;
-using CYVETO.Sys.Visual.LookAndFeel;
 using System.Data;
 
 
@@ -48,7 +47,9 @@ namespace CYVETO.MileRio
             Standard,
             XPStyle,
             W2K_XPStyle,
-            Adaptive256Colors
+            Adaptive256Colors,
+            Office2007Blue,
+            Windows
         }
 
         private static VisualStyleEnum visualStyleClient = VisualStyleEnum.Standard;

@@ -2,7 +2,7 @@ using CYVETO.DMS.Templates;
 using CYVETO.DMS.UzivatelskaUcets;
 using CYVETO.DMSFramework.EloApp;
 using CYVETO.Prizpusobeni;
-using CYVETO.Prizpusobeni.CYVETOAplication;
+using static CYVETO.Prizpusobeni.CYVETOAplication;
 using CYVETO.WinControls.Basic;
 using CYVETO.MileRio;
 using CYVETO.MileRio.Exceptions;

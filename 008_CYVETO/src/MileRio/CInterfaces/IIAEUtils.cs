@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using CYVETO.Prizpusobeni.CYVETOAplication;
+using static CYVETO.Prizpusobeni.CYVETOAplication;
 
 namespace CYVETO.MileRio.CInterfaces
 {

@@ -14,7 +14,7 @@ using CYVETO.Sys.XamlPrizpusobeni;
 using CYVETO.WinControls.Interfaces;
 using CYVETO.WinControls.Prizpusobeni;
 using CYVETO.Prizpusobeni;
-using CYVETO.Prizpusobeni.CYVETOAplication;
+using static CYVETO.Prizpusobeni.CYVETOAplication;
 
 
 namespace CYVETO.XAMLControls.Agendy

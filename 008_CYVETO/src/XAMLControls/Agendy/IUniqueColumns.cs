@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using Monitorovani;
 using CYVETO.Prizpusobeni;
-using CYVETO.Prizpusobeni.CYVETOAplication;
+using static CYVETO.Prizpusobeni.CYVETOAplication;
 using CYVETO.MileRio;
 using CYVETO.WinControls.Interfaces;
 using CYVETO.WinControls.Agendy;

@@ -17,7 +17,8 @@ namespace CYVETO.XAMLControls.Utils
         {
             OldSchool,
             EDS,
-            MTZ
+            MTZ,
+            Dark
         }
 
         // declare resource dictionaries

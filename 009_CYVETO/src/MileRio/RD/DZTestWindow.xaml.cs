@@ -6,7 +6,7 @@ using System.Diagnostics;
 using CYVETO.XAMLControls.Basic;
 using CYVETO.MileRio.RD;
 using CYVETO.MileRio.DataBusiness;
-using CYVETO.Prizpusobeni.CYVETOAplication;
+using static CYVETO.Prizpusobeni.CYVETOAplication;
 
 namespace CYVETO.MileRio.RD
 {
