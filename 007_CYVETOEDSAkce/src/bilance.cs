@@ -4,8 +4,6 @@ using CYVETO.EDS.Base;
 using System.Data;
 using System.Windows.Controls;
 using CYVETO.Prizpusobeni;
-using WinControls.Controls;
-using XAMLControls;
 namespace CYVETO.EDS.Akce
 {
     public class bilance

@@ -1,6 +1,5 @@
 using System;
 using CYVETO.EDS.Base;
-using CYVETO.EDS.Akce.Bilance;
 using System.Windows.Controls;
 using System.Windows;
 
