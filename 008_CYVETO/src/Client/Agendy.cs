@@ -1,5 +1,4 @@
 using CYVETO.Sys.Data;
-using CYVETO.Sys.Data.WinFormsImplementation;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -17,6 +16,7 @@ using CYVETO.Sys;
 using CYVETO.WinControls.Custom;
 using MessageBox = CYVETO.Prizpusobeni.CYVETOAplication.MessageBox;
 using CekaciOkno = CYVETO.Prizpusobeni.CYVETOAplication.CekaciOkno;
+using CYVETOErrors = CYVETO.Prizpusobeni.CYVETOAplication.CYVETOErrors;
 
 namespace CYVETO.Client
 {

@@ -8,7 +8,6 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 
 using CYVETO.AvisME.PodvojneUcetnictvi;
-using CYVETO.NH.Security.UserAgendaUG;
 using CYVETO.MileRio;
 using CYVETO.Sys;
 using CYVETO.Sys.Framework;
@@ -214,7 +213,7 @@ namespace CYVETO.Client
 							// MaxValue is passed as the last-update time, so the server always
 							// treats the cached period as stale.
 							DateTime casDocteniNablizsihoob = DateTime.MaxValue;
-							NH_String_DateTime obdobi = cUcObdobiSingletOnSingl_Proxy.GetObdobi(
+							NH_String_DateTime obdobi = CYVETO.MileRio.cUcObdobiSingletOnSingl_Proxy.GetObdobi(
 								Session.Current.CUcetniRok_id
 								, Session.Current.ID
 								, casDocteniNablizsihoob);  // posledni aktualizace
