@@ -15,7 +15,7 @@ using CYVETO.EDS.Base;
 using CYVETO.MileRio.Attribute;
 using CYVETO.MileRio.Data;
 using CYVETO.Sys.SQLUtils;
-using CYVETO.MileRio.CYVETODataCommunication;
+using static CYVETO.MileRio.CYVETODataCommunication;
 
 
 namespace CYVETO.EDS.Ciselniky

@@ -9,7 +9,7 @@ using CYVETO.Sys.Logging;
 using EDS = CYVETO.EDS;
 
 using CYVETO.Sys.SQLUtils;
-using CYVETO.MileRio.CYVETODataCommunication;
+using static CYVETO.MileRio.CYVETODataCommunication;
 
 namespace CYVETO.EDS.Ciselniky
 {

@@ -6,7 +6,7 @@ using CYVETO.MileRio.Exceptions;
 using CYVETO.Sys;
 using CYVETO.EDS.Base;
 
-using CYVETO.MileRio.CYVETODataCommunication;
+using static CYVETO.MileRio.CYVETODataCommunication;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq.Expressions;

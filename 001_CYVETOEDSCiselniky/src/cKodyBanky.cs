@@ -10,7 +10,7 @@ using System.Linq.Expressions;
 using CYVETO.MileRio;
 using CYVETO.MileRio.Exceptions;
 using CYVETO.MileRio.Attributes;
-using CYVETO.MileRio.CYVETODataCommunication;
+using static CYVETO.MileRio.CYVETODataCommunication;
 using CYVETO.MileRio.Localization.Static;
 using Ciselniky = CYVETO.EDS.Ciselniky;
 using Base = CYVETO.EDS.Base;

@@ -5,7 +5,7 @@ using CYVETO.MileRio;
 using CYVETO.Sys.Logging;
 using System.Collections.Generic;
 using CYVETO.MileRio.Exceptions;
-using CYVETO.MileRio.CYVETODataCommunication;
+using static CYVETO.MileRio.CYVETODataCommunication;
 
 namespace CYVETO.EDS.Ciselniky
 {

@@ -6,7 +6,7 @@ using CYVETO.MileRio;
 using System.Data.SqlClient;
 using CYVETO.MileRio.Exceptions;
 using System.Linq.Expressions;
-using CYVETO.MileRio.CYVETODataCommunication;
+using static CYVETO.MileRio.CYVETODataCommunication;
 using CYVETO.Sys.SQLUtils;
 
 namespace CYVETO.EDS.Ciselniky

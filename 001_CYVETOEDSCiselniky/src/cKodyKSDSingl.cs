@@ -5,7 +5,7 @@ using CYVETO.MileRio.Attribute;
 using CYVETO.MileRio.Exceptions;
 using CYVETO.MileRio.Reporting;
 using System.Data.SqlClient;
-using CYVETO.MileRio.CYVETODataCommunication;
+using static CYVETO.MileRio.CYVETODataCommunication;
 
 namespace CYVETO.EDS.Ciselniky
 {

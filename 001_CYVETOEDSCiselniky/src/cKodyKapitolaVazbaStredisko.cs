@@ -7,7 +7,7 @@ using CYVETO.MileRio;
 using CYVETO.EDS.Base.Atributy;
 using CYVETO.MileRio.Interfaces;
 using CYVETO.MileRio.Exceptions;
-using CYVETO.MileRio.CYVETODataCommunication;
+using static CYVETO.MileRio.CYVETODataCommunication;
 using CYVETO.Sys.SQLUtils;
 
 namespace CYVETO.EDS.Ciselniky

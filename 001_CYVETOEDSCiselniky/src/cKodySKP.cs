@@ -6,7 +6,7 @@ using CYVETO.MileRio;
 using CYVETO.Sys.SQLUtils;
 using CYVETO.EDS.Base;
 using CYVETO.MileRio.Exceptions;
-using CYVETO.MileRio.CYVETODataCommunication;
+using static CYVETO.MileRio.CYVETODataCommunication;
 using System.Linq.Expressions;
 
 namespace CYVETO.EDS.Ciselniky

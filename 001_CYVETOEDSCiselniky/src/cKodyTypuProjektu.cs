@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using CYVETO.MileRio;
 using CYVETO.MileRio.Exceptions;
-using CYVETO.MileRio.CYVETODataCommunication;
+using static CYVETO.MileRio.CYVETODataCommunication;
 using CYVETO.EDS.Base;
 using CYVETO.EDS.Base.Protokol;
 

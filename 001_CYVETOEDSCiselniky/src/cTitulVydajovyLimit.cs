@@ -5,7 +5,7 @@ using System.Data;
 using CYVETO.MileRio;
 using CYVETO.EDS.Base;
 using CYVETO.MileRio.Exceptions;
-using CYVETO.MileRio.CYVETODataCommunication;
+using static CYVETO.MileRio.CYVETODataCommunication;
 
 namespace CYVETO.EDS.Ciselniky
 {

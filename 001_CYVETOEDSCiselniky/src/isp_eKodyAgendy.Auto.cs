@@ -6,7 +6,7 @@ using System.Linq.Expressions;
 
 using CYVETO.MileRio;
 using CYVETO.MileRio.Exceptions;
-using CYVETO.MileRio.CYVETODataCommunication;
+using static CYVETO.MileRio.CYVETODataCommunication;
 
 using CYVETO.Sys.SQLUtils;
 using CYVETO.Sys.Evaluation;

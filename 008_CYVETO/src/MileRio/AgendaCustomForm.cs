@@ -1,8 +1,6 @@
 using System.IO;
 using System.Windows.Forms;
 using System.Reflection;
-using CYVETO.MileRio.RBAC;
-using CYVETO.WinControls.WPFtoWinForms;
 
 namespace CYVETO.MileRio
 {

@@ -6,10 +6,8 @@ using CYVETO.Prizpusobeni;
 using CYVETO.WinControls.Prizpusobeni;
 using CYVETO.WinControls.Custom;
 using CYVETO.MileRio.Exceptions;
-using CYVETO.MileRio.Custom;
 using CYVETO.WinControls.Interfaces;
-using CYVETO.MileRio.TypyDat;
-using CYVETO.CYVETODataCommunication;
+using static CYVETO.MileRio.CYVETODataCommunication;
 
 namespace CYVETO.MileRio
 {

@@ -6,7 +6,7 @@ using CYVETO.Prizpusobeni;
 using CYVETO.WinControls.Prizpusobeni;
 using CYVETO.WinControls.Interfaces;
 using CYVETO.MileRio.Exceptions;
-using CYVETO.CYVETODataCommunication;
+using static CYVETO.MileRio.CYVETODataCommunication;
 
 namespace CYVETO.MileRio
 {

@@ -6,8 +6,6 @@ using System.Windows.Forms;
 
 using CYVETO.MileRio.Attribute;
 using CYVETO.Sys.Data;
-using CYVETO.Sys.cLicence;
-using CYVETO.Sys.Naplneni;
 
 using System.Runtime.Serialization.Formatters;
 
@@ -16,10 +14,7 @@ using System.IO;
 using System.IO.Compression;
 
 using CYVETO.Sys;
-using CYVETO.Sys.Visual;
 using CYVETO.Prizpusobeni;
-using CYVETOClientServer;
-using TVendingMachine.CYVETOAvisME.License;
 
 namespace CYVETO.MileRio
 {

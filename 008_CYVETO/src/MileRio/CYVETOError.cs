@@ -23,7 +23,6 @@ using CYVETO.Sys.Error;
 using CYVETO.MileRio.CYVETODataProviders;
 using CYVETO.MileRio.CYVETODataProviders.Utils;
 using CYVETO.MileRio.Exceptions;
-using WPFBusinessControls;
 using System.ServiceModel.Description;
 
 namespace CYVETO.MileRio
@@ -52,7 +51,7 @@ namespace CYVETO.MileRio
 		{
         }
 
-		private CYVETOError()
+		protected CYVETOError()
 		{
         }
 

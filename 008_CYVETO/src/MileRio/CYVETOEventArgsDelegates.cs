@@ -1,4 +1,3 @@
-using AvTools;
 using CYVETO.WinControls;
 
 namespace CYVETO.MileRio

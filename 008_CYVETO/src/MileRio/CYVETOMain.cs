@@ -6,11 +6,7 @@ using System.Diagnostics;
 using System.Windows.Forms;
 
 using CYVETO.MileRio.Exceptions;
-using CYVETO.MileRio.Dokumenty;
-using CYVETO.MileRio.EventAgregator;
 using CYVETO.Prizpusobeni;
-using CYVETO.Sys.Interface;
-using CYVETO.Sys.Exceptions;
 
 namespace CYVETO.MileRio
 {

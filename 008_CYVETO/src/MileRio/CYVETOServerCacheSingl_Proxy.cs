@@ -3,7 +3,6 @@ using CYVETO.MileRio;
 using System.Activities;
 using System.Collections.Generic;
 using CYVETO.Sys;
-using CYVETO.CYVETOSharedClasses;
 using System.Data;
 
 namespace CYVETO.MileRio

@@ -1,6 +1,4 @@
 using System;
-using CYVETO.Sys.BeznePouzivane;
-using CYVETO.MileRio.ConsoleServis;
 using System.Collections.Concurrent;
 
 namespace CYVETO.MileRio

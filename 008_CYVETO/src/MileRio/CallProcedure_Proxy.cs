@@ -2,7 +2,6 @@ using System.Activities;
 using System.Windows.Forms;
 using System.Management;
 using CYVETO.Sys;
-using CYVETO.CYVETOSharedClasses;
 
 namespace CYVETO.MileRio
 {

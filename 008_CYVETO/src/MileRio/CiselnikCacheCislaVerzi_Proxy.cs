@@ -1,6 +1,5 @@
 using System.Data;
 using System.Activities;
-using CYVETO.CYVETOSharedClasses;
 using CYVETO.Sys;
 
 

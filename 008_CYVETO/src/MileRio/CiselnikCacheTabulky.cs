@@ -6,7 +6,7 @@ using System.Collections.Generic;
 using System.Xml.Serialization;
 using CYVETO.Prizpusobeni;
 using CYVETO.MileRio.Exceptions;
-using CYVETODataCommunication;
+using static CYVETO.MileRio.CYVETODataCommunication;
 
 namespace CYVETO.MileRio
 {

@@ -7,8 +7,6 @@ using System.Runtime.InteropServices;
 using System.IO;
 using CYVETO.Sys.Data;
 using System.Data;
-using CYVETO.Sys.BeznePouzivane;
-using CYVETO.MileRio.Ctrl;
 
 
 

@@ -16,7 +16,6 @@ using System.Security.Principal;
 using System.Management;
 
 using CYVETO.Sys;
-using CYVETO.Sys.Visual.LookAndFeel;
 using System.Data;
 
 

@@ -8,9 +8,6 @@ using System.Windows.Interop;
 using System.Windows.Forms;
 
 using CYVETO.MileRio.Exceptions;
-using CYVETO.Sys.Exceptions;
-using CYVETO.Sys.Enums;
-using CYVETO.CYVETONineRays;
 using CYVETO.Prizpusobeni;
 
 namespace CYVETO.MileRio

@@ -362,7 +362,7 @@ namespace CYVETO.MileRio
                             // The organisational structure is looked up through the current
                             // accounting year; exactly one matching row is required, otherwise an
                             // exception names the year id.
-                            DataTable dt = CYVETODataCommunication.GetDataTableFromDataStoreVS2010("cUcetniRok", sId: ID, where: "UR.id='" + CUcetniRok_id.ToString() + "'");
+                            DataTable dt = CYVETODataCommunication.GetDataTableFromDataStoreVS2010("cUcetniRok", sessionId: ID, where: "UR.id='" + CUcetniRok_id.ToString() + "'");
                             if (dt.Rows.Count < 1)
                                 throw new Exception("Nenalezena organizační struktura pro cUcetniRok_id='" + CUcetniRok_id.ToString() + "'");
                             else if (dt.Rows.Count > 1)
@@ -496,7 +496,7 @@ namespace CYVETO.MileRio
                                 if (stav != VyberPodleOrgStrukturaStav.None)
                                     ps.Add("stav", (char)stav);
                                 ps.Add("poPrihlaseniPrepnoutDoAktualUcRoku", HlavniTrida.Instance.PoPrihlaseniPrepnoutDoAktualUcRoku);
-                                dt = CYVETODataCommunication.GetDataTableFromDataStoreVS2010("cUserInfo", sId: ID, sId2: ID.ToString(), where: "C", parameters: ps);
+                                dt = CYVETODataCommunication.GetDataTableFromDataStoreVS2010("cUserInfo", sessionId: ID, id: ID.ToString(), where: "C", parameters: ps);
                             }
                             else
                                 dt = cBaseDataCommunication.VratTabulkuZSQL(ID.ToString(), "cUserInfo", ID, "B");
@@ -585,7 +585,7 @@ namespace CYVETO.MileRio
                         CUzivatel_id = ID;
                     else if (AvTrace.TestujuAppleDatabazi)
                     {
-                        DataTable dt = CYVETODataCommunication.GetDataTableFromDataStoreVS2010("cUzivatel", sId: ID, where: "login = 'sswadmin'");
+                        DataTable dt = CYVETODataCommunication.GetDataTableFromDataStoreVS2010("cUzivatel", sessionId: ID, where: "login = 'sswadmin'");
                         if (dt.Rows.Count == 1)
                             CUzivatel_id = (DBGuid)dt.Rows[0]["id"].ToString();
                     }

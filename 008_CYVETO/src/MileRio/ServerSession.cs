@@ -1,6 +1,5 @@
 using System;
 using CYVETO.MileRio;
-using CYVETOUtils.DynamicEntities;
 using System.Threading;
 using System.Collections.Generic;
 namespace CYVETO.MileRio {

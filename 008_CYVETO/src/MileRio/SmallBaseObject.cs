@@ -10,7 +10,6 @@ using System.Diagnostics;
 using System.IO;
 using CYVETO.MileRio.Exceptions;
 using CYVETO.MileRio.CYVETODataProviders.Utils;
-using CYVETO.MileRio.CYVETOLinqProviders;
 using CYVETO.Sys;
 using CYVETO.Sys.FileManagementSystem;
 using CYVETO.MileRio.Security;
@@ -693,7 +692,7 @@ namespace CYVETO.MileRio
 
         new CYVETODataProviders.CYVETODataProviderServerOnly(sessionId)
             .Delete(SQLObjectName,
-            guidValue,
+            guidValue.HasValue ? new DBGuid(guidValue.Value) : DBGuid.Null,
             this.SQLObjectName,
             guidID,
             this as IDirectSQL);
@@ -780,7 +779,7 @@ namespace CYVETO.MileRio
           // vynuceno ulozeni do CYVETODataProviderParameters (uplatni se to napr v SrvCYVETODataProviders.ExecuteRequestInDataStore)
           requestAdditionalParams.ObjektProSQL = this;
         }
-        ds = devInstance.LoadDataSet(SQLObjectName, guidValue, SQLObjectName, guidID, null, requestAdditionalParams);
+        ds = devInstance.LoadDataSet(SQLObjectName, guidValue.HasValue ? new DBGuid(guidValue.Value) : DBGuid.Null, SQLObjectName, guidID, null, requestAdditionalParams);
       }
       if (!loadNaprazdno)
       {

@@ -7,11 +7,7 @@ using System.Linq;
 using System.Reflection;
 using System.Xml.Serialization;
 using System.Windows.Forms;
-using SS.CYVETOUtils;
-using SS.Export;
-using CYVETOCommonCls;
 using CYVETO.Sys;
-using CYVETO.BaseUI;
 using CYVETO.MileRio.Attribute;
 
 namespace CYVETO.MileRio

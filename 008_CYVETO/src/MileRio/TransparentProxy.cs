@@ -28,7 +28,7 @@ namespace CYVETO.MileRio {
                 // fail at compile time, only when this branch runs. The cast to DataTable turns a
                 // result of another type into an InvalidCastException here rather than in the
                 // caller.
-                return (System.Data.DataTable)CYVETO.CallProcedure.Invoke(typeof(CYVETO.MileRio.XMLConfig.cXmlConfig_NewSingl),"VratNastaveniUzivatele",new object[] {sId, cUzivatel_id});
+                return (System.Data.DataTable)CallProcedure.Invoke(typeof(CYVETO.MileRio.XMLConfig.cXmlConfig_NewSingl),"VratNastaveniUzivatele",new object[] {sId, cUzivatel_id});
             }
             else {
                 // A new instance is created on every call, so this branch carries no state from
@@ -39,7 +39,7 @@ namespace CYVETO.MileRio {
         }
         public static System.Data.DataTable VratNastaveniDefaultUzivatele(DBGuid sId) {
             if (CYVETO.Sys.AvTrace.OnlyOneProxy) {
-                return (System.Data.DataTable)CYVETO.CallProcedure.Invoke(typeof(CYVETO.MileRio.XMLConfig.cXmlConfig_NewSingl),"VratNastaveniDefaultUzivatele",new object[] {sId});
+                return (System.Data.DataTable)CallProcedure.Invoke(typeof(CYVETO.MileRio.XMLConfig.cXmlConfig_NewSingl),"VratNastaveniDefaultUzivatele",new object[] {sId});
             }
             else {
                 CYVETO.MileRio.XMLConfig.cXmlConfig_NewSingl cXmlConfig_NewSingl_Const = new CYVETO.MileRio.XMLConfig.cXmlConfig_NewSingl();
@@ -55,7 +55,7 @@ namespace CYVETO.MileRio {
             if (CYVETO.Sys.AvTrace.OnlyOneProxy) {
                 // The Invoke result is discarded because the target returns nothing; only
                 // exceptions reach the caller.
-                CYVETO.CallProcedure.Invoke(typeof(CYVETO.MileRio.XMLConfig.cXmlConfig_NewSingl),"UlozNastaveniUzivatele",new object[] {sId, dtNastaveni});
+                CallProcedure.Invoke(typeof(CYVETO.MileRio.XMLConfig.cXmlConfig_NewSingl),"UlozNastaveniUzivatele",new object[] {sId, dtNastaveni});
             }
             else {
                 CYVETO.MileRio.XMLConfig.cXmlConfig_NewSingl cXmlConfig_NewSingl_Const = new CYVETO.MileRio.XMLConfig.cXmlConfig_NewSingl();
@@ -69,7 +69,7 @@ namespace CYVETO.MileRio {
         /// </summary>
         public static void UlozNastaveniUzivatele(DBGuid sId, System.Data.DataTable vlozene, System.Data.DataTable zmenene) {
             if (CYVETO.Sys.AvTrace.OnlyOneProxy) {
-                CYVETO.CallProcedure.Invoke(typeof(CYVETO.MileRio.XMLConfig.cXmlConfig_NewSingl),"UlozNastaveniUzivatele",new object[] {sId, vlozene, zmenene});
+                CallProcedure.Invoke(typeof(CYVETO.MileRio.XMLConfig.cXmlConfig_NewSingl),"UlozNastaveniUzivatele",new object[] {sId, vlozene, zmenene});
             }
             else {
                 CYVETO.MileRio.XMLConfig.cXmlConfig_NewSingl cXmlConfig_NewSingl_Const = new CYVETO.MileRio.XMLConfig.cXmlConfig_NewSingl();
@@ -78,7 +78,7 @@ namespace CYVETO.MileRio {
         }
         public static System.Data.DataTable VratSeznamNastaveni(DBGuid sId, string cUzivatel_id, string FullNodePath) {
             if (CYVETO.Sys.AvTrace.OnlyOneProxy) {
-                return (System.Data.DataTable)CYVETO.CallProcedure.Invoke(typeof(CYVETO.MileRio.XMLConfig.cXmlConfig_NewSingl),"VratSeznamNastaveni",new object[] {sId, cUzivatel_id, FullNodePath});
+                return (System.Data.DataTable)CallProcedure.Invoke(typeof(CYVETO.MileRio.XMLConfig.cXmlConfig_NewSingl),"VratSeznamNastaveni",new object[] {sId, cUzivatel_id, FullNodePath});
             }
             else {
                 CYVETO.MileRio.XMLConfig.cXmlConfig_NewSingl cXmlConfig_NewSingl_Const = new CYVETO.MileRio.XMLConfig.cXmlConfig_NewSingl();
@@ -87,7 +87,7 @@ namespace CYVETO.MileRio {
         }
         public static DBGuid VratIDZaznamu(DBGuid sId, string cUzivatel_id, string pcname, string kod) {
             if (CYVETO.Sys.AvTrace.OnlyOneProxy) {
-                return (DBGuid)CYVETO.CallProcedure.Invoke(typeof(CYVETO.MileRio.XMLConfig.cXmlConfig_NewSingl),"VratIDZaznamu",new object[] {sId, cUzivatel_id, pcname, kod});
+                return (DBGuid)CallProcedure.Invoke(typeof(CYVETO.MileRio.XMLConfig.cXmlConfig_NewSingl),"VratIDZaznamu",new object[] {sId, cUzivatel_id, pcname, kod});
             }
             else {
                 CYVETO.MileRio.XMLConfig.cXmlConfig_NewSingl cXmlConfig_NewSingl_Const = new CYVETO.MileRio.XMLConfig.cXmlConfig_NewSingl();
@@ -101,7 +101,7 @@ namespace CYVETO.MileRio {
         /// </summary>
         public static void SmazNastaveni(DBGuid sId, System.Data.DataTable deleted) {
             if (CYVETO.Sys.AvTrace.OnlyOneProxy) {
-                CYVETO.CallProcedure.Invoke(typeof(CYVETO.MileRio.XMLConfig.cXmlConfig_NewSingl),"SmazNastaveni",new object[] {sId, deleted});
+                CallProcedure.Invoke(typeof(CYVETO.MileRio.XMLConfig.cXmlConfig_NewSingl),"SmazNastaveni",new object[] {sId, deleted});
             }
             else {
                 CYVETO.MileRio.XMLConfig.cXmlConfig_NewSingl cXmlConfig_NewSingl_Const = new CYVETO.MileRio.XMLConfig.cXmlConfig_NewSingl();
@@ -110,7 +110,7 @@ namespace CYVETO.MileRio {
         }
         public static void SmazNastaveni(DBGuid sId, DBGuid cUzivatel_id) {
             if (CYVETO.Sys.AvTrace.OnlyOneProxy) {
-                CYVETO.CallProcedure.Invoke(typeof(CYVETO.MileRio.XMLConfig.cXmlConfig_NewSingl),"SmazNastaveni",new object[] {sId, cUzivatel_id});
+                CallProcedure.Invoke(typeof(CYVETO.MileRio.XMLConfig.cXmlConfig_NewSingl),"SmazNastaveni",new object[] {sId, cUzivatel_id});
             }
             else {
                 CYVETO.MileRio.XMLConfig.cXmlConfig_NewSingl cXmlConfig_NewSingl_Const = new CYVETO.MileRio.XMLConfig.cXmlConfig_NewSingl();
@@ -123,7 +123,7 @@ namespace CYVETO.MileRio {
         /// </summary>
         public static System.Data.DataTable SmazNastaveni(DBGuid sId, DBGuid cUzivatel_id, string kod) {
             if (CYVETO.Sys.AvTrace.OnlyOneProxy) {
-                return (System.Data.DataTable)CYVETO.CallProcedure.Invoke(typeof(CYVETO.MileRio.XMLConfig.cXmlConfig_NewSingl),"SmazNastaveni",new object[] {sId, cUzivatel_id, kod});
+                return (System.Data.DataTable)CallProcedure.Invoke(typeof(CYVETO.MileRio.XMLConfig.cXmlConfig_NewSingl),"SmazNastaveni",new object[] {sId, cUzivatel_id, kod});
             }
             else {
                 CYVETO.MileRio.XMLConfig.cXmlConfig_NewSingl cXmlConfig_NewSingl_Const = new CYVETO.MileRio.XMLConfig.cXmlConfig_NewSingl();
@@ -138,7 +138,7 @@ namespace CYVETO.MileRio {
             if (CYVETO.Sys.AvTrace.OnlyOneProxy) {
                 // An unboxing cast: the returned object must be a boxed bool, not some other
                 // numeric or string form.
-                return (bool)CYVETO.CallProcedure.Invoke(typeof(CYVETO.MileRio.XMLConfig.cXmlConfig_NewSingl),"MaUzivatelNastaveni",new object[] {sId, cUzivatel_id});
+                return (bool)CallProcedure.Invoke(typeof(CYVETO.MileRio.XMLConfig.cXmlConfig_NewSingl),"MaUzivatelNastaveni",new object[] {sId, cUzivatel_id});
             }
             else {
                 CYVETO.MileRio.XMLConfig.cXmlConfig_NewSingl cXmlConfig_NewSingl_Const = new CYVETO.MileRio.XMLConfig.cXmlConfig_NewSingl();
@@ -151,7 +151,7 @@ namespace CYVETO.MileRio {
         /// </summary>
         public static void NahradNastavUzivateleNastavJinehoUziv(DBGuid sId, DBGuid cUzivatel_id_zdroj, DBGuid cUzivatel_id_cil) {
             if (CYVETO.Sys.AvTrace.OnlyOneProxy) {
-                CYVETO.CallProcedure.Invoke(typeof(CYVETO.MileRio.XMLConfig.cXmlConfig_NewSingl),"NahradNastavUzivateleNastavJinehoUziv",new object[] {sId, cUzivatel_id_zdroj, cUzivatel_id_cil});
+                CallProcedure.Invoke(typeof(CYVETO.MileRio.XMLConfig.cXmlConfig_NewSingl),"NahradNastavUzivateleNastavJinehoUziv",new object[] {sId, cUzivatel_id_zdroj, cUzivatel_id_cil});
             }
             else {
                 CYVETO.MileRio.XMLConfig.cXmlConfig_NewSingl cXmlConfig_NewSingl_Const = new CYVETO.MileRio.XMLConfig.cXmlConfig_NewSingl();
@@ -160,7 +160,7 @@ namespace CYVETO.MileRio {
         }
         public static void NahradNastaveniUzivatele(DBGuid sId, System.Data.DataTable dtNastaveni, DBGuid cUzivatel_id) {
             if (CYVETO.Sys.AvTrace.OnlyOneProxy) {
-                CYVETO.CallProcedure.Invoke(typeof(CYVETO.MileRio.XMLConfig.cXmlConfig_NewSingl),"NahradNastaveniUzivatele",new object[] {sId, dtNastaveni, cUzivatel_id});
+                CallProcedure.Invoke(typeof(CYVETO.MileRio.XMLConfig.cXmlConfig_NewSingl),"NahradNastaveniUzivatele",new object[] {sId, dtNastaveni, cUzivatel_id});
             }
             else {
                 CYVETO.MileRio.XMLConfig.cXmlConfig_NewSingl cXmlConfig_NewSingl_Const = new CYVETO.MileRio.XMLConfig.cXmlConfig_NewSingl();
@@ -176,7 +176,7 @@ namespace CYVETO.MileRio {
             if (CYVETO.Sys.AvTrace.OnlyOneProxy) {
                 // exCollection travels as an ordinary array element in this branch. Whatever the
                 // target reports back is read from the returned composite, not from the argument.
-                return (CYVETO.MileRio.TransparentProxy.NH_Bool_DataTable_String_Int_ExceptionCollection)CYVETO.CallProcedure.Invoke(typeof(CYVETO.MileRio.XMLConfig.cXmlConfig_NewSingl),"NastaveniUzivateleUzivatelum",new object[] {cUzivatel_id_zdroj, ciloviUzivatele, pouzeAlespon1PrihlUzivatelum, cUzivatel_id_prihl, sId, exCollection});
+                return (CYVETO.MileRio.TransparentProxy.NH_Bool_DataTable_String_Int_ExceptionCollection)CallProcedure.Invoke(typeof(CYVETO.MileRio.XMLConfig.cXmlConfig_NewSingl),"NastaveniUzivateleUzivatelum",new object[] {cUzivatel_id_zdroj, ciloviUzivatele, pouzeAlespon1PrihlUzivatelum, cUzivatel_id_prihl, sId, exCollection});
             }
             else {
                 CYVETO.MileRio.XMLConfig.cXmlConfig_NewSingl cXmlConfig_NewSingl_Const = new CYVETO.MileRio.XMLConfig.cXmlConfig_NewSingl();
@@ -190,7 +190,7 @@ namespace CYVETO.MileRio {
         /// </summary>
         public static CYVETO.MileRio.TransparentProxy.NH_Bool_DataTable_String_Int_ExceptionCollection NastaveniZeSouboruUzivatelum(System.Data.DataTable dtNastaveni, bool jdeOZmeny, System.Collections.Hashtable ciloviUzivatele, bool pouzeAlespon1PrihlUzivatelum, DBGuid cUzivatel_id_prihl, DBGuid sId, ExceptionCollection exCollection) {
             if (CYVETO.Sys.AvTrace.OnlyOneProxy) {
-                return (CYVETO.MileRio.TransparentProxy.NH_Bool_DataTable_String_Int_ExceptionCollection)CYVETO.CallProcedure.Invoke(typeof(CYVETO.MileRio.XMLConfig.cXmlConfig_NewSingl),"NastaveniZeSouboruUzivatelum",new object[] {dtNastaveni, jdeOZmeny, ciloviUzivatele, pouzeAlespon1PrihlUzivatelum, cUzivatel_id_prihl, sId, exCollection});
+                return (CYVETO.MileRio.TransparentProxy.NH_Bool_DataTable_String_Int_ExceptionCollection)CallProcedure.Invoke(typeof(CYVETO.MileRio.XMLConfig.cXmlConfig_NewSingl),"NastaveniZeSouboruUzivatelum",new object[] {dtNastaveni, jdeOZmeny, ciloviUzivatele, pouzeAlespon1PrihlUzivatelum, cUzivatel_id_prihl, sId, exCollection});
             }
             else {
                 CYVETO.MileRio.XMLConfig.cXmlConfig_NewSingl cXmlConfig_NewSingl_Const = new CYVETO.MileRio.XMLConfig.cXmlConfig_NewSingl();
@@ -203,7 +203,7 @@ namespace CYVETO.MileRio {
         /// </summary>
         public static CYVETO.MileRio.TransparentProxy.NH_Bool_DataTable_String_Int_ExceptionCollection ProvedKonkretniNastaveniUzivatelum(System.Collections.Hashtable nastaveniUser, System.Collections.Hashtable nastaveniUserMachine, System.Collections.Hashtable ciloviUzivatele, bool pouzeAlespon1PrihlUzivatelum, DBGuid cUzivatel_id_prihl, DBGuid sId, ExceptionCollection exCollection) {
             if (CYVETO.Sys.AvTrace.OnlyOneProxy) {
-                return (CYVETO.MileRio.TransparentProxy.NH_Bool_DataTable_String_Int_ExceptionCollection)CYVETO.CallProcedure.Invoke(typeof(CYVETO.MileRio.XMLConfig.cXmlConfig_NewSingl),"ProvedKonkretniNastaveniUzivatelum",new object[] {nastaveniUser, nastaveniUserMachine, ciloviUzivatele, pouzeAlespon1PrihlUzivatelum, cUzivatel_id_prihl, sId, exCollection});
+                return (CYVETO.MileRio.TransparentProxy.NH_Bool_DataTable_String_Int_ExceptionCollection)CallProcedure.Invoke(typeof(CYVETO.MileRio.XMLConfig.cXmlConfig_NewSingl),"ProvedKonkretniNastaveniUzivatelum",new object[] {nastaveniUser, nastaveniUserMachine, ciloviUzivatele, pouzeAlespon1PrihlUzivatelum, cUzivatel_id_prihl, sId, exCollection});
             }
             else {
                 CYVETO.MileRio.XMLConfig.cXmlConfig_NewSingl cXmlConfig_NewSingl_Const = new CYVETO.MileRio.XMLConfig.cXmlConfig_NewSingl();
@@ -215,7 +215,7 @@ namespace CYVETO.MileRio {
         /// </summary>
         public static void PrevedStaryConfigDoDB(DBGuid sId) {
             if (CYVETO.Sys.AvTrace.OnlyOneProxy) {
-                CYVETO.CallProcedure.Invoke(typeof(CYVETO.MileRio.XMLConfig.cXmlConfig_NewSingl),"PrevedStaryConfigDoDB",new object[] {sId});
+                CallProcedure.Invoke(typeof(CYVETO.MileRio.XMLConfig.cXmlConfig_NewSingl),"PrevedStaryConfigDoDB",new object[] {sId});
             }
             else {
                 CYVETO.MileRio.XMLConfig.cXmlConfig_NewSingl cXmlConfig_NewSingl_Const = new CYVETO.MileRio.XMLConfig.cXmlConfig_NewSingl();
@@ -232,7 +232,7 @@ namespace CYVETO.MileRio {
     public class cReturnReportFromServer_Proxy {
         public static CYVETO.Sestavy.NH_Object_String_Bool ReturnReportObject(CYVETO.Sestavy.DefiniceSestavy definiceSestavy, string paperSize, bool isFilterOnReport) {
             if (CYVETO.Sys.AvTrace.OnlyOneProxy) {
-                return (CYVETO.Sestavy.NH_Object_String_Bool)CYVETO.CallProcedure.Invoke(typeof(CYVETO.Sestavy.cReturnReportFromServer),"ReturnReportObject",new object[] {definiceSestavy, paperSize, isFilterOnReport});
+                return (CYVETO.Sestavy.NH_Object_String_Bool)CallProcedure.Invoke(typeof(CYVETO.Sestavy.cReturnReportFromServer),"ReturnReportObject",new object[] {definiceSestavy, paperSize, isFilterOnReport});
             }
             else {
                 CYVETO.Sestavy.cReturnReportFromServer cReturnReportFromServer_Const = new CYVETO.Sestavy.cReturnReportFromServer();
@@ -245,7 +245,7 @@ namespace CYVETO.MileRio {
         /// </summary>
         public static CYVETO.Sestavy.NH_Object_String_Bool ReturnReportObject(CYVETO.Sestavy.DefiniceSestavy definiceSestavy, string paperSize, bool isFilterOnReport, System.Data.DataSet dataSource) {
             if (CYVETO.Sys.AvTrace.OnlyOneProxy) {
-                return (CYVETO.Sestavy.NH_Object_String_Bool)CYVETO.CallProcedure.Invoke(typeof(CYVETO.Sestavy.cReturnReportFromServer),"ReturnReportObject",new object[] {definiceSestavy, paperSize, isFilterOnReport, dataSource});
+                return (CYVETO.Sestavy.NH_Object_String_Bool)CallProcedure.Invoke(typeof(CYVETO.Sestavy.cReturnReportFromServer),"ReturnReportObject",new object[] {definiceSestavy, paperSize, isFilterOnReport, dataSource});
             }
             else {
                 CYVETO.Sestavy.cReturnReportFromServer cReturnReportFromServer_Const = new CYVETO.Sestavy.cReturnReportFromServer();
@@ -262,7 +262,7 @@ namespace CYVETO.MileRio {
     public class cDefiniceSestavySingl_Proxy {
         public static CYVETO.Sestavy.DefiniceSestavy VratDefiniciSestavyZID(string id, DBGuid sId) {
             if (CYVETO.Sys.AvTrace.OnlyOneProxy) {
-                return (CYVETO.Sestavy.DefiniceSestavy)CYVETO.CallProcedure.Invoke(typeof(CYVETO.Sestavy.cDefiniceSestavySingl),"VratDefiniciSestavyZID",new object[] {id, sId});
+                return (CYVETO.Sestavy.DefiniceSestavy)CallProcedure.Invoke(typeof(CYVETO.Sestavy.cDefiniceSestavySingl),"VratDefiniciSestavyZID",new object[] {id, sId});
             }
             else {
                 CYVETO.Sestavy.cDefiniceSestavySingl cDefiniceSestavySingl_Const = new CYVETO.Sestavy.cDefiniceSestavySingl();
@@ -275,7 +275,7 @@ namespace CYVETO.MileRio {
         /// </summary>
         public static CYVETO.Sestavy.DefiniceSestavy VratDefiniciSestavyZID(string id, DBGuid sId, DBGuid user_id, string machineName) {
             if (CYVETO.Sys.AvTrace.OnlyOneProxy) {
-                return (CYVETO.Sestavy.DefiniceSestavy)CYVETO.CallProcedure.Invoke(typeof(CYVETO.Sestavy.cDefiniceSestavySingl),"VratDefiniciSestavyZID",new object[] {id, sId, user_id, machineName});
+                return (CYVETO.Sestavy.DefiniceSestavy)CallProcedure.Invoke(typeof(CYVETO.Sestavy.cDefiniceSestavySingl),"VratDefiniciSestavyZID",new object[] {id, sId, user_id, machineName});
             }
             else {
                 CYVETO.Sestavy.cDefiniceSestavySingl cDefiniceSestavySingl_Const = new CYVETO.Sestavy.cDefiniceSestavySingl();
@@ -288,7 +288,7 @@ namespace CYVETO.MileRio {
         /// </summary>
         public static CYVETO.Sestavy.DefiniceSestavy LoadDefiniciSestavyZIDProc(CYVETO.Sestavy.DefiniceSestavy definice, string IDProc) {
             if (CYVETO.Sys.AvTrace.OnlyOneProxy) {
-                return (CYVETO.Sestavy.DefiniceSestavy)CYVETO.CallProcedure.Invoke(typeof(CYVETO.Sestavy.cDefiniceSestavySingl),"LoadDefiniciSestavyZIDProc",new object[] {definice, IDProc});
+                return (CYVETO.Sestavy.DefiniceSestavy)CallProcedure.Invoke(typeof(CYVETO.Sestavy.cDefiniceSestavySingl),"LoadDefiniciSestavyZIDProc",new object[] {definice, IDProc});
             }
             else {
                 CYVETO.Sestavy.cDefiniceSestavySingl cDefiniceSestavySingl_Const = new CYVETO.Sestavy.cDefiniceSestavySingl();
@@ -297,7 +297,7 @@ namespace CYVETO.MileRio {
         }
         public static CYVETO.Sestavy.DefiniceSestavy LoadDefiniciSestavyZID(CYVETO.Sestavy.DefiniceSestavy definice, string id) {
             if (CYVETO.Sys.AvTrace.OnlyOneProxy) {
-                return (CYVETO.Sestavy.DefiniceSestavy)CYVETO.CallProcedure.Invoke(typeof(CYVETO.Sestavy.cDefiniceSestavySingl),"LoadDefiniciSestavyZID",new object[] {definice, id});
+                return (CYVETO.Sestavy.DefiniceSestavy)CallProcedure.Invoke(typeof(CYVETO.Sestavy.cDefiniceSestavySingl),"LoadDefiniciSestavyZID",new object[] {definice, id});
             }
             else {
                 CYVETO.Sestavy.cDefiniceSestavySingl cDefiniceSestavySingl_Const = new CYVETO.Sestavy.cDefiniceSestavySingl();
@@ -310,7 +310,7 @@ namespace CYVETO.MileRio {
         /// </summary>
         public static CYVETO.Sestavy.IDoplnSestavu VratObjektIDoplnSestavu(CYVETO.Sestavy.DefiniceSestavy definice) {
             if (CYVETO.Sys.AvTrace.OnlyOneProxy) {
-                return (CYVETO.Sestavy.IDoplnSestavu)CYVETO.CallProcedure.Invoke(typeof(CYVETO.Sestavy.cDefiniceSestavySingl),"VratObjektIDoplnSestavu",new object[] {definice});
+                return (CYVETO.Sestavy.IDoplnSestavu)CallProcedure.Invoke(typeof(CYVETO.Sestavy.cDefiniceSestavySingl),"VratObjektIDoplnSestavu",new object[] {definice});
             }
             else {
                 CYVETO.Sestavy.cDefiniceSestavySingl cDefiniceSestavySingl_Const = new CYVETO.Sestavy.cDefiniceSestavySingl();
@@ -327,7 +327,7 @@ namespace CYVETO.MileRio {
         /// </summary>
         public static CYVETO.MileRio.Interfaces.Reports.IReportDesign NactiReportDesignZDb(CYVETO.MileRio.RDReports.cRDReportDefinition source, CYVETO.MileRio.Interfaces.Reports.IReportDesign destination) {
             if (CYVETO.Sys.AvTrace.OnlyOneProxy) {
-                return (CYVETO.MileRio.Interfaces.Reports.IReportDesign)CYVETO.CallProcedure.Invoke(typeof(CYVETO.MileRio.RDReports.cRDReportDefinitionSingl),"NactiReportDesignZDb",new object[] {source, destination});
+                return (CYVETO.MileRio.Interfaces.Reports.IReportDesign)CallProcedure.Invoke(typeof(CYVETO.MileRio.RDReports.cRDReportDefinitionSingl),"NactiReportDesignZDb",new object[] {source, destination});
             }
             else {
                 CYVETO.MileRio.RDReports.cRDReportDefinitionSingl cRDReportDefinitionSingl_Const = new CYVETO.MileRio.RDReports.cRDReportDefinitionSingl();
@@ -344,7 +344,7 @@ namespace CYVETO.MileRio {
     public class CYVETOFileManagementSystemSingle_Proxy {
         public static void SaveFiles(CYVETO.Sys.FileManagementSystem.IOneFileTransportObject _baseObject) {
             if (CYVETO.Sys.AvTrace.OnlyOneProxy) {
-                CYVETO.CallProcedure.Invoke(typeof(CYVETO.Sys.FileManagementSystem.CYVETOFileManagementSystemSingle),"SaveFiles",new object[] {_baseObject});
+                CallProcedure.Invoke(typeof(CYVETO.Sys.FileManagementSystem.CYVETOFileManagementSystemSingle),"SaveFiles",new object[] {_baseObject});
             }
             else {
                 CYVETO.Sys.FileManagementSystem.CYVETOFileManagementSystemSingle CYVETOFileManagementSystemSingle_Const = new CYVETO.Sys.FileManagementSystem.CYVETOFileManagementSystemSingle();
@@ -357,7 +357,7 @@ namespace CYVETO.MileRio {
         /// </summary>
         public static string SaveFile(SmallBaseObject _base, CYVETO.Sys.FileManagementSystem.OneFile _file) {
             if (CYVETO.Sys.AvTrace.OnlyOneProxy) {
-                return (string)CYVETO.CallProcedure.Invoke(typeof(CYVETO.Sys.FileManagementSystem.CYVETOFileManagementSystemSingle),"SaveFile",new object[] {_base, _file});
+                return (string)CallProcedure.Invoke(typeof(CYVETO.Sys.FileManagementSystem.CYVETOFileManagementSystemSingle),"SaveFile",new object[] {_base, _file});
             }
             else {
                 CYVETO.Sys.FileManagementSystem.CYVETOFileManagementSystemSingle CYVETOFileManagementSystemSingle_Const = new CYVETO.Sys.FileManagementSystem.CYVETOFileManagementSystemSingle();
@@ -370,7 +370,7 @@ namespace CYVETO.MileRio {
         /// </summary>
         public static void OverrideExistingFile(SmallBaseObject _base, string _existingID, CYVETO.Sys.FileManagementSystem.OneFile _file) {
             if (CYVETO.Sys.AvTrace.OnlyOneProxy) {
-                CYVETO.CallProcedure.Invoke(typeof(CYVETO.Sys.FileManagementSystem.CYVETOFileManagementSystemSingle),"OverrideExistingFile",new object[] {_base, _existingID, _file});
+                CallProcedure.Invoke(typeof(CYVETO.Sys.FileManagementSystem.CYVETOFileManagementSystemSingle),"OverrideExistingFile",new object[] {_base, _existingID, _file});
             }
             else {
                 CYVETO.Sys.FileManagementSystem.CYVETOFileManagementSystemSingle CYVETOFileManagementSystemSingle_Const = new CYVETO.Sys.FileManagementSystem.CYVETOFileManagementSystemSingle();
@@ -383,7 +383,7 @@ namespace CYVETO.MileRio {
         /// </summary>
         public static void SaveNewOrOverrideExistingFile(SmallBaseObject _base, CYVETO.Sys.FileManagementSystem.OneFile _file) {
             if (CYVETO.Sys.AvTrace.OnlyOneProxy) {
-                CYVETO.CallProcedure.Invoke(typeof(CYVETO.Sys.FileManagementSystem.CYVETOFileManagementSystemSingle),"SaveNewOrOverrideExistingFile",new object[] {_base, _file});
+                CallProcedure.Invoke(typeof(CYVETO.Sys.FileManagementSystem.CYVETOFileManagementSystemSingle),"SaveNewOrOverrideExistingFile",new object[] {_base, _file});
             }
             else {
                 CYVETO.Sys.FileManagementSystem.CYVETOFileManagementSystemSingle CYVETOFileManagementSystemSingle_Const = new CYVETO.Sys.FileManagementSystem.CYVETOFileManagementSystemSingle();
@@ -404,7 +404,7 @@ namespace CYVETO.MileRio {
         /// </summary>
         public static bool Zkontroluj(DBString login, DBString heslo, string cUzivatel_id, DBGuid sId) {
             if (CYVETO.Sys.AvTrace.OnlyOneProxy) {
-                return (bool)CYVETO.CallProcedure.Invoke(typeof(CYVETO.Rights.cOverHesloSingl),"Zkontroluj",new object[] {login, heslo, cUzivatel_id, sId});
+                return (bool)CallProcedure.Invoke(typeof(CYVETO.Rights.cOverHesloSingl),"Zkontroluj",new object[] {login, heslo, cUzivatel_id, sId});
             }
             else {
                 CYVETO.Rights.cOverHesloSingl cOverHesloSingl_Const = new CYVETO.Rights.cOverHesloSingl();
@@ -417,7 +417,7 @@ namespace CYVETO.MileRio {
         /// </summary>
         public static System.Collections.Generic.List<string> GetUserGroups(string identityEntry) {
             if (CYVETO.Sys.AvTrace.OnlyOneProxy) {
-                return (System.Collections.Generic.List<string>)CYVETO.CallProcedure.Invoke(typeof(CYVETO.Rights.cOverHesloSingl),"GetUserGroups",new object[] {identityEntry});
+                return (System.Collections.Generic.List<string>)CallProcedure.Invoke(typeof(CYVETO.Rights.cOverHesloSingl),"GetUserGroups",new object[] {identityEntry});
             }
             else {
                 CYVETO.Rights.cOverHesloSingl cOverHesloSingl_Const = new CYVETO.Rights.cOverHesloSingl();
@@ -432,7 +432,7 @@ namespace CYVETO.MileRio {
             if (CYVETO.Sys.AvTrace.OnlyOneProxy) {
                 // As with other bool results, a null return would fail at unboxing rather than
                 // yield false.
-                return (bool)CYVETO.CallProcedure.Invoke(typeof(CYVETO.Rights.cOverHesloSingl),"Authenticate",new object[] {userName, password, domain});
+                return (bool)CallProcedure.Invoke(typeof(CYVETO.Rights.cOverHesloSingl),"Authenticate",new object[] {userName, password, domain});
             }
             else {
                 CYVETO.Rights.cOverHesloSingl cOverHesloSingl_Const = new CYVETO.Rights.cOverHesloSingl();
@@ -441,7 +441,7 @@ namespace CYVETO.MileRio {
         }
         public static bool Authenticate(string identityEntry) {
             if (CYVETO.Sys.AvTrace.OnlyOneProxy) {
-                return (bool)CYVETO.CallProcedure.Invoke(typeof(CYVETO.Rights.cOverHesloSingl),"Authenticate",new object[] {identityEntry});
+                return (bool)CallProcedure.Invoke(typeof(CYVETO.Rights.cOverHesloSingl),"Authenticate",new object[] {identityEntry});
             }
             else {
                 CYVETO.Rights.cOverHesloSingl cOverHesloSingl_Const = new CYVETO.Rights.cOverHesloSingl();
@@ -453,7 +453,7 @@ namespace CYVETO.MileRio {
         /// </summary>
         public static CYVETO.Rights.UserAccountControlFlags GetUserAccountFlagStatus(string identityEntry) {
             if (CYVETO.Sys.AvTrace.OnlyOneProxy) {
-                return (CYVETO.Rights.UserAccountControlFlags)CYVETO.CallProcedure.Invoke(typeof(CYVETO.Rights.cOverHesloSingl),"GetUserAccountFlagStatus",new object[] {identityEntry});
+                return (CYVETO.Rights.UserAccountControlFlags)CallProcedure.Invoke(typeof(CYVETO.Rights.cOverHesloSingl),"GetUserAccountFlagStatus",new object[] {identityEntry});
             }
             else {
                 CYVETO.Rights.cOverHesloSingl cOverHesloSingl_Const = new CYVETO.Rights.cOverHesloSingl();
@@ -470,7 +470,7 @@ namespace CYVETO.MileRio {
     public class cUcObdobiSingletOnSingl_Proxy {
         public static string GetObdobi(DBGuid cUcetniRok_id, DBGuid sId) {
             if (CYVETO.Sys.AvTrace.OnlyOneProxy) {
-                return (string)CYVETO.CallProcedure.Invoke(typeof(CYVETO.AvisME.PodvojneUcetnictvi.cUcObdobiSingletOnSingl),"GetObdobi",new object[] {cUcetniRok_id, sId});
+                return (string)CallProcedure.Invoke(typeof(CYVETO.AvisME.PodvojneUcetnictvi.cUcObdobiSingletOnSingl),"GetObdobi",new object[] {cUcetniRok_id, sId});
             }
             else {
                 CYVETO.AvisME.PodvojneUcetnictvi.cUcObdobiSingletOnSingl cUcObdobiSingletOnSingl_Const = new CYVETO.AvisME.PodvojneUcetnictvi.cUcObdobiSingletOnSingl();
@@ -483,7 +483,7 @@ namespace CYVETO.MileRio {
         /// </summary>
         public static NH_String_DateTime GetObdobi(DBGuid cUcetniRok_id, DBGuid sId, System.DateTime casServeru) {
             if (CYVETO.Sys.AvTrace.OnlyOneProxy) {
-                return (NH_String_DateTime)CYVETO.CallProcedure.Invoke(typeof(CYVETO.AvisME.PodvojneUcetnictvi.cUcObdobiSingletOnSingl),"GetObdobi",new object[] {cUcetniRok_id, sId, casServeru});
+                return (NH_String_DateTime)CallProcedure.Invoke(typeof(CYVETO.AvisME.PodvojneUcetnictvi.cUcObdobiSingletOnSingl),"GetObdobi",new object[] {cUcetniRok_id, sId, casServeru});
             }
             else {
                 CYVETO.AvisME.PodvojneUcetnictvi.cUcObdobiSingletOnSingl cUcObdobiSingletOnSingl_Const = new CYVETO.AvisME.PodvojneUcetnictvi.cUcObdobiSingletOnSingl();
@@ -496,7 +496,7 @@ namespace CYVETO.MileRio {
         /// </summary>
         public static void RefreshObdobi() {
             if (CYVETO.Sys.AvTrace.OnlyOneProxy) {
-                CYVETO.CallProcedure.Invoke(typeof(CYVETO.AvisME.PodvojneUcetnictvi.cUcObdobiSingletOnSingl),"RefreshObdobi",new object[] {});
+                CallProcedure.Invoke(typeof(CYVETO.AvisME.PodvojneUcetnictvi.cUcObdobiSingletOnSingl),"RefreshObdobi",new object[] {});
             }
             else {
                 // This calls RefreshObdobi on a newly created instance. Any effect beyond that
@@ -515,7 +515,7 @@ namespace CYVETO.MileRio {
         /// </summary>
         public static void DeleteHotline(CYVETO.MileRio.cHlUradovaHL _cHlUradovaHL, string uid) {
             if (CYVETO.Sys.AvTrace.OnlyOneProxy) {
-                CYVETO.CallProcedure.Invoke(typeof(CYVETO.MileRio.cHlUradovaHLSingl),"DeleteHotline",new object[] {_cHlUradovaHL, uid});
+                CallProcedure.Invoke(typeof(CYVETO.MileRio.cHlUradovaHLSingl),"DeleteHotline",new object[] {_cHlUradovaHL, uid});
             }
             else {
                 CYVETO.MileRio.cHlUradovaHLSingl cHlUradovaHLSingl_Const = new CYVETO.MileRio.cHlUradovaHLSingl();
@@ -533,7 +533,7 @@ namespace CYVETO.MileRio {
         /// </summary>
         public static string DejHodnotu(string cParametryKlic, string cModul_id, string cObject_id, string cObject_name, string session_id) {
             if (CYVETO.Sys.AvTrace.OnlyOneProxy) {
-                return (string)CYVETO.CallProcedure.Invoke(typeof(CYVETO.Sys.Parametry.cParametryObjectSingl),"DejHodnotu",new object[] {cParametryKlic, cModul_id, cObject_id, cObject_name, session_id});
+                return (string)CallProcedure.Invoke(typeof(CYVETO.Sys.Parametry.cParametryObjectSingl),"DejHodnotu",new object[] {cParametryKlic, cModul_id, cObject_id, cObject_name, session_id});
             }
             else {
                 CYVETO.Sys.Parametry.cParametryObjectSingl cParametryObjectSingl_Const = new CYVETO.Sys.Parametry.cParametryObjectSingl();
@@ -546,7 +546,7 @@ namespace CYVETO.MileRio {
         /// </summary>
         public static string DejHodnotu(string cParametry_id, string cObject_id, string cObject_name, string session_id) {
             if (CYVETO.Sys.AvTrace.OnlyOneProxy) {
-                return (string)CYVETO.CallProcedure.Invoke(typeof(CYVETO.Sys.Parametry.cParametryObjectSingl),"DejHodnotu",new object[] {cParametry_id, cObject_id, cObject_name, session_id});
+                return (string)CallProcedure.Invoke(typeof(CYVETO.Sys.Parametry.cParametryObjectSingl),"DejHodnotu",new object[] {cParametry_id, cObject_id, cObject_name, session_id});
             }
             else {
                 CYVETO.Sys.Parametry.cParametryObjectSingl cParametryObjectSingl_Const = new CYVETO.Sys.Parametry.cParametryObjectSingl();
@@ -562,7 +562,7 @@ namespace CYVETO.MileRio {
         /// </summary>
         public static void VymazStateServer() {
             if (CYVETO.Sys.AvTrace.OnlyOneProxy) {
-                CYVETO.CallProcedure.Invoke(typeof(CYVETO.Sys.StateServerSingle),"VymazStateServer",new object[] {});
+                CallProcedure.Invoke(typeof(CYVETO.Sys.StateServerSingle),"VymazStateServer",new object[] {});
             }
             else {
                 CYVETO.Sys.StateServerSingle StateServerSingle_Const = new CYVETO.Sys.StateServerSingle();

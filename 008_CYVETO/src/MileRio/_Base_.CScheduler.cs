@@ -5,7 +5,6 @@ using System.Runtime.Remoting.Messaging;
 
 using System.Linq;
 using CYVETO.MileRio.Attribute;
-using CYVETO.MileRio.Utils.AvisMESessionStateLogging;
 
 namespace CYVETO.MileRio
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using CYVETO.Sys;
-using MileRio.Prizpusobeni.Cryptography;
 using CYVETO.Prizpusobeni;
 using CYVETO.MileRio.Attribute;
 using CYVETO.MileRio.Security;

@@ -1,13 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using CYVETO.MileRio.Dataset.Filters;
 using CYVETO.MileRio.Exceptions;
 using System.Data.SqlTypes;
 using System.Linq.Expressions;
-using CYVETONineRays.NonRayDataProvider;
-using CYVETODataCommunication;
-using CYVETONineRays;
+using static CYVETO.MileRio.CYVETODataCommunication;
 
 namespace CYVETO.MileRio
 {

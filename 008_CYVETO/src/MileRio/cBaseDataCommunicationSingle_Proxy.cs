@@ -2,8 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Activities;
-using CYVETO.CYVETODataCommunication;
-using CYVETO.CYVETOSharedClasses;
+using static CYVETO.MileRio.CYVETODataCommunication;
 using CYVETO.Sys;
 using System.Linq;
 

@@ -1,8 +1,6 @@
 using System.Data;
 using System.Activities;
-using CYVETO.CYVETOSharedClasses;
 using CYVETO.Sys;
-using CYVETO.AvisME.Data;
 
 namespace CYVETO.MileRio
 {

@@ -4,7 +4,6 @@ using System.Data;
 using System.ServiceModel;
 using System.Xml.Serialization;
 using CYVETO.MileRio.Exceptions;
-using CYVETO.Sys.DataStore.ModelObjects.BaseObjects;
 
 namespace CYVETO.MileRio
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Data;
-using CYVETO.CYVETODataCommunicationProxy;
 using System.Xml.Serialization;
 using CYVETO.MileRio.Attribute;
 

@@ -4,8 +4,6 @@ using System.Data;
 using System.Linq.Expressions;
 using CYVETO.Sys.SQLUtils;
 using CYVETO.MileRio;
-using CYVETO.MileRio.Access;
-using CYVETO.MileRio.XMLObject;
 
 namespace CYVETO.MileRio
 {

@@ -1,15 +1,11 @@
 using CYVETO.MileRio.Attribute;
-using CYVETO.MileRio.DataModel;
-using CYVETO.MileRio.CYVETODataProviderSql;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using CYVETO.MileRio.CYVETODataProviders;
 using CYVETO.AvisME.Mivezo;
 using CYVETO.MileRio.Excel;
-using CYVETO.MileRio.BusObjectRules;
 using CYVETO.MileRio.Exceptions;
-using CYVETO.MileRio.LogicTools;
 using System.Data;
 
 namespace CYVETO.MileRio

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Activities;
 using CYVETO.Sys;
-using CYVETO.CYVETOSharedClasses;
 using CYVETO.AvisME.Mivezo;
 using CYVETO.MileRio.Excel;
 

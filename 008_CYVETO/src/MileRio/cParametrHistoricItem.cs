@@ -1,5 +1,3 @@
-using CYVETOUtils2008;
-using CYVETO.CYVETOServer;
 
 namespace CYVETO.MileRio
 {

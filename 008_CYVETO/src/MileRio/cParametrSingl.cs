@@ -4,8 +4,7 @@ namespace CYVETO.MileRio
     using CYVETO.Sys;
     using CYVETO.MileRio.Attribute;
     using CYVETO.MileRio.Exceptions;
-    using CYVETO.MileRio.CYVETODataCommunication;
-    using CYVETO.CYVETOUtils2008;
+    using static CYVETO.MileRio.CYVETODataCommunication;
 
     /// <summary>
     /// Server-side singleton. Its calls go through a generated proxy instead of running in the

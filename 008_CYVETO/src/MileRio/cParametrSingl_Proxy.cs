@@ -1,4 +1,3 @@
-using CYVETO.CYVETOSharedClasses;
 using CYVETO.Sys;
 
 namespace CYVETO.MileRio

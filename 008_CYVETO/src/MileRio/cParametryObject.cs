@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
-using CYVETO.CYVETOUtils2008;
 using CYVETO.Sys;
 using CYVETO.Sys.Parametry;
 

@@ -1,7 +1,5 @@
-using CYVETO.CYVETODataCommunication;
-using CYVETO.CYVETOSharedClasses;
+using static CYVETO.MileRio.CYVETODataCommunication;
 using CYVETO.Sys;
-using CYVETO.CYVETOWpfControls.Zakladni;
 using CYVETO.MileRio;
 using System.Activities;
 

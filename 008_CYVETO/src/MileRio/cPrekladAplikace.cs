@@ -126,11 +126,11 @@ namespace CYVETO.MileRio {
         
     // ------------- Začátek generování metod pro práci s třídou ----------------
         // ------------- Volání u objektů obsahujících důležité property ----------
-        public static List<cPrekladAplikace> LoadToList(DBGuid sId, string _where = null, CYVETO.CYVETODataCommunication.CYVETODataProviderParameters _addp = null) {
+        public static List<cPrekladAplikace> LoadToList(DBGuid sId, string _where = null, CYVETO.MileRio.CYVETODataCommunication.CYVETODataProviderParameters _addp = null) {
             return new cPrekladAplikace(sId).LoadToList<cPrekladAplikace>(_where, _addp);
         }
 
-        public static List<cPrekladAplikace> LoadToList(DBGuid sId, Expression<Func<cPrekladAplikace, bool>> expression, CYVETO.CYVETODataCommunication.CYVETODataProviderParameters _addp = null) {
+        public static List<cPrekladAplikace> LoadToList(DBGuid sId, Expression<Func<cPrekladAplikace, bool>> expression, CYVETO.MileRio.CYVETODataCommunication.CYVETODataProviderParameters _addp = null) {
             // The lambda is translated to an SQL where clause bound to the session id.
             string _where = CYVETO.Sys.SQLUtils.CYVETOExpressionVisitorForLoadToList.GetSQLWhere(expression, sId);
             return new cPrekladAplikace(sId).LoadToList<cPrekladAplikace>(_where, _addp);
@@ -141,7 +141,7 @@ namespace CYVETO.MileRio {
         // ---------------------------------
         // METODA VRATI COUNT ZAZNAMU ODPOVIDAJICICH VSTUPNIMU FILTRU
         
-        public static Int32 GetRecordsCount(DBGuid sId, Expression<Func<cPrekladAplikace, bool>> expression,  CYVETO.CYVETODataCommunication.CYVETODataProviderParameters parameters = null) {
+        public static Int32 GetRecordsCount(DBGuid sId, Expression<Func<cPrekladAplikace, bool>> expression,  CYVETO.MileRio.CYVETODataCommunication.CYVETODataProviderParameters parameters = null) {
             string where = CYVETO.Sys.SQLUtils.CYVETOExpressionVisitorForLoadToList.GetSQLWhere(expression, sId);
             // Counts through the data store, using this object's SQLObjectName as the source.
             return CYVETODataCommunication.GetResultRowCountFromDataStoreViaSelectCountParametr(new cPrekladAplikace(sId).SQLObjectName, sId, where, parameters);
@@ -149,20 +149,20 @@ namespace CYVETO.MileRio {
                 
 
         // METODA VRACI INFORMACI SE OBSAHUJE-LI DATASET NEJAKE ZAZNAMY, ODPOVIDAJICI VSTUPNIMU FILTRU
-        public static Boolean ExistsRecords(DBGuid sId, Expression<Func<cPrekladAplikace, bool>> expression, CYVETO.CYVETODataCommunication.CYVETODataProviderParameters parameters = null) {
+        public static Boolean ExistsRecords(DBGuid sId, Expression<Func<cPrekladAplikace, bool>> expression, CYVETO.MileRio.CYVETODataCommunication.CYVETODataProviderParameters parameters = null) {
             // Any count above zero means at least one matching record exists.
             return GetRecordsCount(sId, expression, parameters) > 0;
         }                
         
            
         // METODA VRACI PRVNI NEBO HODNOTU NULL, KDYZ NIC NENALEZNE (DLE ZADANE PODMINKY)
-        public static cPrekladAplikace GetSingleOrNull(DBGuid sId, Expression<Func<cPrekladAplikace, bool>> expression, CYVETO.CYVETODataCommunication.CYVETODataProviderParameters parameters = null, String textProViceZaznamuOnlyMessageBoxException = null) {
+        public static cPrekladAplikace GetSingleOrNull(DBGuid sId, Expression<Func<cPrekladAplikace, bool>> expression, CYVETO.MileRio.CYVETODataCommunication.CYVETODataProviderParameters parameters = null, String textProViceZaznamuOnlyMessageBoxException = null) {
             string _where = CYVETO.Sys.SQLUtils.CYVETOExpressionVisitorForLoadToList.GetSQLWhere(expression, sId);
             return new cPrekladAplikace(sId).GetSingleOrNull<cPrekladAplikace>(_where, parameters, textProViceZaznamuOnlyMessageBoxException);
         }
 
         // METODA VRACI OBJEKT, POKUD ZADNY NELZE NAJIT ( textProNullOnlyMessageBoxException )  tak vyhazuje vyjimecku s danou hlaskou
-        public static cPrekladAplikace GetSingle(DBGuid sId, Expression<Func<cPrekladAplikace, bool>> expression, CYVETO.CYVETODataCommunication.CYVETODataProviderParameters parameters = null, String textProViceZaznamuOnlyMessageBoxException = null, String textProNullOnlyMessageBoxException = null) {
+        public static cPrekladAplikace GetSingle(DBGuid sId, Expression<Func<cPrekladAplikace, bool>> expression, CYVETO.MileRio.CYVETODataCommunication.CYVETODataProviderParameters parameters = null, String textProViceZaznamuOnlyMessageBoxException = null, String textProNullOnlyMessageBoxException = null) {
             string _where = CYVETO.Sys.SQLUtils.CYVETOExpressionVisitorForLoadToList.GetSQLWhere(expression, sId);
             return new cPrekladAplikace(sId).GetSingle<cPrekladAplikace>(_where, parameters, textProViceZaznamuOnlyMessageBoxException, textProNullOnlyMessageBoxException);    
         }

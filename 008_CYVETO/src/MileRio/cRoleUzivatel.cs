@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq.Expressions;
 using CYVETO.MileRio.Exceptions;
-using CYVETO.MileRio.CYVETONineRays;
-using CYVETO.MileRio.CYVETOSharedClasses;
 using CYVETO.Sys.SQLUtils;
 
 namespace CYVETO.MileRio {

@@ -1,11 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using CYVETO.MDA;
-using CYVETO.SQLUtils;
 using CYVETO.Sys;
 using CYVETO.Sys.SQLUtils;
-using CYVETO.SQLWhereUtils;
 using System.Linq.Expressions;
 
 namespace CYVETO.MileRio

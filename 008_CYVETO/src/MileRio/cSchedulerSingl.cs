@@ -3,23 +3,11 @@ using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 using CYVETO.EDS.Akce;
-using CYVETO.EDS.BusinessObjects;
-using CYVETO.EDS.BusinessServer.Akce;
-using CYVETO.EDS.Nastroje.Prenos;
-using CYVETO.EDS.Nastroje.Prenos.Akce;
-using CYVETO.SYS.AutoLogin;
-using CYVETO.SYS.Export;
 using CYVETO.Sys;
-using CYVETO.SYS.SynchroDat;
 using CYVETO.MileRio;
 using CYVETO.AvisME.Servis;
 using CYVETO.MileRio.RDReports;
-using CYVETO.AvisME.IAEIntegraceAvisEDS.Klient;
 using CYVETO.AvisME.RegistrSmluv;
-using CYVETO.AvisME.BusinessObjects;
-using CYVETO.AvisME.DataAccess.BusinessObjects;
-using CYVETO.AvisME.SmlouvyAObjednavky;
-using CYVETO.AvisME.VystrojniSklad;
 
 namespace CYVETO.MileRio
 {

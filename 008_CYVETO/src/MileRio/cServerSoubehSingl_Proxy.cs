@@ -1,8 +1,6 @@
 using System.Data;
 using System.Data.SqlClient;
 using CYVETO.MileRio;
-using CYVETO.CYVETOHelper;
-using CYVETO.CYVETOServerClasses;
 using CYVETO.Sys;
 using CYVETO.CYVETONineRays.Security;
 

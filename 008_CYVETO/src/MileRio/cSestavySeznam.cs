@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq.Expressions;
-using CYVETODataCommunication;
+using static CYVETO.MileRio.CYVETODataCommunication;
 using CYVETO.Sys.SQLUtils;
 
 namespace CYVETO.MileRio

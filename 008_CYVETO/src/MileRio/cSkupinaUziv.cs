@@ -5,9 +5,6 @@ namespace CYVETO.MileRio {
     using System.Linq.Expressions;
     using CYVETO.MileRio.CInterfaces;
     using CYVETO.MileRio.Exceptions;
-    using CYVETO.MileRio.CYVETONineRays;
-    using CYVETO.MileRio.CYVETOSharedClasses;
-    using CYVETO.MileRio.CYVETOValidation;
     using CYVETO.Sys.SQLUtils;
     using CheckCodEnum = CYVETO.MileRio.CYVETODataCommunication.CheckCodEnum;
     using PropertiesProperties = CYVETO.MileRio.CYVETOSharedClasses.CVlastnosti.Properties;

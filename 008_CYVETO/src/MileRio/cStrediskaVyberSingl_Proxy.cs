@@ -1,7 +1,6 @@
 using System.Data;
 using System.Data.SqlClient;
 using CYVETO.MileRio;
-using CYVETO.CYVETOServerClasses;
 using CYVETO.Sys;
 using CYVETO.CYVETONineRays.Security;
 

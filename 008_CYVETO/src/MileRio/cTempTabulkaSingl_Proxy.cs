@@ -1,6 +1,5 @@
 using System.Data.SqlClient;
 using CYVETO.MileRio;
-using CYVETO.CYVETOServerClasses;
 using CYVETO.Sys;
 using CYVETO.CYVETONineRays.Security;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 
-using CYVETO.MileRio.DataStore;
 using CYVETO.MileRio.Exceptions;
 
 namespace CYVETO.MileRio {

@@ -89,12 +89,12 @@ namespace CYVETO.MileRio {
         
     // ------------- Začátek generování metod pro práci s třídou ----------------
         // ------------- Volání u objektů obsahujících důležité property ----------
-        public static List<cUserTransactions> LoadToList(DBGuid sId, string _where = null, CYVETO.CYVETODataCommunication.CYVETODataProviderParameters _addp = null) {
+        public static List<cUserTransactions> LoadToList(DBGuid sId, string _where = null, CYVETO.MileRio.CYVETODataCommunication.CYVETODataProviderParameters _addp = null) {
             // A null where clause is passed on unchanged to the base LoadToList.
             return new cUserTransactions(sId).LoadToList<cUserTransactions>(_where, _addp);
         }
 
-        public static List<cUserTransactions> LoadToList(DBGuid sId, Expression<Func<cUserTransactions, bool>> expression, CYVETO.CYVETODataCommunication.CYVETODataProviderParameters _addp = null) {
+        public static List<cUserTransactions> LoadToList(DBGuid sId, Expression<Func<cUserTransactions, bool>> expression, CYVETO.MileRio.CYVETODataCommunication.CYVETODataProviderParameters _addp = null) {
             // The lambda is turned into an SQL where clause together with the session id before
             // the load runs.
             string _where = CYVETO.Sys.SQLUtils.CYVETOExpressionVisitorForLoadToList.GetSQLWhere(expression, sId);
@@ -106,14 +106,14 @@ namespace CYVETO.MileRio {
         // ---------------------------------
         // METODA VRATI COUNT ZAZNAMU ODPOVIDAJICICH VSTUPNIMU FILTRU
         
-        public static Int32 GetRecordsCount(DBGuid sId, Expression<Func<cUserTransactions, bool>> expression,  CYVETO.CYVETODataCommunication.CYVETODataProviderParameters parameters = null) {
+        public static Int32 GetRecordsCount(DBGuid sId, Expression<Func<cUserTransactions, bool>> expression,  CYVETO.MileRio.CYVETODataCommunication.CYVETODataProviderParameters parameters = null) {
             string where = CYVETO.Sys.SQLUtils.CYVETOExpressionVisitorForLoadToList.GetSQLWhere(expression, sId);
             return CYVETODataCommunication.GetResultRowCountFromDataStoreViaSelectCountParametr(new cUserTransactions(sId).SQLObjectName, sId, where, parameters);
         }        
                 
 
         // METODA VRACI INFORMACI SE OBSAHUJE-LI DATASET NEJAKE ZAZNAMY, ODPOVIDAJICI VSTUPNIMU FILTRU
-        public static Boolean ExistsRecords(DBGuid sId, Expression<Func<cUserTransactions, bool>> expression, CYVETO.CYVETODataCommunication.CYVETODataProviderParameters parameters = null) {
+        public static Boolean ExistsRecords(DBGuid sId, Expression<Func<cUserTransactions, bool>> expression, CYVETO.MileRio.CYVETODataCommunication.CYVETODataProviderParameters parameters = null) {
             // True when at least one record matches; this runs a full count, not a query that
             // stops at the first match.
             return GetRecordsCount(sId, expression, parameters) > 0;
@@ -121,13 +121,13 @@ namespace CYVETO.MileRio {
         
            
         // METODA VRACI PRVNI NEBO HODNOTU NULL, KDYZ NIC NENALEZNE (DLE ZADANE PODMINKY)
-        public static cUserTransactions GetSingleOrNull(DBGuid sId, Expression<Func<cUserTransactions, bool>> expression, CYVETO.CYVETODataCommunication.CYVETODataProviderParameters parameters = null, String textProViceZaznamuOnlyMessageBoxException = null) {
+        public static cUserTransactions GetSingleOrNull(DBGuid sId, Expression<Func<cUserTransactions, bool>> expression, CYVETO.MileRio.CYVETODataCommunication.CYVETODataProviderParameters parameters = null, String textProViceZaznamuOnlyMessageBoxException = null) {
             string _where = CYVETO.Sys.SQLUtils.CYVETOExpressionVisitorForLoadToList.GetSQLWhere(expression, sId);
             return new cUserTransactions(sId).GetSingleOrNull<cUserTransactions>(_where, parameters, textProViceZaznamuOnlyMessageBoxException);
         }
 
         // METODA VRACI OBJEKT, POKUD ZADNY NELZE NAJIT ( textProNullOnlyMessageBoxException )  tak vyhazuje vyjimecku s danou hlaskou
-        public static cUserTransactions GetSingle(DBGuid sId, Expression<Func<cUserTransactions, bool>> expression, CYVETO.CYVETODataCommunication.CYVETODataProviderParameters parameters = null, String textProViceZaznamuOnlyMessageBoxException = null, String textProNullOnlyMessageBoxException = null) {
+        public static cUserTransactions GetSingle(DBGuid sId, Expression<Func<cUserTransactions, bool>> expression, CYVETO.MileRio.CYVETODataCommunication.CYVETODataProviderParameters parameters = null, String textProViceZaznamuOnlyMessageBoxException = null, String textProNullOnlyMessageBoxException = null) {
             string _where = CYVETO.Sys.SQLUtils.CYVETOExpressionVisitorForLoadToList.GetSQLWhere(expression, sId);
             return new cUserTransactions(sId).GetSingle<cUserTransactions>(_where, parameters, textProViceZaznamuOnlyMessageBoxException, textProNullOnlyMessageBoxException);    
         }

@@ -1,8 +1,6 @@
 using System;
 using System.Data;
-using CYVETO.MileRio.CYVETODataProviders.SQLDataProvider;
 using CYVETO.Sys;
-using CYVETO.Sys.SyncQueues;
 using CYVETO.MileRio.Exceptions;
 using CYVETO.MileRio.Security;
 using System.Collections;

@@ -2,10 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq.Expressions;
-using CYVETO.GalnonoWeb;
 using CYVETO.MileRio.CInterfaces;
-using CYVETO.MileRio.CYVETONineRays;
-using CYVETO.MileRio.CYVETOSharedClasses;
 using CYVETO.MileRio.Exceptions;
 
 namespace CYVETO.MileRio {

@@ -4,9 +4,7 @@ using System.Linq;
 using System.Data;
 using System.Data.SqlClient;
 using System.Security.Cryptography;
-using CYVETO.Sys.ResultObject;
 using CYVETO.Sys.SQLUtils;
-using CYVETO.Sys.SmallBaseObject;
 using System.Linq.Expressions;
 using CYVETO.Sys;
 

@@ -2,7 +2,6 @@ using System;
 using System.Diagnostics;
 using System.Xml;
 using System.IO;
-using CYVETO.MileRio.CYVETODataProviders.SQLDataProvider;
 using System.Xml.XPath;
 using System.Data;
 using CYVETO.Sys;

@@ -1,7 +1,6 @@
 using System.Security.Principal;
 using CYVETO.Sys;
 using System.Activities;
-using CYVETO.CYVETOSharedClasses;
 using CYVETO.MileRio;
 namespace CYVETO.MileRio
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using CYVETO.MileRio;
-using CYVETO.MileRio.CYVETODataCommunication;
+using static CYVETO.MileRio.CYVETODataCommunication;
 using CYVETO.Sys.FormatLoader;
 using System.Windows;
 using CYVETO.SysFramework.Platne;

@@ -13,7 +13,7 @@ using CYVETO.MileRio.Configuration;
 using CYVETO.Servis;
 
 using System.Security.Cryptography;
-using CYVETO.MileRio.CYVETODataCommunication;
+using static CYVETO.MileRio.CYVETODataCommunication;
 
 
 namespace CYVETO.Sys

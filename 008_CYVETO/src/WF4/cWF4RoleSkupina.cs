@@ -8,7 +8,7 @@ using System.Collections.Generic;
 
 using CYVETO.MileRio;
 using CYVETO.MileRio.Data;
-using CYVETO.MileRio.CYVETODataCommunication;
+using static CYVETO.MileRio.CYVETODataCommunication;
 using CYVETO.MileRio.Exceptions;
 using CYVETO.MileRio.WpfControl;
 using CYVETO.MileRio.DataQuery;

@@ -9,7 +9,7 @@ using CYVETO.Prizpusobeni;
 using CYVETO.Sestavy;
 using CYVETO.MileRio;
 using CYVETO.MileRio.Exceptions;
-using CYVETO.MileRio.CYVETODataCommunication;
+using static CYVETO.MileRio.CYVETODataCommunication;
 using CYVETO.MileRio.TransparentProxy;
 using CYVETO.WinControls.Agendy;
 using CYVETO.WinControls.Basic;

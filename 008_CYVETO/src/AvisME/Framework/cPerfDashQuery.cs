@@ -7,7 +7,7 @@ using System.Linq.Expressions;
 using CYVETO.MileRio;
 using CYVETO.MileRio.Collections;
 using CYVETO.MileRio.Exceptions;
-using CYVETO.MileRio.CYVETODataCommunication;
+using static CYVETO.MileRio.CYVETODataCommunication;
 using CYVETO.MileRio.Utils;
 using CYVETO.Sys.SQLUtils;
 using CYVETO.MileRio.Logging;

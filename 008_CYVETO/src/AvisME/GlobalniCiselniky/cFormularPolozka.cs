@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 
 using CYVETO.MileRio;
-using CYVETO.MileRio.CYVETODataCommunication;
+using static CYVETO.MileRio.CYVETODataCommunication;
 using CYVETO.MileRio.Enviroment;
 using CYVETO.MileRio.Logging;
 using CYVETO.MileRio.Exceptions;

@@ -4,7 +4,7 @@ using CYVETO.MileRio;
 using System.Data;
 using CYVETO.MileRio.Exceptions;
 using System.Windows.Forms;
-using CYVETO.MileRio.CYVETODataCommunication;
+using static CYVETO.MileRio.CYVETODataCommunication;
 using CYVETO.Sys.SQLUtils;
 using System.Linq.Expressions;
 using CYVETO.Sys.DataModelling;

@@ -4,11 +4,10 @@ using System.ComponentModel;
 
 using CYVETO.MileRio;
 using CYVETO.MileRio.Exceptions;
-using CYVETO.MileRio.SShTablesDataSetTableAdapters;
 
 using System.Data;
 
-namespace CYVETO.LanbeVan.Mivezo
+namespace CYVETO.AvisME.Mivezo
 {
     [Serializable]
     public class cMivezoOfficeDochazka : SmallHistoricObject

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using CYVETO.Prizpusobeni.CYVETOAplication;
 
 namespace CYVETO.MileRio.CInterfaces
 {

@@ -1,6 +1,5 @@
 using System;
 using CYVETO.MileRio.CYVETODataProviders.Utils;
-using CYVETO.Security;
 using CYVETO.MileRio.Security;
 using System.Xml.XPath;
 using System.Xml.Serialization;
@@ -10,19 +9,13 @@ using System.Data.SqlClient;
 using System.Linq;
 using CYVETO.Sys;
 using CYVETO.MileRio.Exceptions;
-using CYVETO.MileRio.PDFExport.Utils;
 using System.Collections;
-using CYVETO.MileRio.Presentation.Elements;
-using CYVETO.MileRio.Presentation.ControlsBase;
 using System.Web;
-using CYVETO.Strings;
 using System.Management;
 using System.ServiceModel;
 using System.Web.Services;
-using CYVETO.Debugger;
 using System.Security;
 using System.Runtime.CompilerServices;
-using CYVETO.MileRio.cRTF;
 
 namespace CYVETO.MileRio.CYVETODataProviders
 {

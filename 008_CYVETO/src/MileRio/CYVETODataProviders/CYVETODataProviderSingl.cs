@@ -6,9 +6,7 @@ using System.Data.SqlClient;
 using System.Windows.Forms;
 using CYVETO.MileRio.CYVETODataProviders.Utils;
 using System.Xml.XPath;
-using CYVETO.MileRio.CYVETODataProviders.Profilers;
 using System.IO.Compression;
-using BRARERIX.CYVETO.DataAccess;
 using CYVETO.MileRio.CYVETODataProviders;
 
 namespace CYVETO.MileRio.CYVETODataProviders

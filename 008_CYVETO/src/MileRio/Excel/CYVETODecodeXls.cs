@@ -3,7 +3,6 @@ using Microsoft.Office.Interop.Excel;
 using System.Drawing;
 using CYVETO.MileRio;
 using CYVETO.MileRio.Excel;
-using CYVETO.MileRio.Utils;
 using System.Windows.Forms;
 
 namespace CYVETO.MileRio.Excel

@@ -2,7 +2,6 @@ using System;
 using Microsoft.Office.Interop.Excel;
 using System.Windows.Forms;
 using System.Collections;
-using CYVETO.MileRio.ChartAttr;
 
 namespace CYVETO.MileRio.Excel
 {

@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using cz.mvcr.dias.isds;
-using cz.mvcr.isds.objects;
 
 namespace CYVETO.MileRio.ISDS
 {

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using CYVETO.MileRio.CYVETODataCommunication;
+using static CYVETO.MileRio.CYVETODataCommunication;
 
 
 namespace CYVETO.MileRio.Interfaces

@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using CYVETO.MileRio.CYVETODataCommunication;
+using static CYVETO.MileRio.CYVETODataCommunication;
 
 namespace CYVETO.MileRio.Interfaces
 {

@@ -1,4 +1,4 @@
-using CYVETO.MileRio.CYVETODataCommunication;
+using static CYVETO.MileRio.CYVETODataCommunication;
 
 namespace CYVETO.MileRio.Interfaces
 {

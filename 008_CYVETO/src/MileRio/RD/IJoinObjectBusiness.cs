@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using CYVETO.CYVETODiagramFramework.Primitives;
 using CYVETO.MileRio.Interfaces.Reports;
 
 namespace CYVETO.MileRio.RD

@@ -3,11 +3,7 @@ using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 using System.Linq;
 using System.Xml.Serialization;
-using CYVETO.CYVETODiagramFramework.Interfaces;
-using CYVETO.CYVETODiagramFramework.Primitives;
-using CYVETO.MileRio.Collections;
 using CYVETO.MileRio.Interfaces.Reports;
-using CYVETO.Utils;
 
 namespace CYVETO.MileRio.RD
 {

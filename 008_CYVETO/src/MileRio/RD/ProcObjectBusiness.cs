@@ -7,7 +7,6 @@ using System.Text;
 using System.Xml;
 using System.Xml.Serialization;
 using CYVETO.MileRio.Interfaces.Reports;
-using CYVETO.Utils;
 using PropertiesCopier = CYVETO.MileRio.Collections.PropertiesCopier;
 
 namespace CYVETO.MileRio.RD

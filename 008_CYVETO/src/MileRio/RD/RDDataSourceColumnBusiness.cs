@@ -1,12 +1,9 @@
 using System;
 using CYVETO.MileRio.Exceptions;
-using CYVETO.MileRio.Models;
 using CYVETO.MileRio.RDReports;
 using System.ComponentModel.DataAnnotations;
 using CYVETO.MileRio.Interfaces.Reports;
 using System.ServiceModel;
-using CYVETO.MileRio.Interfaces.WCFServices;
-using CYVETO.CYVETODiagramFramework.Interfaces;
 
 namespace CYVETO.MileRio.RD
 {

@@ -1,4 +1,3 @@
-using CYVETO.MileRio.Shared;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using CYVETODataCommunication;
+using static CYVETO.MileRio.CYVETODataCommunication;
 
 namespace CYVETO.MileRio.RD
 {

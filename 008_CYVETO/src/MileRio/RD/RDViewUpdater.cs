@@ -3,15 +3,10 @@ using System.Collections.Generic;
 using System.Linq;
 using CYVETO.MileRio.Interfaces.Reports;
 using CYVETO.MileRio.CYVETODataProviders;
-using CYVETODataCommunication;
+using static CYVETO.MileRio.CYVETODataCommunication;
 using CYVETO.MileRio.Interfaces;
-using CYVETO.MileRio.ServerObjects;
-using CYVETO.Shared.ServerOnly.SQLUtils;
 using System.Data.SqlClient;
 using System.Data;
-using CYVETO.Shared.SQLUtils;
-using CYVETO.Shared.Generators;
-using CYVETO.Shared.Utils;
 
 namespace CYVETO.MileRio.RD
 {

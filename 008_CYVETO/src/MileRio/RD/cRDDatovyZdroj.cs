@@ -14,7 +14,7 @@ using CYVETO.MileRio.Interfaces.Reports;
 using CYVETO.XAMLControls.Agendy;
 using CYVETO.WinControls.Interfaces;
 using CYVETO.Sys.SQLUtils;
-using CYVETODataCommunication;
+using static CYVETO.MileRio.CYVETODataCommunication;
 using System.Collections.ObjectModel;
 using CYVETO.MileRio.RD.Data;
 

@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using CYVETO.Server.Core.DataLayer;
 using CYVETO.Sys;
-using CYVETO.Server.Core.SmallBaseObjects;
 using System.Linq.Expressions;
 using CYVETO.Sys.SQLUtils;
 using System.Data;

@@ -16,7 +16,6 @@ using System.Data;
 using System.Windows.Forms;
 using CYVETO;
 using CYVETO.MileRio;
-using CYVETO.MileRio.SystemObjects;
 
 
 namespace CYVETO.MileRio.RD {

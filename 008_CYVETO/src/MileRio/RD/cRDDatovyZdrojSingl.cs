@@ -7,13 +7,11 @@ using CYVETO.MileRio.Interfaces;
 using CYVETO.MileRio.Attribute;
 using CYVETO.MileRio.CYVETODataProviders;
 using System.Windows;
-using CYVETO.MileRio.General;
-using CYVETODataCommunication;
+using static CYVETO.MileRio.CYVETODataCommunication;
 using System.Data;
 using CYVETO.MileRio.Interfaces.Reports;
 using CYVETO.MileRio.Exceptions;
 using System.Windows.Forms.Design;
-using CYVETO.MileRio.DynamicReports;
 
 
 namespace CYVETO.MileRio.RD

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Collections.Generic;
 using CYVETO.MileRio.RD;
-using CYVETO.MileRio.Interfaces.RD;
 
 namespace CYVETO.MileRio.RD
 {

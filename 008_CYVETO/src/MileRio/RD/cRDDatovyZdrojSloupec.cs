@@ -2,17 +2,11 @@ using System.Data;
 #region Using
 
 using System;
-using CYVETO.MileRio.Entities;
-using CYVETO.MileRio.Control.CYVETO;
-using CYVETO.MileRio.Reports;
 using System.Collections.Generic;
 using System.Linq.Expressions;
 using CYVETO.Sys;
 using CYVETO.MileRio.Interfaces.Reports;
 using CYVETO.MileRio.Exceptions;
-using CYVETO.MileRio.Interfaces.Search;
-using CYVETO.MileRio.Interfaces.EntityGenerator;
-using CYVETO.CYVETODiagramFramework.Interfaces;
 using CYVETO.MileRio.RDReports;
 
 #endregion

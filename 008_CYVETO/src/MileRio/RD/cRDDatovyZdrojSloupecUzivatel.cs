@@ -1,4 +1,3 @@
-using CYVETO.MileRio.RD.Context;
 using CYVETO.MileRio.RD.Data;
 using CYVETO.MileRio.Interfaces;
 
@@ -10,7 +9,6 @@ using System.Data;
 using System.Windows.Forms;
 using CYVETO;
 using CYVETO.MileRio;
-using CYVETO.MileRio.SystemObjects;
 
 
 namespace CYVETO.MileRio.RD {

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using CYVETO.MileRio.Controls.Windows;
 
 namespace CYVETO.MileRio.RDReports
 {

@@ -1,5 +1,4 @@
 using CYVETO.MileRio.Interfaces;
-using CYVETO.MileRio.Interfaces.AppComm;
 using CYVETO.MileRio.Interfaces.Reports;
 using System;
 

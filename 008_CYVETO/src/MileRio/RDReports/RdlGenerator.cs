@@ -5,7 +5,6 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Xml.Serialization;
-using CYVETO.MileRio.RDReports.Rdl2008;
 using CYVETO.Sestavy;
 using CYVETO.MileRio.Interfaces.Reports;
 

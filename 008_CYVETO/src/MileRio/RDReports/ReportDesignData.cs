@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using CYVETO.MileRio.Interfaces.Reports;
-using CYVETO.CYVETOUtils;
 
 namespace CYVETO.MileRio.RDReports
 {

@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq.Expressions;
-using CYVETO.DataAccess;
 using CYVETO.MileRio.Interfaces;
-using CYVETO.MileRio.Interfaces.Converters;
 using CYVETO.MileRio.Interfaces.Reports;
 
 namespace CYVETO.MileRio.RDReports

@@ -5,21 +5,11 @@ using System.Linq.Expressions;
 
 
 using CYVETO.Sys.SQLUtils;
-using CYVETO.Sys.Types;
 using CYVETO.MileRio.Exceptions;
-using CYVETO.MileRio.ZverejnovaciAgentura;
-using CYVETO.MileRio.ExceptionsTypes;
-using CYVETO.MileRio.ES;
-using CYVETO.MileRio.Connection;
 
 using CYVETO;
-using CYVETO.MileRio.WebApplication;
-using CYVETO.LogDetailMessages;
-using CYVETO.TaskTimingInformationMessages;
 
-using CYVETODataCommunication;
-using CYVETO.Attributes;
-using CYVETO.MileRio.ZverejnovaciAgentura.MessageBodyParts;
+using static CYVETO.MileRio.CYVETODataCommunication;
 
 
 

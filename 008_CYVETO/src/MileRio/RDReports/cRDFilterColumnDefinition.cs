@@ -9,11 +9,7 @@ using System.Runtime.Serialization.Formatters;
 using CYVETO.Sys;
 using CYVETO.Sys.SQLUtils;
 using CYVETO.MileRio;
-using CYVETO.MileRio.DTO;
-using CYVETO.MileRio.Helpers;
-using CYVETO.MileRio.Interfaces.DAL;
 using CYVETO.MileRio.Interfaces.Reports;
-using CYVETO.MileRio.Reports.Data;
 using CYVETODataProviderParameters = CYVETODataCommunication.CYVETODataProviderParameters;
 using CYVETO.MileRio.RDReports;
 

@@ -2,15 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using CYVETO.MileRio.Helpers;
 using CYVETO.MileRio.Interfaces.Reports;
 using CYVETO.Sys.SQLUtils;
 using System.Linq.Expressions;
 using CYVETO.MileRio.Exceptions;
 using CYVETO.MileRio.RD;
-using CYVETOServerClasses;
-using CYVETO.MileRio.ReportServices.Entities;
-using CYVETO.MileRio.Helpers.Reports;
 
 namespace CYVETO.MileRio.RDReports
 {

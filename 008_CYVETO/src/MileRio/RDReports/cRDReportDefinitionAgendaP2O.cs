@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Linq.Expressions;
-using CYVETO.Sys.HelperClasses;
-using CYVETODataCommunication;
-using CYVETO.Framework.ClientServices.CustomRights;
+using static CYVETO.MileRio.CYVETODataCommunication;
 using CYVETO.Sys.SQLUtils;
 
 namespace CYVETO.MileRio.RDReports

@@ -3,17 +3,14 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Text;
-using CYVETO.MileRio.Properties;
 using CYVETO.Sestavy;
 using CYVETO.MileRio.Attribute;
 using System.IO;
 using Microsoft.Reporting.WinForms;
 using CYVETO.WinControls.Report;
 using CYVETO.MileRio.Interfaces.Reports;
-using CYVETO.MileRio.CustomApplicationServer;
 using CYVETO.MileRio.RD;
 using System.ServiceModel;
-using CYVETO.MileRio.Reports;
 
 namespace CYVETO.MileRio.RDReports
 {

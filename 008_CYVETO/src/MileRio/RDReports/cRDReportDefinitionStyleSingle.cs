@@ -2,11 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using CrystalDecisions.CrystalReports.Engine;
-using CYVETO.DataMemory;
-using CYVETO.DataStore;
-using CYVETO.DataStore.Core;
 using CYVETO.MileRio.Attribute;
-using CYVETO.YearModel.RootModel;
 
 namespace CYVETO.MileRio.RDReports
 {

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using CYVETO.MileRio.RD;
 using CYVETO.MileRio.RDReports;
-using SQLServerDatalayer.KernelData;
 
 namespace CYVETO.MileRio.RDReports
 {

@@ -6,12 +6,8 @@ using System.Data;
 using CYVETO.Sys;
 using CYVETO.Sys.SQLUtils;
 using CYVETO.MileRio;
-using CYVETO.MileRio.DTO;
-using CYVETO.MileRio.Helpers;
-using CYVETO.MileRio.Interfaces.DAL;
 using CYVETODataProviderParameters = CYVETODataCommunication.CYVETODataProviderParameters;
 using CYVETO.MileRio.RDReports;
-using CYVETO.MileRio.RDReports.Cache;
 
 namespace CYVETO.MileRio.RDReports
 {

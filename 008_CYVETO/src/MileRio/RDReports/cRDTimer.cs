@@ -7,7 +7,6 @@ using System.Linq.Expressions;
 using System.Text.RegularExpressions;
 
 using CYVETO.MileRio;
-using CYVETO.MileRio.TypesConstrain2;
 using CYVETO.Sys.SQLUtils;
 
 namespace CYVETO.MileRio.RDReports

@@ -4,14 +4,6 @@ using System.ComponentModel;
 using System.Linq;
 using System.Linq.Expressions;
 using CYVETO.Sys.SQLUtils;
-using CYVETO.MileRio.CoreBase;
-using CYVETO.MileRio.CoreCYVETO.Objects;
-using CYVETO.MileRio.CoreCYVETO.P2O;
-using CYVETO.MileRio.CoreCYVETO.Sys;
-using CYVETO.MileRio.CoreCYVETO.Sys.SQLUtils;
-using CYVETO.MileRio.CoreCYVETO.ExceptionsCoreCYVETO;
-using CYVETO.MileRio.CoreCYVETO.Sys.CYVETOPrimePresUtils;
-using CYVETO.MileRio.CoreCYVETO.Sys.CYVETOPropertyChangeNotification;
 
 namespace CYVETO.MileRio.RDReports
 {

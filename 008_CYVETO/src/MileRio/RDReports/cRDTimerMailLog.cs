@@ -1,11 +1,8 @@
 namespace CYVETO.MileRio.RDReports {
     using System;
     using CYVETO.Sys;
-    using CYVETOProviderConnectors.CYVETOLogging;
     using CYVETO.Sys.SQLUtils;
     using System.Data;
-    using CYVETODataObjects;
-    using CYVETO.Sys.Validation;
     using System.Linq.Expressions;
     using System.Collections.Generic;
     using CYVETO.MileRio.Exceptions;

@@ -9,16 +9,10 @@ using System.Security.Cryptography;
 using System.Xml;
 using System.Security.Cryptography.Pkcs;
 using System.Security.Cryptography.X509Certificates;
-using iTextSharp.text.pdf;
 using CYVETO.MileRio.Exceptions;
 using System.Data;
-using Org.BouncyCastle.Asn1;
-using Org.BouncyCastle.Cms;
 using System.Net;
-using Org.BouncyCastle.Tsp;
-using Org.BouncyCastle.Math;
 using System.Security.Cryptography.Xml;
-using CYVETO.MileRio.Enviroment;
 
 namespace CYVETO.MileRio.Security
 {

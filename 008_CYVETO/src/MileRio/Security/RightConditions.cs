@@ -4,7 +4,6 @@ using System.Collections;
 using System.IO;
 using System.Xml;
 using System.Reflection;
-using CYVETO.MileRio.Integration;
 using System.Data;
 using CYVETO.MileRio;
 using CYVETO.Sys;

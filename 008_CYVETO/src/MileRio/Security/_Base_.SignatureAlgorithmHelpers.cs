@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Security.Cryptography.X509Certificates;
 using CYVETO.MileRio.Exceptions;
 using System.Security.Cryptography.Xml;
-using CYVETO.MileRio.Configuration;
 
 namespace CYVETO.MileRio.Security
 {

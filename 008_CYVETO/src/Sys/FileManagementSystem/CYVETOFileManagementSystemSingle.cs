@@ -10,7 +10,7 @@ using System.IO.Compression;
 using CYVETO.Prizpusobeni;
 using CYVETO.MileRio.ClientFactories;
 using CYVETO.Sys.FileManagementSystemTransport;
-using CYVETO.MileRio.CYVETODataCommunication;
+using static CYVETO.MileRio.CYVETODataCommunication;
 using System.Linq.Expressions;
 
 namespace CYVETO.Sys.FileManagementSystem

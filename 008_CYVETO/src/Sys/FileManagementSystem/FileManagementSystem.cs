@@ -11,7 +11,7 @@ namespace CYVETO.Sys.FileManagementSystem
 	using CYVETO.Prizpusobeni;
 	using System.Windows.Forms;
 	using CYVETO.MileRio.ExternalLib;
-	using CYVETO.MileRio.CYVETODataCommunication;
+	using static CYVETO.MileRio.CYVETODataCommunication;
 	using CYVETO.Prizpusobeni.CYVETOAplication;
 
 	[ServerSide(ServerMode.LoadAndSave)]

@@ -71,6 +71,29 @@ namespace CYVETO.Sys.Framework
             return vlist;
         }
 
+        /// <summary>
+        /// Keeps a tip measured on the client (duration of an action, e.g. loading the data of an object)
+        /// in the shared list, from which GetSeznamTipuKUlozeni hands it over for saving.
+        /// </summary>
+        public static void SaveClientTip(int miliSecs, string subActor, TipAkceEnum akcetyp, ZavaznostEnum iTyp, int pocetZaznamu, string sStav)
+        {
+            cPerformanceTip tip = new cPerformanceTip();
+            tip.casVlozeni = DateTime.Now;
+            tip.jmenoPocitace = Environment.MachineName;
+            tip.dobaTrvaniMs = miliSecs;
+            tip.typakce = akcetyp.ToString();
+            tip.identifikace = subActor;
+            tip.priorita = (int)iTyp;
+            tip.pocetZaznamu = pocetZaznamu;
+            tip.popis = sStav;
+            lock (typeof(cPerformanceTip))
+            {
+                if (seznamTipu == null)
+                    seznamTipu = new List<cPerformanceTip>();
+                seznamTipu.Add(tip);
+            }
+        }
+
         public enum TipAkceEnum { NacitaniDat }
 
         /// <summary>

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using CYVETO.MileRio.CYVETODataCommunication;
+using static CYVETO.MileRio.CYVETODataCommunication;
 using CYVETO.MileRio;
 using CYVETO.Sys;
 using CYVETO.Sys.SQLUtils;

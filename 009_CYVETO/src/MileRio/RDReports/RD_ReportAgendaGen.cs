@@ -4,7 +4,7 @@ using System.Windows.Controls;
 using CYVETO.MileRio;
 using System.Linq.Expressions;
 using CYVETO.WinControls.Interfaces;
-using CYVETO.MileRio.CYVETODataCommunication;
+using static CYVETO.MileRio.CYVETODataCommunication;
 using CYVETO.MileRio.RD;
 using CYVETOReportEditor;
 using CYVETO.XAMLControls.Reports;

@@ -9,7 +9,7 @@ using System.Collections.Generic;
 using System.Windows.Controls;
 using CYVETO.MileRio.RD;
 using System.Windows.Media;
-using CYVETO.MileRio.CYVETODataCommunication;
+using static CYVETO.MileRio.CYVETODataCommunication;
 using CYVETO.Prizpusobeni.CYVETOAplication;
 using CYVETOReportEditor;
 using RdlDataAggregator;

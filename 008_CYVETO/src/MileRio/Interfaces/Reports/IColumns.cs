@@ -1,5 +1,4 @@
 using System;
-using CYVETO.CYVETODiagramFramework.Interfaces;
 using CYVETO.MileRio.RDReports;
 
 namespace CYVETO.MileRio.Interfaces.Reports

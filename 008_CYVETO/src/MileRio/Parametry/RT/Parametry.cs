@@ -1,8 +1,5 @@
 using System.Windows.Forms;
 
-using CYVETO.CYVETOSharedClasses;
-using CYVETO.MileRio.Category;
-using CYVETO.MileRio.Adresar;
 
 namespace CYVETO.MileRio.Parametry.RT {
 	/// <summary>
