@@ -1857,7 +1857,16 @@ namespace CYVETO.MileRio
       Load = 8,
       Insert = 16,
       Update = 32,
-      Delete = 64
+      Delete = 64,
+      // Other names callers give the flags: the minimal rights (value 2, as cParametry says) and
+      // read/write/new/delete.
+      ID = Create,
+      Stav = Create,
+      Poznamka = Create,
+      crRead = Load,
+      crWrite = Update,
+      crNew = Insert,
+      crDelete = Delete
     }
   }
 }

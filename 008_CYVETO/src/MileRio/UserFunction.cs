@@ -182,5 +182,19 @@ namespace CYVETO.MileRio
                 new CYVETODataCommunication.CYVETODataProviderParameters("cisUzlu", cisUzlu));
             return dt != null && dt.Rows.Count > 0 && dt.Rows[0]["typUzlu"].ToString() == "C";
         }
+
+        /// <summary>
+        /// The port of the application server the client talks to: of the first endpoint address in the client
+        /// configuration (CYVETOAplication.ClientConfigFile); "" when there is none (no server, as in this program).
+        /// </summary>
+        public static string GetApplicationPort()
+        {
+            string soubor = CYVETO.Prizpusobeni.CYVETOAplication.ClientConfigFile;
+            if (string.IsNullOrEmpty(soubor) || !System.IO.File.Exists(soubor))
+                return "";
+            System.Xml.Linq.XElement endpoint = System.Xml.Linq.XDocument.Load(soubor).Descendants("endpoint").FirstOrDefault(e => e.Attribute("address") != null);
+            Uri adresa;
+            return endpoint != null && Uri.TryCreate((string)endpoint.Attribute("address"), UriKind.Absolute, out adresa) ? adresa.Port.ToString() : "";
+        }
     }
 }

@@ -13,7 +13,7 @@ namespace CYVETO.MileRio
 		{
         }
 
-        [CYVETO.MileRio.Attribute.MethodSingl]
+        [CYVETO.MileRio.MethodSingl]
         public void SaveSelectedStred(DBGuid sId, DataTable tmpDataTable, string sestava, bool ok)
         {
             // Removes the user's stored selection for this report before anything else, so when ok

@@ -13,7 +13,7 @@ namespace CYVETO.MileRio
 		{
         }
 
-        [CYVETO.MileRio.Attribute.MethodSingl]
+        [CYVETO.MileRio.MethodSingl]
         public void SaveSelectedSynt(DBGuid sId, DataTable tmpDataTable, string sestava, bool ok)
         {
             // Clears the stored account-group selection for this report first; with ok false

@@ -12,7 +12,7 @@ namespace CYVETO.MileRio
 		public cTempTabulkaSingl()
 		{
 		}
-        [CYVETO.MileRio.Attribute.MethodSingl()]
+        [CYVETO.MileRio.MethodSingl()]
         public void NaplnTempTabulku(DBGuid sId, string[] sData, string sField, bool vymazatPredNaplnenim, string znacka, bool vymazatJenZnacku)
         {
             // A null array does nothing at all, not even the clearing asked for by

@@ -13,7 +13,7 @@ namespace CYVETO.MileRio
 		{
         }
 
-        [CYVETO.MileRio.Attribute.MethodSingl]
+        [CYVETO.MileRio.MethodSingl]
         public void SaveSelectedUcel(DBGuid sId, DataTable tmpDataTable, string sestava, bool ok)
         {
             // Clears this report's stored purpose selection first; a false ok leaves it empty.

@@ -6,7 +6,7 @@ namespace CYVETO.Prizpusobeni
     /// </summary>
     public class CYVETOAplication
     {
-        public enum CYVETOTypRozhrani { WinForms, WinFormClient, WPF, Plny, ZexterniNakup, CYVETO_consolova_aplikace, CYVETO_WPF, CYVETO_WPF_TOUCH, CYVETO_MFC }
+        public enum CYVETOTypRozhrani { WinForms, WinFormClient, WPF, Plny, ZexterniNakup, CYVETO_consolova_aplikace, CYVETO_WPF, CYVETO_WPF_TOUCH, CYVETO_MFC, IntegraceSAM3 }
 
         public enum ApplicationIdentifierEnum { None, EDS, SVMS, AvisME, PeltaVan }
 
@@ -20,10 +20,5 @@ namespace CYVETO.Prizpusobeni
         public static string ClientConfigFile { get; set; }
         /// <summary>Text of the client configuration once read.</summary>
         public static string ClientConfigCache { get; set; }
-
-        /// <summary>The error handling (CYVETOAplication.CYVETOErrors.UserErrors(...)).</summary>
-        public class CYVETOErrors : CYVETO.MileRio.CYVETOError
-        {
-        }
     }
 }

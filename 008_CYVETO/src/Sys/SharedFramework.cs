@@ -49,6 +49,12 @@ namespace CYVETO.Sys
             }
         }
 
+        /// <summary>Whether the code runs in a web application (IIS).</summary>
+        public static bool BezimPodIIS
+        {
+            get { return System.Web.Hosting.HostingEnvironment.IsHosted; }
+        }
+
         public static string GetAndCreatePermanentDirectory
         {
             get { return CYVETOAdresarKterySeNemaze; }

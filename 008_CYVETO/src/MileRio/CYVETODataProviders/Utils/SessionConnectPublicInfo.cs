@@ -6,17 +6,17 @@ namespace CYVETO.MileRio.CYVETODataProviders.Utils
     [Serializable]
     public class SessionConnectPublicInfo
     {
-        public SessionConnectPublicInfo(string dbServerName, string dbName, bool stateServer, bool useForNonLoggedUsers)
+        public SessionConnectPublicInfo(string dbServerName, string dbName, bool stateServer, bool useSettingsForNonLoggedUsers)
         {
             DBServerName = dbServerName;
             DBName = dbName;
             StateServer = stateServer;
-            UseForNonLoggedUsers = useForNonLoggedUsers;
+            UseSettingsForNonLoggedUsers = useSettingsForNonLoggedUsers;
         }
 
         public string DBServerName { get; private set; }
         public string DBName { get; private set; }
         public bool StateServer { get; private set; }
-        public bool UseForNonLoggedUsers { get; private set; }
+        public bool UseSettingsForNonLoggedUsers { get; private set; }
     }
 }
