@@ -131,7 +131,7 @@ namespace CYVETO.MileRio
             }
             else
                 // Pokud nebyl nalezen zadny parametr vyhodi se vyjimka
-                throw new NeexistujiciParametrException { NazevParametru = key };
+                throw new Exceptions.NeexistujiciParametrException { NazevParametru = key };
         }
 
         #region Overrides

@@ -799,8 +799,8 @@ namespace CYVETO.MileRio.CYVETODataProviders
                 && cyvetoDataProvider.TransactionInfo.HistoryCommandsLate.Count > 0)
             {
                 // ulozeni do History
-                SmallBaseObject.SaveListBulkViaXML(cyvetoDataProvider.TransactionInfo.HistoryCommandsLate.Select(s => s.HistoricItem as SmallHistoricItem), runAfterSaveEvent: false,
-                    rulesToUse: SmallBaseObject.SaveListBulkViaXMLRulesEnum.PokudXMLAPrepsanyServerSaveNeboCheckBeforeSaveServerTakException);
+                SmallBaseObject.SaveListBulkViaXML(cyvetoDataProvider.TransactionInfo.HistoryCommandsLate.Select(s => s.HistoricItem as SmallHistoricItem),
+                    saveListBulkViaXMLRules: SmallBaseObject.SaveListBulkViaXMLRulesEnum.PokudXMLAPrepsanyServerSaveNeboCheckBeforeSaveServerTakException);
                 cyvetoDataProvider.TransactionInfo.HistoryCommandsLate = null;
             }
 
