@@ -15,7 +15,52 @@ namespace CYVETO.MileRio.Attribute
         /// </summary>
         ClientActivated=0,
         SingleCall=1,
-        SingletOn=2
+        SingletOn=2,
+        // Further modes the [ServerSide] attributes of the parts name; they only label the class.
+        Always,
+        ASP,
+        Back,
+        Both,
+        CaseManager,
+        ClassMethods,
+        ClientSync,
+        CpuIntensive,
+        enumNative,
+        Execution,
+        LoadAndSave,
+        MethodOverrideProxy,
+        NeedServersideImplementation,
+        NineRaysServer,
+        NotCachedOnlyServerSingl,
+        OKServer,
+        OneInstance,
+        OnlyNrSingl,
+        OnlyOnce,
+        onlyServers,
+        OnlyServerSideInSingl,
+        Process,
+        Regular,
+        Server,
+        ServerCallBOs,
+        ServerOfSingl,
+        ServerOnly,
+        ServerPortable,
+        serverSide,
+        ServiceOnly,
+        SharedInstance,
+        Singl,
+        SingleOperation,
+        SingleServer,
+        SingleStreaming,
+        Singleton,
+        SINGLETON,
+        SingletonPerProcess,
+        SSWEXE,
+        StateServer,
+        Static,
+        TransShare,
+        win,
+        WindowsDLL
     }
     /// <summary>
     /// This Attribute is to declare the mode of the server
@@ -28,6 +73,12 @@ namespace CYVETO.MileRio.Attribute
         public ServerSideAttribute(ServerMode mode)
         {
             this.m_mode=mode;
+        }
+        /// <summary>
+        /// Without a mode the class is marked with the default mode (ClientActivated).
+        /// </summary>
+        public ServerSideAttribute()
+        {
         }
         public ServerMode Mode
         {

@@ -1,5 +1,5 @@
 using System.Data;
-using StateServer;
+using static CYVETO.Sys.StateServer;
 using CYVETO.Servis;
 using CYVETO.MileRio;
 

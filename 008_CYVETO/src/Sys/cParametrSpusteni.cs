@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
 using CYVETO.MileRio;
-using CYVETO.MileRio.CYVETODataCommunication;
-using CYVETO.Sys.FormatLoader;
+using static CYVETO.MileRio.CYVETODataCommunication;
 using System.Windows;
-using CYVETO.SysFramework.Platne;
 using CYVETO.Sys.SQLUtils;
 using System.Data;
 using System.Data.SqlClient;

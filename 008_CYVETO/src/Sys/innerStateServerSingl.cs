@@ -9,11 +9,10 @@ using CYVETO.MileRio.Attribute;
 using CYVETO.MileRio.CYVETODataProviders;
 using System.Timers;
 using CYVETO.MileRio.CYVETODataProviders.Utils;
-using CYVETO.MileRio.Configuration;
 using CYVETO.Servis;
 
 using System.Security.Cryptography;
-using CYVETO.MileRio.CYVETODataCommunication;
+using static CYVETO.MileRio.CYVETODataCommunication;
 
 
 namespace CYVETO.Sys

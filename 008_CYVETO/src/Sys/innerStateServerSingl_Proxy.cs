@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using StateServer;
+using static CYVETO.Sys.StateServer;
 using CYVETO.Servis;
 using CYVETO.MileRio;
 

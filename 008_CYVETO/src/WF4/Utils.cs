@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using CYVETO.MileRio;
 using CYVETO.WF4;
-using CYVETO.Interface;
 using System.Windows.Forms;
 using System.Windows;
 using System.Activities;
@@ -12,8 +11,6 @@ using System.Xaml;
 using System.Activities.XamlIntegration;
 using System.Windows.Markup;
 using System.Data;
-using CYVETO.MileRio.Data;
-using CYVETO.WF4.Proxies;
 
 namespace CYVETO.WF4
 {

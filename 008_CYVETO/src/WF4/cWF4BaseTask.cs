@@ -2,7 +2,6 @@ namespace CYVETO.WF4
 {
     using CYVETO.MileRio;
     using CYVETO.MileRio.Exceptions;
-    using CYVETO.MileRio.SQLProvider;
     using CYVETO.Sys.SQLUtils;
     using System;
     using System.Collections.Generic;

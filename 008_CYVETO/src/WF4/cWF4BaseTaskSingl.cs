@@ -1,6 +1,5 @@
 using CYVETO.MileRio;
-using CYVETO.MileRio.CYVETODataCommunication;
-using CYVETO.MileRio.Templates;
+using static CYVETO.MileRio.CYVETODataCommunication;
 
 using System.Collections.Generic;
 

@@ -6,7 +6,7 @@ using CYVETO.Sys;
 using CYVETO.Sys.SQLUtils;
 using CYVETO.MileRio;
 using CYVETO.MileRio.Exceptions;
-using CYVETO.MileRio.CYVETODataCommunication;
+using static CYVETO.MileRio.CYVETODataCommunication;
 
 namespace CYVETO.WF4
 {

@@ -1,5 +1,5 @@
 using CYVETO.MileRio;
-using CYVETO.MileRio.CYVETODataCommunication;
+using static CYVETO.MileRio.CYVETODataCommunication;
 using CYVETO.MileRio.Attribute;
 
 using System;

@@ -7,16 +7,8 @@ using System.Linq.Expressions;
 using System.Collections.Generic;
 
 using CYVETO.MileRio;
-using CYVETO.MileRio.Data;
-using CYVETO.MileRio.CYVETODataCommunication;
+using static CYVETO.MileRio.CYVETODataCommunication;
 using CYVETO.MileRio.Exceptions;
-using CYVETO.MileRio.WpfControl;
-using CYVETO.MileRio.DataQuery;
-using CYVETO.MileRio.CYVETODataCommunication.REST;
-using CYVETO.CYVETOWinformControls;
-using CYVETO.MileRio.Data.GenBinding;
-using CYVETO.MileRio.WpfControl.UserControls;
-using CYVETO.MileRio.WpfControl.CustomControls;
 namespace CYVETO.WF4
 {
 	/// <summary>

@@ -1,8 +1,6 @@
 using CYVETO.MileRio;
 using CYVETO.MileRio.Attribute;
-using CYVETO.MileRio.Data;
 using System.Data;
-using CYVETO.WF4.Proxies;
 
 namespace CYVETO.WF4
 {

@@ -1,3 +1,5 @@
+// The XSD classes epd* below repeat the enums of EPD_ReferenceType.cs, which the client and EPDProxy use: kept out of the build.
+#if EPD_XSD_TRIDY
 namespace CYVETO.Sys.EPDService {
     using System;
     
@@ -125,6 +127,7 @@ namespace CYVETO.Sys.EPDService {
         }
     }
 }
+#endif
 
 
 namespace CYVETO.Sys.EPDService {

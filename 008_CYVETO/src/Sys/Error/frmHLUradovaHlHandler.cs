@@ -1,4 +1,3 @@
-using Framework;
 using CYVETO.DMS;
 using CYVETO.MileRio;
 using CYVETO.Sys.FileManagementSystem;

@@ -4,13 +4,10 @@ using System.Linq;
 using System.IO;
 using CYVETO.MileRio;
 using CYVETO.MileRio.Attribute;
-using CYVETO.MileRio.ClientSingl;
 using System.Xml.Serialization;
 using System.IO.Compression;
 using CYVETO.Prizpusobeni;
-using CYVETO.MileRio.ClientFactories;
-using CYVETO.Sys.FileManagementSystemTransport;
-using CYVETO.MileRio.CYVETODataCommunication;
+using static CYVETO.MileRio.CYVETODataCommunication;
 using System.Linq.Expressions;
 
 namespace CYVETO.Sys.FileManagementSystem

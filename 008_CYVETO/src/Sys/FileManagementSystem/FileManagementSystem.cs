@@ -10,8 +10,7 @@ namespace CYVETO.Sys.FileManagementSystem
 	using System.Data;
 	using CYVETO.Prizpusobeni;
 	using System.Windows.Forms;
-	using CYVETO.MileRio.ExternalLib;
-	using CYVETO.MileRio.CYVETODataCommunication;
+	using static CYVETO.MileRio.CYVETODataCommunication;
 	using CYVETO.Prizpusobeni.CYVETOAplication;
 
 	[ServerSide(ServerMode.LoadAndSave)]

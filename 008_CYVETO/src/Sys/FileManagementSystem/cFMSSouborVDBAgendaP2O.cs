@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using CYVETO.MileRio;
-using CYVETO.Navigator;
-using CYVETO.MileRio.Detail;
 
 using System.Linq.Expressions;
 using CYVETO.Sys.SQLUtils;

@@ -1,6 +1,5 @@
 using CYVETO.MileRio;
 using CYVETO.Servis;
-using CYVETO.MileRio.Error;
 
 namespace CYVETO.Sys.Parametry
 {

@@ -14,7 +14,6 @@ using Org.BouncyCastle.Asn1.Cms;
 using Org.BouncyCastle.Asn1;
 using Org.BouncyCastle.Cms;
 using System.Collections.Generic;
-using CYVETO.Utils.WordFactory;
 
 namespace CYVETO.Sys.Pdf
 {
@@ -75,14 +74,14 @@ namespace CYVETO.Sys.Pdf
                 //Uprav poradi podpisu u PDF.
                 AcroFields af = reader.AcroFields;
                 int podpisu = 0;
-                List<string> sigNames = af.GetSignatureNames();
+                IList<string> sigNames = af.GetSignatureNames();
                 if (sigNames != null)
                     podpisu = sigNames.Count + 1;
 
                 string ConvertedCN = certifikat.SubjectName.Name;
 
                 BaseFont baseFont = BaseFont.CreateFont("Helvetica", "Cp1250", false);
-                Font pdfFont = settings.LikvidacniList ? new Font(baseFont, 8, Font.NORMAL, iTextSharp.text.BaseColor.BLACK) : new Font(baseFont, 10, Font.NORMAL);
+                Font pdfFont = settings.LikvidacniList ? new Font(baseFont, 8, Font.NORMAL, iTextSharp.text.BaseColor.Black) : new Font(baseFont, 10, Font.NORMAL);
                 sap.Layer2Font = pdfFont;
 
                 sap.Layer2Text = ConvertMulti.GetLayer2Text(settings.LikvidacniList ? null : DateTime.Now.CYVETOToShortDateString(true), ConvertMulti.GetCN(ConvertedCN), settings.LikvidacniList ? null : ConvertMulti.GetTitle(ConvertedCN));
@@ -95,14 +94,14 @@ namespace CYVETO.Sys.Pdf
                 sap.SetCrypto(null, chain, null, null);
                 sap.Render = PdfSignatureAppearance.SignatureRender.Description;
 
-                PdfSignature dic = new PdfSignature(PdfName.ADOBE_PPKMS, PdfName.ADBE_PKCS7_SHA1);
+                PdfSignature dic = new PdfSignature(PdfName.AdobePpkms, PdfName.AdbePkcs7Sha1);
                 dic.Name = certifikat.GetNameInfo(X509NameType.SimpleName, false);
                 dic.Date = new PdfDate(DateTime.Now);
 
                 sap.CryptoDictionary = dic;
                 int contentEstimated = 8192;
-                Dictionary<PdfName, int> exc = new Dictionary<PdfName, int>();
-                exc[PdfName.CONTENTS] = (int)(contentEstimated * 2 + 2);
+                System.util.INullValueDictionary<PdfName, int> exc = new System.util.NullValueDictionary<PdfName, int>();
+                exc[PdfName.Contents] = (int)(contentEstimated * 2 + 2);
                 sap.PreClose(exc);
 
                 HashAlgorithm sha = new SHA1CryptoServiceProvider();
@@ -135,7 +134,7 @@ namespace CYVETO.Sys.Pdf
                     {
                         CmsSignedData signedData = new CmsSignedData(pk);
 
-                        ArrayList signerInformationList = new ArrayList();
+                        List<SignerInformation> signerInformationList = new List<SignerInformation>();
 
                         // For each SignerInformation in the CMS SignedData
                         foreach (SignerInformation signerInformation in signedData.GetSignerInfos().GetSigners())
@@ -183,7 +182,7 @@ namespace CYVETO.Sys.Pdf
                             // Store the Time Stamp Token in an unsignedAttributes structure
                             TimeStampToken timeStampToken = tsResponse.TimeStampToken;
 
-                            Hashtable unsignedAttributes = new System.Collections.Hashtable();
+                            Dictionary<DerObjectIdentifier, object> unsignedAttributes = new Dictionary<DerObjectIdentifier, object>();
                             DerObjectIdentifier id_time_stamp_token = new DerObjectIdentifier(ID_TIME_STAMP_TOKEN);
 
                             Asn1Object asn1 = null;
@@ -196,7 +195,7 @@ namespace CYVETO.Sys.Pdf
                             DerSet derSet = new DerSet(asn1);
 
                             Org.BouncyCastle.Asn1.Cms.Attribute attr = new Org.BouncyCastle.Asn1.Cms.Attribute(id_time_stamp_token, derSet);
-                            unsignedAttributes.Add(ID_TIME_STAMP_TOKEN, attr);
+                            unsignedAttributes.Add(id_time_stamp_token, attr);
 
                             AttributeTable signedAttributes = new AttributeTable(unsignedAttributes);
 
@@ -214,7 +213,7 @@ namespace CYVETO.Sys.Pdf
 
 
                     System.Array.Copy(pk, 0, outc, 0, pk.Length);
-                    δictionary.Put(PdfName.CONTENTS, new PdfString(outc).SetHexWriting(true));
+                    δictionary.Put(PdfName.Contents, new PdfString(outc).SetHexWriting(true));
 
                     sap.Close(δictionary);
                 }

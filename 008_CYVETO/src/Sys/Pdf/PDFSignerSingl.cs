@@ -12,7 +12,7 @@ namespace CYVETO.Sys.Pdf
         [MethodSingl]
         public byte[] PodepisPDFZnackouOrganizace(byte[] pdf, PDFConversionSettings settings, string sessionId)
         {
-            System.Security.Cryptography.X509Certificates.X509Certificate2 certifikat = Sys.DigitalniCertifikaty.Signing.TimeStampSingl.ZnackaOrganizace(sessionId, false);
+            System.Security.Cryptography.X509Certificates.X509Certificate2 certifikat = TimeStampSingl.ZnackaOrganizace(sessionId, false);
             
             return PDFSigner.PodepisPDFCertifikatem(pdf, certifikat, settings, sessionId);
         }

@@ -39,7 +39,7 @@ namespace CYVETO.Sys.Pdf
                 for (int i = 0; i < pdfDataItem.signCounts; i++)
                 {
                     string var = reader.AcroFields.GetSignatureNames()[i].ToString();
-                    PdfPKCS7 pkc = reader.AcroFields.VerifySignature(var);
+                    PdfPkcs7 pkc = reader.AcroFields.VerifySignature(var);
                     if (pkc.TimeStampToken != null)
                     {
                         pdfDataItem.stamped = true;
@@ -54,12 +54,12 @@ namespace CYVETO.Sys.Pdf
             pdfDataItem.reader = reader;
             pdfDataItem.currentBytes = data;
             pdfDataItem.isPdfa = false;
-            PdfArray intents = pdfDataItem.reader.Catalog.GetAsArray(PdfName.OUTPUTINTENTS);
+            PdfArray intents = pdfDataItem.reader.Catalog.GetAsArray(PdfName.Outputintents);
             if (intents != null && intents.Length > 0)
             {
                 PdfDictionary outputIntentDictionary = null;
                 PdfObject tempOutputIntentObject = intents[0];
-                if ((tempOutputIntentObject is PRIndirectReference))
+                if ((tempOutputIntentObject is PrIndirectReference))
                 {
                     outputIntentDictionary = (PdfDictionary)PdfReader.GetPdfObject(tempOutputIntentObject);
                 }
@@ -71,7 +71,7 @@ namespace CYVETO.Sys.Pdf
                 if (outputIntentDictionary != null)
                 {
                     PdfName outputIntentSubtype = outputIntentDictionary.GetAsName(PdfName.S);
-                    pdfDataItem.isPdfa = outputIntentSubtype.Equals(PdfName.GTS_PDFA1);
+                    pdfDataItem.isPdfa = outputIntentSubtype.Equals(PdfName.GtsPdfa1);
                 }
             }
             return pdfDataItem;

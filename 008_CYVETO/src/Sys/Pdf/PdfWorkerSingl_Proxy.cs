@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using ClassesCYVETO;
 using System.Runtime.Remoting.Messaging;
 using CYVETO.MileRio;
 

@@ -8,7 +8,7 @@ using CYVETO.MileRio.Exceptions;
 using System.IO;
 using System.Net;
 using System.Security.Cryptography.X509Certificates;
-using CYVETO.MileRio.Enviroment;
+using static CYVETO.MileRio.Enviroment;
 
 namespace CYVETO.Sys.Pdf 
 {

@@ -1,13 +1,11 @@
 using System;
 using System.Collections.Generic;
-using CYVETO.MileRio.CYVETODataCommunication;
+using static CYVETO.MileRio.CYVETODataCommunication;
 using CYVETO.MileRio;
 using CYVETO.Sys;
 using CYVETO.Sys.SQLUtils;
 using CYVETO.MileRio.Exceptions;
-using CYVETO.MileRio.ccValidateClassesEditBox;
 using System.Linq.Expressions;
-using CYVETO.MileRio.cc;
 using System.Data;
 
 namespace CYVETO.Sys.SynchroDat

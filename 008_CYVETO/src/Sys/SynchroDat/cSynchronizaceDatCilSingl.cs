@@ -7,7 +7,7 @@ using System.Data.SqlClient;
 
 namespace CYVETO.Sys.SynchroDat
 {
-    [Attribute.ServerSide(Attribute.ServerMode.ClientSync)]
+    [MileRio.Attribute.ServerSide(MileRio.Attribute.ServerMode.ClientSync)]
     class cSynchronizaceDatCilSingl : cBaseForSingl, IDifferentCallProcedure
     {
         [MethodSingl]

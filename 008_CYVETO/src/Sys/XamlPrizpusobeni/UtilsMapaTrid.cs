@@ -5,9 +5,6 @@ using System.Reflection;
 using System.Linq;
 using System.IO;
 using CYVETO.MileRio;
-using CYVETO.Utils;
-using CYVETO.Tlac;
-using CYVETO.MileRio.Tlac;
 
 namespace CYVETO.Sys.XamlPrizpusobeni
 {

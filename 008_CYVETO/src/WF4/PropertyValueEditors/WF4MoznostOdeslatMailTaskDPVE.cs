@@ -6,7 +6,6 @@ using System.Windows.Controls;
 using System.Windows.Data;
 using CYVETO.MileRio;
 using CYVETO.Sys.WF4.Activities.Enums;
-using CYVETO.MileRio.Data;
 
 namespace CYVETO.WF4.PropertyValueEditors
 {

@@ -8,8 +8,6 @@ using System.Windows.Controls;
 using System.Windows.Data;
 using System.Data;
 using CYVETO.MileRio;
-using CYVETO.WF4.Proxies;
-using CYVETO.MileRio.Data;
 
 namespace CYVETO.WF4.PropertyValueEditors
 {

@@ -8,7 +8,6 @@ using System.Data;
 using System.Windows.Controls;
 
 
-using CYVETO.Sys.Data.Properties;
 using System.Windows.Input;
 
 namespace CYVETO.Sys.Data

@@ -6,7 +6,6 @@ using System.Data.OleDb;
 using System.Windows.Controls;
 
 
-using CYVETO.Sys.Data.Properties;
 
 namespace CYVETO.Sys.Data
 {

@@ -5,7 +5,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq.Expressions;
 using CYVETO.MileRio;
-using CYVETO.MileRio.CYVETODataCommunication;
+using static CYVETO.MileRio.CYVETODataCommunication;
 using CYVETO.WF4;
 using CYVETO.WF4.PropertyValueEditors;
 
