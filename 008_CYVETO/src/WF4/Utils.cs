@@ -103,7 +103,7 @@ namespace CYVETO.WF4
         /// </summary>
         public static void ZapisDoLogu(DBGuid sId, Guid _workflowInstanceId, string _aktivityID, string _text, TypLoguEnum _typLogu)
         {
-            List<cWF4SpusteneWF> spl = cWF4SpusteneWF.LoadToList(sId, HL => HL.WorkFlowInstanceId().ToString() == _workflowInstanceId.ToString());
+            List<cWF4SpusteneWF> spl = cWF4SpusteneWF.LoadToList(sId, HL => HL.WorkFlowInstanceId.ToString() == _workflowInstanceId.ToString());
             // Throws if no started workflow has this instance id. If several match, the first is
             // used.
             DBGuid cWF4SpusteneWF_id = (DBGuid)spl[0].ID;
