@@ -10,7 +10,6 @@ namespace CYVETO.Sys.FileManagementSystem
 	using System.Data;
 	using CYVETO.Prizpusobeni;
 	using System.Windows.Forms;
-	using CYVETO.MileRio.ExternalLib;
 	using static CYVETO.MileRio.CYVETODataCommunication;
 	using CYVETO.Prizpusobeni.CYVETOAplication;
 

@@ -5,9 +5,7 @@ using CYVETO.MileRio;
 using CYVETO.Sys;
 using CYVETO.Sys.SQLUtils;
 using CYVETO.MileRio.Exceptions;
-using CYVETO.MileRio.ccValidateClassesEditBox;
 using System.Linq.Expressions;
-using CYVETO.MileRio.cc;
 using System.Data;
 
 namespace CYVETO.Sys.SynchroDat
