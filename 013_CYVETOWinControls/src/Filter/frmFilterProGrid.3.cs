@@ -15,7 +15,6 @@ using System.Xml.Linq;
 
 using CYVETO.MileRio;
 using CYVETO.Sys;
-using DevExpress.XtraGrid.Columns;
 using CYVETO.WinControls.Basic;
 using CYVETO.Sys.TypedObjects;
 using CYVETO.WinControls.Interfaces;

@@ -19,6 +19,8 @@ namespace CYVETO.WinControls.Custom {
     public enum ColorConditionsEnum {
         Between,
         Equal,
+        EqualsI,
+        Char,
         Greater,
         GreaterOrEqual,
         Less,
@@ -42,6 +44,8 @@ namespace CYVETO.WinControls.Custom {
     public enum ColumnsConditionsEnum {
         Between,
         Equal,
+        EQUAL,
+        RowColumnReadOnlyTrueFalse,
         Greater,
         GreaterOrEqual,
         Less,

@@ -5,8 +5,6 @@ using System.Xml.Serialization;
 using System.IO;
 using System.Drawing;
 using System.Security.Principal;
-using CrystalDecisions.Shared;
-using CrystalDecisions.CrystalReports.Engine;
 using System.Data;
 using CYVETO.MileRio;
 using CYVETO.MileRio.Security;

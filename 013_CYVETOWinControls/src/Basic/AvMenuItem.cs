@@ -1,0 +1,67 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using CYVETO.WinControls.Interfaces;
+
+namespace CYVETO.WinControls.Basic
+{
+    /// <summary>
+    /// Položka menu agendy; UID ji pojmenuje pro zapínání a vypínání, ParentUID určuje nadřízenou položku.
+    /// </summary>
+    public class AvMenuItem : MenuItem, IUID
+    {
+        private string uid = "";
+        private string parentUID = "";
+        private Bitmap icon;
+        private Bitmap iconTmp;
+        private string probihaAkce = "";
+
+        public AvMenuItem()
+        {
+        }
+
+        public AvMenuItem(string text, EventHandler onClick) : base(text, onClick)
+        {
+        }
+
+        public string UID
+        {
+            get { return uid; }
+            set { uid = value; }
+        }
+
+        public string ParentUID
+        {
+            get { return parentUID; }
+            set { parentUID = value; }
+        }
+
+        public Bitmap Icon
+        {
+            get { return icon; }
+            set { icon = value; }
+        }
+
+        public Bitmap IconTmp
+        {
+            get { return iconTmp; }
+            set { iconTmp = value; }
+        }
+
+        public string ProbihaAkce
+        {
+            get { return probihaAkce; }
+            set { probihaAkce = value; }
+        }
+
+        public Menu Owner
+        {
+            get { return Parent; }
+        }
+
+        public void Add(int index, AvMenuItem item)
+        {
+            MenuItems.Add(index, item);
+        }
+    }
+}

@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace CYVETO.WinControls.Basic
+{
+    public class AvPanel : Panel
+    {
+    }
+}

@@ -1,0 +1,447 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing;
+using System.Windows.Forms;
+using CYVETO.Sys.XamlPrizpusobeni;
+using CYVETO.WinControls.Basic;
+
+namespace CYVETO.WinControls.Custom
+{
+    /// <summary>
+    /// Výběr hodnoty z číselníku: pole pro kód (DisplayField), tlačítko "..." se seznamem (sloupce dle
+    /// AddPopupColumn) a popisek s názvem (DetailField). Key je hodnota KeyField vybraného řádku. Kód, který
+    /// v číselníku není, pole odmítne a ponechá předchozí výběr. Data dává DataProCiselnik (potomci ji
+    /// přepisují; jinak CurrentDataView).
+    /// </summary>
+    public class AvCiselnik : UserControl, ICiselnik
+    {
+        public delegate void KeyChangeEventHandler(object sender, string newKey);
+
+        private class PopupColumn
+        {
+            public string Sloupec;
+            public string Nadpis;
+            public int Sirka;
+        }
+
+        protected AvTextBox txtKod;
+        protected AvButton btnVyber;
+        protected AvLabel lblPopis;
+
+        private string key = "";
+        private string keyField = "";
+        private string displayField = "";
+        private string detailField = "";
+        private string idProCache = "";
+        private string sqlObjectName = "";
+        private string guidProPravo = "";
+        private string where = "";
+        private bool povinne;
+        private bool aktual;
+        private DataView currentDataView;
+        private Hashtable additionalParms = new Hashtable();
+        private CYVETO.Sestavy.DefiniceSestavy definiceSestavy;
+        private DefiniceParametruProAgendu parametryProAgendu;
+        private ICiselnik[] seznamZavislychCiselniku;
+        private readonly List<PopupColumn> popupColumns = new List<PopupColumn>();
+        private readonly Dictionary<string, string> popupFilters = new Dictionary<string, string>();
+        private CYVETO.WinControls.Custom.KeyChangeEventHandler afterKeyChangeICiselnik;
+
+        public event KeyChangeEventHandler AfterKeyChangeEvent;
+        public event EventHandler ButtonPressed;
+
+        public AvCiselnik()
+        {
+            txtKod = new AvTextBox();
+            btnVyber = new AvButton();
+            lblPopis = new AvLabel();
+            txtKod.Location = new Point(0, 0);
+            txtKod.Width = 80;
+            btnVyber.TriTecky = true;
+            btnVyber.Size = new Size(28, txtKod.Height);
+            btnVyber.Location = new Point(txtKod.Right + 2, 0);
+            lblPopis.AutoSize = false;
+            lblPopis.TextAlign = ContentAlignment.MiddleLeft;
+            lblPopis.Location = new Point(btnVyber.Right + 4, 0);
+            lblPopis.Size = new Size(150, txtKod.Height);
+            txtKod.Validating += new System.ComponentModel.CancelEventHandler(txtKod_Validating);
+            btnVyber.Click += new EventHandler(btnVyber_Click);
+            Controls.Add(txtKod);
+            Controls.Add(btnVyber);
+            Controls.Add(lblPopis);
+            Height = txtKod.Height;
+            Width = 300;
+        }
+
+        #region vlastnosti
+        public bool NotDesignMode
+        {
+            get { return !DesignMode; }
+        }
+
+        public string Key
+        {
+            get { return key; }
+            set { NastavKey(value ?? "", false); }
+        }
+
+        /// <summary>
+        /// Zobrazený kód vybraného řádku.
+        /// </summary>
+        public string Display
+        {
+            get { return txtKod.Text; }
+        }
+
+        public string KeyField
+        {
+            get { return keyField; }
+            set { keyField = value; }
+        }
+
+        public string DisplayField
+        {
+            get { return displayField; }
+            set { displayField = value; }
+        }
+
+        public string DetailField
+        {
+            get { return detailField; }
+            set { detailField = value; }
+        }
+
+        public string IDProCache
+        {
+            get { return idProCache; }
+            set { idProCache = value; }
+        }
+
+        public string GuidProPravo
+        {
+            get { return guidProPravo; }
+            set { guidProPravo = value; }
+        }
+
+        public bool Povinne
+        {
+            get { return povinne; }
+            set { povinne = value; }
+        }
+
+        public bool Aktual
+        {
+            get { return aktual; }
+            set { aktual = value; }
+        }
+
+        public string Where
+        {
+            get { return where; }
+            set { where = value; }
+        }
+
+        public string SqlObjectName
+        {
+            get { return sqlObjectName; }
+        }
+
+        public int DisplayWidth
+        {
+            get { return txtKod.Width; }
+            set
+            {
+                txtKod.Width = value;
+                UsporadejPrvky();
+            }
+        }
+
+        public bool PopisekVisible
+        {
+            get { return lblPopis.Visible; }
+            set { lblPopis.Visible = value; }
+        }
+
+        public bool Multiselect
+        {
+            get { return false; }
+        }
+
+        public bool UseTempTable
+        {
+            get { return false; }
+        }
+
+        public Hashtable AdditionalParms
+        {
+            get { return additionalParms; }
+            set { additionalParms = value ?? new Hashtable(); }
+        }
+
+        public DataView CurrentDataView
+        {
+            get { return currentDataView; }
+            set { currentDataView = value; }
+        }
+
+        public virtual CYVETO.Sestavy.DefiniceSestavy DefiniceSestavy
+        {
+            get { return definiceSestavy; }
+            set { definiceSestavy = value; }
+        }
+
+        public virtual DataView DataProCiselnik
+        {
+            get { return currentDataView; }
+        }
+
+        public DataTable Data
+        {
+            get
+            {
+                DataView dv = DataProCiselnik;
+                return dv == null ? null : dv.Table;
+            }
+        }
+
+        /// <summary>
+        /// Řádek s vybranou hodnotou (null, když není vybráno nic).
+        /// </summary>
+        public DataRow CurrentDataRow
+        {
+            get { return NajdiRadek(keyField, key); }
+        }
+
+        public DefiniceParametruProAgendu ParametryProAgendu
+        {
+            get { return parametryProAgendu; }
+            set { parametryProAgendu = value; }
+        }
+
+        public ICiselnik[] SeznamZavislychCiselnikuProSpusteniAgendyZCiselniku
+        {
+            get { return seznamZavislychCiselniku; }
+            set { seznamZavislychCiselniku = value; }
+        }
+
+        event CYVETO.WinControls.Custom.KeyChangeEventHandler ICiselnik.AfterKeyChangeEvent
+        {
+            add { afterKeyChangeICiselnik += value; }
+            remove { afterKeyChangeICiselnik -= value; }
+        }
+        #endregion
+
+        #region metody
+        public virtual void InitializeFromMDA()
+        {
+        }
+
+        /// <summary>
+        /// Napojí číselník na objekt SQL, ze kterého má data, a načte je.
+        /// </summary>
+        public void Init(string sqlobjectname)
+        {
+            sqlObjectName = sqlobjectname;
+            InitializeFromMDA();
+            NactiRucneData();
+        }
+
+        public void AddPopupColumn(string DataColumnName, string PopUpColumnName, int Width)
+        {
+            RemovePopupColumn(DataColumnName);
+            PopupColumn pc = new PopupColumn();
+            pc.Sloupec = DataColumnName;
+            pc.Nadpis = PopUpColumnName;
+            pc.Sirka = Width;
+            popupColumns.Add(pc);
+        }
+
+        public void RemovePopupColumn(string DataColumnName)
+        {
+            popupColumns.RemoveAll(delegate (PopupColumn pc) { return pc.Sloupec == DataColumnName; });
+        }
+
+        public void PridejAdditionalParms(string klic, object val)
+        {
+            additionalParms[klic] = val;
+        }
+
+        public void SmazAdditionalParms(string klic)
+        {
+            additionalParms.Remove(klic);
+        }
+
+        /// <summary>
+        /// Znovu načte data a ukáže k vybrané hodnotě aktuální kód a název.
+        /// </summary>
+        public void NactiRucneData()
+        {
+            DataView dv = DataProCiselnik;
+            if (dv != null)
+                currentDataView = dv;
+            ZobrazVybrany();
+        }
+
+        public void RefreshDataSet()
+        {
+            NactiRucneData();
+        }
+
+        /// <summary>
+        /// Filtr řádků nabízených k výběru: Where a filtry seznamu.
+        /// </summary>
+        public string VratRowFilter()
+        {
+            List<string> casti = new List<string>();
+            if (!string.IsNullOrEmpty(where))
+                casti.Add("(" + where + ")");
+            foreach (string f in popupFilters.Values)
+                if (!string.IsNullOrEmpty(f))
+                    casti.Add("(" + f + ")");
+            return string.Join(" AND ", casti.ToArray());
+        }
+
+        public void SetPopupFilter(string key, string filter)
+        {
+            popupFilters[key ?? ""] = filter;
+        }
+
+        public string GetPopupFilter(string key = "")
+        {
+            string f;
+            return popupFilters.TryGetValue(key ?? "", out f) ? f : "";
+        }
+
+        public void RemovePopupFilter(string key)
+        {
+            popupFilters.Remove(key ?? "");
+        }
+
+        public void AddButton()
+        {
+            btnVyber.Visible = true;
+        }
+
+        public string GetIdProAgenduNaCudliku()
+        {
+            return idProCache;
+        }
+
+        /// <summary>
+        /// Vybere řádek podle kódu (DisplayField); kód, který v číselníku není, odmítne (vrátí false).
+        /// </summary>
+        public bool VyberPodleKodu(string kod)
+        {
+            if (kod.Trim().Length == 0)
+            {
+                NastavKey("", true);
+                return true;
+            }
+            DataRow dr = NajdiRadek(displayField, kod.Trim());
+            if (dr == null)
+                return false;
+            NastavKey(dr[keyField].ToString(), true);
+            return true;
+        }
+
+        /// <summary>
+        /// Řádky nabízené k výběru (data s filtrem VratRowFilter).
+        /// </summary>
+        public DataView VratNabidku()
+        {
+            DataTable dt = Data;
+            if (dt == null)
+                return null;
+            return new DataView(dt, VratRowFilter(), "", DataViewRowState.CurrentRows);
+        }
+
+        private DataRow NajdiRadek(string sloupec, string hodnota)
+        {
+            DataView dv = VratNabidku();
+            if (dv == null || string.IsNullOrEmpty(sloupec) || !dv.Table.Columns.Contains(sloupec) || string.IsNullOrEmpty(hodnota))
+                return null;
+            foreach (DataRowView drv in dv)
+                if (string.Equals(drv[sloupec].ToString().Trim(), hodnota, StringComparison.OrdinalIgnoreCase))
+                    return drv.Row;
+            return null;
+        }
+
+        private void NastavKey(string novyKey, bool odUzivatele)
+        {
+            bool zmena = novyKey != key;
+            key = novyKey;
+            ZobrazVybrany();
+            if (zmena)
+            {
+                if (AfterKeyChangeEvent != null)
+                    AfterKeyChangeEvent(this, key);
+                if (afterKeyChangeICiselnik != null)
+                    afterKeyChangeICiselnik(this, key);
+            }
+        }
+
+        private void ZobrazVybrany()
+        {
+            DataRow dr = CurrentDataRow;
+            txtKod.Text = dr == null || !dr.Table.Columns.Contains(displayField) ? (dr == null ? "" : key) : dr[displayField].ToString();
+            lblPopis.Text = dr == null || !dr.Table.Columns.Contains(detailField) ? "" : dr[detailField].ToString();
+        }
+
+        private void txtKod_Validating(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            if (!VyberPodleKodu(txtKod.Text))
+                ZobrazVybrany();
+        }
+
+        private void btnVyber_Click(object sender, EventArgs e)
+        {
+            if (ButtonPressed != null)
+                ButtonPressed(this, e);
+            DataView nabidka = VratNabidku();
+            if (nabidka == null)
+                return;
+            using (Form f = new Form())
+            {
+                DataGridView grid = new DataGridView();
+                grid.Dock = DockStyle.Fill;
+                grid.ReadOnly = true;
+                grid.AllowUserToAddRows = false;
+                grid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+                grid.AutoGenerateColumns = popupColumns.Count == 0;
+                foreach (PopupColumn pc in popupColumns)
+                {
+                    DataGridViewTextBoxColumn c = new DataGridViewTextBoxColumn();
+                    c.DataPropertyName = pc.Sloupec;
+                    c.HeaderText = pc.Nadpis;
+                    c.Width = pc.Sirka;
+                    grid.Columns.Add(c);
+                }
+                grid.DataSource = nabidka;
+                grid.CellDoubleClick += delegate { f.DialogResult = DialogResult.OK; };
+                f.Controls.Add(grid);
+                f.Text = Name;
+                f.StartPosition = FormStartPosition.CenterParent;
+                f.Size = new Size(Math.Max(300, Width), 400);
+                if (f.ShowDialog(FindForm()) == DialogResult.OK && grid.CurrentRow != null)
+                    NastavKey(((DataRowView)grid.CurrentRow.DataBoundItem)[keyField].ToString(), true);
+            }
+        }
+
+        private void UsporadejPrvky()
+        {
+            btnVyber.Location = new Point(txtKod.Right + 2, 0);
+            lblPopis.Location = new Point(btnVyber.Right + 4, 0);
+            lblPopis.Width = Math.Max(0, Width - lblPopis.Left);
+        }
+
+        protected override void OnSizeChanged(EventArgs e)
+        {
+            base.OnSizeChanged(e);
+            if (txtKod != null)
+                UsporadejPrvky();
+        }
+        #endregion
+    }
+}
