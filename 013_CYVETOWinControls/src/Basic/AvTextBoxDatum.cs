@@ -18,7 +18,7 @@ namespace CYVETO.WinControls.Basic
         private bool modAddParams;
         private bool vsechnyVyrazy;
         private string dalsiWhere = "";
-        private object menuAgendy;
+        private CYVETO.MileRio.AvSeznamMenu menuAgendy;
         private CYVETO.Sestavy.DefiniceSestavy definiceSestavy;
         private DBDateTime posledniDatum = DBDateTime.Null;
 
@@ -67,7 +67,7 @@ namespace CYVETO.WinControls.Basic
             set { dalsiWhere = value; }
         }
 
-        public object MenuAgendy
+        public CYVETO.MileRio.AvSeznamMenu MenuAgendy
         {
             get { return menuAgendy; }
             set { menuAgendy = value; }
