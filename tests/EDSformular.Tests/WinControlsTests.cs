@@ -126,5 +126,20 @@ namespace EDSformular.Tests
             Assert.Single(c.VratNabidku());
             Assert.False(c.VyberPodleKodu("SK"));
         }
+
+        [Fact]
+        public void RadkySouctuBilanceDostanouBarvuPodleTypuRadku()
+        {
+            DataTable t = new DataTable();
+            t.Columns.Add("kodRadku");
+            t.Columns.Add("typRadku");
+            t.Rows.Add("010", "S");
+            t.Rows.Add("020", "r");
+            AvROGrid g = new AvROGrid();
+            g.ZrusZebru();
+            g.ColorStyles = new AvisGridStyle[] { new AvisGridStyle(ColorConditionsEnum.EqualsI, "s", null, "typRadku", AvisGridStyle.GridColors.SectionColor) };
+            Assert.Equal(g.ColorStyles[0].Barva, g.VratBarvuRadku(t.Rows[0], 0));
+            Assert.Null(g.VratBarvuRadku(t.Rows[1], 1));
+        }
     }
 }

@@ -7,23 +7,34 @@ using CYVETO.WinControls.Interfaces;
 namespace CYVETO.WinControls.BasicForms
 {
     /// <summary>
-    /// Detail záznamu agendy s tlačítky Uložit a Zrušit. Uložit zavře okno jen tehdy, když CheckControl
-    /// najde vyplněná všechna povinná pole; jinak ukáže, která chybí.
+    /// Detail záznamu agendy s tlačítkem Uložit (s nabídkou Uložit a přidat, ...) místo OK a s tlačítkem Zrušit.
+    /// Co položky Uložit dělají, připojí potomek; CheckControl najde nevyplněná povinná pole a ukáže je.
     /// </summary>
     public class frmUlozAPridej : frmOkZrus
     {
+        protected AvButtonUloz btnUloz;
         private PraAgenda agenda;
         private bool readOnly;
 
         public frmUlozAPridej()
         {
-            btnOK.Text = "Uložit";
-            btnOK.Name = "btnUloz";
+            btnOK.Visible = false;
+            btnUloz = new AvButtonUloz();
+            btnUloz.Name = "btnUloz";
+            btnUloz.Size = new System.Drawing.Size(110, btnOK.Height);
+            btnUloz.Location = new System.Drawing.Point(btnZrus.Left - btnUloz.Width - 8, btnOK.Top);
+            btnUloz.Anchor = btnOK.Anchor;
+            DolniPanel.Controls.Add(btnUloz);
         }
 
-        protected AvButton btnUloz
+        /// <summary>
+        /// Enter nezavírá detail (skryté OK), ukládá se tlačítkem Uložit.
+        /// </summary>
+        protected override AvForm sestavForm()
         {
-            get { return btnOK; }
+            AvForm f = base.sestavForm();
+            f.AcceptButton = null;
+            return f;
         }
 
         public PraAgenda Agenda
@@ -38,7 +49,7 @@ namespace CYVETO.WinControls.BasicForms
             set
             {
                 readOnly = value;
-                btnOK.Enabled = !readOnly;
+                btnUloz.Enabled = !readOnly;
             }
         }
 
@@ -104,6 +115,9 @@ namespace CYVETO.WinControls.BasicForms
         {
         }
 
+        /// <summary>
+        /// Zavře okno s OK, jsou-li vyplněna povinná pole.
+        /// </summary>
         protected override void btnOK_Click(object sender, EventArgs e)
         {
             if (readOnly || !CheckControl())

@@ -73,6 +73,17 @@ namespace CYVETO.WinControls.Custom
             Controls.Add(lblPopis);
             Height = txtKod.Height;
             Width = 300;
+            if (NotDesignMode)
+                InitializeFromMDA();
+        }
+
+        /// <summary>
+        /// Číselník ve filtru: povolené a přednastavený operátor patří filtru, hodnota k předvyplnění se vybere.
+        /// </summary>
+        public AvCiselnik(string povoleneOperatory, string prednastavitOperator, string hodnotaKPredvyplneni) : this()
+        {
+            if (!string.IsNullOrEmpty(hodnotaKPredvyplneni))
+                Key = hodnotaKPredvyplneni;
         }
 
         #region vlastnosti
@@ -234,7 +245,10 @@ namespace CYVETO.WinControls.Custom
         #endregion
 
         #region metody
-        public virtual void InitializeFromMDA()
+        /// <summary>
+        /// Nastavení číselníku (pole, sloupce seznamu, Init) z jeho popisu; volá je konstruktor, potomci je přepisují.
+        /// </summary>
+        protected virtual void InitializeFromMDA()
         {
         }
 
@@ -244,7 +258,6 @@ namespace CYVETO.WinControls.Custom
         public void Init(string sqlobjectname)
         {
             sqlObjectName = sqlobjectname;
-            InitializeFromMDA();
             NactiRucneData();
         }
 

@@ -286,7 +286,7 @@ namespace CYVETO.WinControls.Custom
         {
             foreach (AvisGridStyle s in colorStyles)
                 if (radek.Table.Columns.Contains(s.ColumnName) && s.Splnuje(radek[s.ColumnName]))
-                    return AvisGridStyle.VratBarvu(s.Barva);
+                    return s.Barva;
             if (zebra && index % 2 == 1)
                 return Color.FromArgb(245, 245, 250);
             return null;

@@ -39,7 +39,7 @@ namespace CYVETO.WinControls.Custom
         public object Hodnota1 { get { return hodnota1; } }
         public object Hodnota2 { get { return hodnota2; } }
         public string ColumnName { get { return columnName; } }
-        public GridColors Barva { get { return barva; } }
+        public Color Barva { get { return VratBarvu(barva); } }
 
         /// <summary>
         /// Zda hodnota sloupce splní podmínku. Čísla se porovnávají jako čísla, ostatní jako text
@@ -57,14 +57,28 @@ namespace CYVETO.WinControls.Custom
             int c2 = hodnota2 == null ? 0 : Porovnej(hodnota, hodnota2);
             switch (podminka)
             {
-                case ColorConditionsEnum.Equal: return c1 == 0;
-                case ColorConditionsEnum.NotEqual: return c1 != 0;
-                case ColorConditionsEnum.Greater: return c1 > 0;
-                case ColorConditionsEnum.GreaterOrEqual: return c1 >= 0;
-                case ColorConditionsEnum.Less: return c1 < 0;
-                case ColorConditionsEnum.LessOrEqual: return c1 <= 0;
-                case ColorConditionsEnum.Between: return c1 >= 0 && c2 <= 0;
+                case ColorConditionsEnum.Equal:
+                case ColorConditionsEnum.EQUAL:
+                case ColorConditionsEnum.Je: return c1 == 0;
+                case ColorConditionsEnum.NotEqual:
+                case ColorConditionsEnum.NeniOperatorObsahuje:
+                case ColorConditionsEnum.conditionNEQ: return c1 != 0;
+                case ColorConditionsEnum.Greater:
+                case ColorConditionsEnum.Vetsi:
+                case ColorConditionsEnum.conditionGT: return c1 > 0;
+                case ColorConditionsEnum.GreaterOrEqual:
+                case ColorConditionsEnum.VetsiRovno:
+                case ColorConditionsEnum.conditionGTEQ: return c1 >= 0;
+                case ColorConditionsEnum.Less:
+                case ColorConditionsEnum.Mensi:
+                case ColorConditionsEnum.conditionLT: return c1 < 0;
+                case ColorConditionsEnum.LessOrEqual:
+                case ColorConditionsEnum.MensiRovno:
+                case ColorConditionsEnum.conditionLTEQ: return c1 <= 0;
+                case ColorConditionsEnum.Between:
+                case ColorConditionsEnum.MeziInkluziv: return c1 >= 0 && c2 <= 0;
                 case ColorConditionsEnum.NotBetween: return c1 < 0 || c2 > 0;
+                case ColorConditionsEnum.MeziExkluziv: return c1 <= 0 || c2 >= 0;
             }
             return false;
         }
@@ -80,7 +94,7 @@ namespace CYVETO.WinControls.Custom
         /// <summary>
         /// Barva pozadí (u BlueForeColor barva písma) pro danou barvu stylu.
         /// </summary>
-        public static Color VratBarvu(GridColors barva)
+        private static Color VratBarvu(GridColors barva)
         {
             switch (barva)
             {

@@ -538,7 +538,7 @@ namespace CYVETO.Rights
                 {
                     SplashScreen.HideForm();
                     // Důležité, jinak se nám může stát, že na awe je okno schované může okno pod nim.
-                    Utils.AvApplicationDoEvents();
+                    CYVETO.WinControls.Utils.Utils.AvApplicationDoEvents();
                 }
 
                 // An automat user with AutomatickyZalogovat set signs in regardless of the
@@ -561,7 +561,7 @@ namespace CYVETO.Rights
                 {
                     SplashScreen.HideForm();
                     // Důležité, jinak se nám může stát, že na awe je okno schované může okno pod nim.
-                    Utils.AvApplicationDoEvents();
+                    CYVETO.WinControls.Utils.Utils.AvApplicationDoEvents();
                 }
                 throw;
             }
@@ -1076,7 +1076,7 @@ namespace CYVETO.Rights
             Thisform.Top = -50 - Thisform.Height;
             Thisform.Left = -50 - Thisform.Width;
             // Důležité, jinak se nám může stát, že na awe je okno schované může okno pod nim.
-            Utils.AvApplicationDoEvents();
+            CYVETO.WinControls.Utils.Utils.AvApplicationDoEvents();
         }
 
         private void chkSave_CheckedChanged(object sender, EventArgs e)
