@@ -49,6 +49,8 @@ namespace CYVETO.WinControls.Custom {
         None,
         Ascending,
         Descending,
+        Asc = Ascending,
+        Desc = Descending,
     }
     
     /// <summary>

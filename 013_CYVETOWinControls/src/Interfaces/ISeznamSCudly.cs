@@ -1,0 +1,20 @@
+namespace CYVETO.WinControls.Interfaces
+{
+    /// <summary>
+    /// Seznam agendy (mřížka nebo strom): vybraný řádek, obnovení dat a hlášení výběru řádku.
+    /// </summary>
+    public interface ISeznamSCudly
+    {
+        string UID { get; set; }
+
+        System.Data.DataRow CurrentDataRow { get; }
+
+        void Requery();
+
+        void RefreshDataset();
+
+        event SynchronizeDelegate SynchronizeEvent;
+
+        AvISynchronize ObjektProSynchronizaci { get; set; }
+    }
+}
