@@ -54,10 +54,23 @@ namespace CYVETO.WinControls.BasicForms
         }
 
         /// <summary>
-        /// Načte číselníky formuláře; potomci načítají své.
+        /// Načte data všech číselníků formuláře (načítá je hned, takže se na dokončení vždy čeká).
         /// </summary>
         public virtual void ReadLookups(bool cekatNaDobehnuti)
         {
+            NactiCiselniky(this);
+        }
+
+        private static void NactiCiselniky(Control rodic)
+        {
+            foreach (Control c in rodic.Controls)
+            {
+                CYVETO.Sys.XamlPrizpusobeni.ICiselnik ciselnik = c as CYVETO.Sys.XamlPrizpusobeni.ICiselnik;
+                if (ciselnik != null)
+                    ciselnik.NactiRucneData();
+                else
+                    NactiCiselniky(c);
+            }
         }
 
         public void ReadLookups()

@@ -132,6 +132,15 @@ namespace CYVETO.WinControls.Custom
             grid.DataSource = dt == null ? null : new DataView(dt, "", VratRazeni(), DataViewRowState.CurrentRows);
         }
 
+        public void SetDataTable(DataView dv, bool createColumns)
+        {
+            tabulka = dv == null ? null : dv.Table;
+            grid.AutoGenerateColumns = createColumns;
+            grid.DataSource = dv;
+            if (dv != null && dv.Sort.Length == 0)
+                ObnovRazeni();
+        }
+
         public DataTable GetDataTable()
         {
             return tabulka;
@@ -227,16 +236,21 @@ namespace CYVETO.WinControls.Custom
             grid.Invalidate();
         }
 
-        public DataRow[] GetSelectedRows()
+        /// <summary>
+        /// Vybrané řádky jako tabulka se sloupci seznamu (null, když není vybráno nic).
+        /// </summary>
+        public DataTable GetSelectedRows()
         {
-            List<DataRow> radky = new List<DataRow>();
+            if (tabulka == null || grid.SelectedRows.Count == 0)
+                return null;
+            DataTable vybrane = tabulka.Clone();
             foreach (DataGridViewRow r in grid.SelectedRows)
             {
                 DataRowView drv = r.DataBoundItem as DataRowView;
                 if (drv != null)
-                    radky.Add(drv.Row);
+                    vybrane.ImportRow(drv.Row);
             }
-            return radky.ToArray();
+            return vybrane.Rows.Count == 0 ? null : vybrane;
         }
 
         public void ShowSelectedRow()
