@@ -4,7 +4,7 @@ using System.Windows;
 using System.Windows.Input;
 using CYVETO.Sys.XamlPrizpusobeni;
 using CYVETO.MileRio;
-using CYVETO.MileRio.PrevodniTabulka;
+using static CYVETO.MileRio.PrevodniTabulka;
 
 namespace CYVETO.SpolCiselniky.EDS
 {

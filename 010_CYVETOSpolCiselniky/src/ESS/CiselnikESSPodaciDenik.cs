@@ -2,7 +2,7 @@ using System.Windows;
 using System.Windows.Controls;
 using CYVETO.Sys.XamlPrizpusobeni;
 using CYVETO.MileRio;
-using CYVETO.MileRio.PrevodniTabulka;
+using static CYVETO.MileRio.PrevodniTabulka;
 using CYVETO.Sys;
 using CYVETO.WinControls.Interfaces;
 using CYVETO.XAMLControls.Custom;

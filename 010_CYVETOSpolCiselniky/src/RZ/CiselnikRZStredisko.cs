@@ -15,7 +15,7 @@ namespace CYVETO.SpolCiselniky.RZ
 	using CYVETO.SpolCiselniky.IC;
 	using CYVETO.SpolCiselniky.EM;
 	using CYVETO.SpolCiselniky.TD;
-	using CYVETO.XAMLControls.Custom.CYVETOCiselnik;
+	using static CYVETO.XAMLControls.Custom.CYVETOCiselnik;
 	using CYVETO.XAMLControls.Basic;
 	using CYVETO.MileRio.Interfaces;
 	using CYVETO.Sys.XamlPrizpusobeni;

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Monitorovani;
 using CYVETO.Prizpusobeni;
 using CYVETO.Prizpusobeni.CYVETOAplication;
 using CYVETO.MileRio;
@@ -9,10 +8,7 @@ using CYVETO.WinControls.Agendy;
 using CYVETO.WinControls;
 using Attribute = CYVETO.MileRio.Attribute;
 using CYVETO.WinControls.Custom;
-using CYVETO.WinControls.Custom.ZalozkaObjekty;
-using CYVETO.WinControls.Custom.Ciselniky;
 using System.ServiceModel;
-using CYVETO.WinControls.Custom.AvisGridFilter;
 
 
 namespace CYVETO.XAMLControls.Agendy

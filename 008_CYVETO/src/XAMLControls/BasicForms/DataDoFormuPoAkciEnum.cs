@@ -2,8 +2,6 @@ using System.Windows.Forms;
 
 
 using CYVETO.WinControls.Custom;
-using CYVETO.WinControls.Custom.PodDetaily;
-using CYVETO.WinControls.Custom.AvisCC;
 
 namespace CYVETO.XAMLControls.BasicForms
 {

@@ -1,5 +1,3 @@
-using CYVETO.XAMLControls.BusinessObjects;
-using CYVETO.XAMLControls.controls;
 
 namespace CYVETO.XAMLControls.Interfaces
 {

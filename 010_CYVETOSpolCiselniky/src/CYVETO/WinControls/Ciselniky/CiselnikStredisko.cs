@@ -6,7 +6,7 @@ namespace CYVETO.WinControls.Ciselniky
 	using CYVETO.Sys.XamlPrizpusobeni;
 	using CYVETO.XAMLControls.Basic;
 	using CYVETO.XAMLControls.Custom;
-	using CYVETO.XAMLControls.Custom.CYVETOCiselnik;
+	using static CYVETO.XAMLControls.Custom.CYVETOCiselnik;
 	using System;
 	using System.Collections.Generic;
 	using System.Data;

@@ -1,0 +1,8 @@
+using System.Windows.Controls;
+
+namespace CYVETO.XAMLControls.Basic
+{
+    public class CYVETOBorder : Border
+    {
+    }
+}

@@ -1,0 +1,83 @@
+using System;
+using System.Data;
+using CYVETO.MileRio;
+using CYVETO.WinControls.Interfaces;
+using CYVETO.XAMLControls.Agendy;
+
+namespace CYVETO.XAMLControls.BasicForms
+{
+    /// <summary>
+    /// Edit form of one business object T. Nacti reads the object by its id (a new one when the id is
+    /// empty) and puts it into the fields (DataDoFormu, then AfterDataDoFormu). Save (Uložit) checks the
+    /// fields, takes them back (DataZFormu), saves the object and refreshes the agenda list; "Uložit a
+    /// přidat" then starts a new object.
+    /// </summary>
+    public abstract class CYVETOFormUlozAPridej<T> : CYVETOBaseEditForm, IDetailForm where T : SmallBaseObject
+    {
+        protected CYVETOFormUlozAPridej()
+        {
+            pripojTlacitka();
+        }
+
+        protected CYVETOFormUlozAPridej(PraAgenda agenda) : base(agenda)
+        {
+            pripojTlacitka();
+        }
+
+        private void pripojTlacitka()
+        {
+            btnUloz.ItemUloz.Click += (s, e) => { if (ulozObjektARefreshGridVTryCatch(DataDoFormuPoAkciEnum.PoUlozitOnly)) CloseWithDialogResult(CYVETO.Prizpusobeni.CYVETODialogResult.Uloz); };
+            btnUloz.ItemUlozAPridej.Click += (s, e) => { if (ulozObjektARefreshGridVTryCatch(DataDoFormuPoAkciEnum.PoUlozitAPridat)) nactiNovy(DataDoFormuPoAkciEnum.PoUlozitAPridat); };
+        }
+
+        public T BusObject { get; protected set; }
+
+        protected abstract void DataDoFormu();
+
+        protected abstract void DataZFormu();
+
+        protected virtual void AfterDataDoFormu(DataDoFormuPoAkciEnum poAkci)
+        {
+        }
+
+        public override void Nacti(string uid, DataRow dr)
+        {
+            ReadLookups();
+            T objekt = (T)Activator.CreateInstance(typeof(T));
+            BusObject = string.IsNullOrEmpty(uid) ? objekt : (T)objekt.ClientLoad(uid);
+            DataDoFormu();
+            AfterDataDoFormu(DataDoFormuPoAkciEnum.PriPrvnimZobrazeniFormulare);
+        }
+
+        private void nactiNovy(DataDoFormuPoAkciEnum poAkci)
+        {
+            BusObject = (T)Activator.CreateInstance(typeof(T));
+            DataDoFormu();
+            AfterDataDoFormu(poAkci);
+        }
+
+        /// <summary>
+        /// Saves the form's object; false (and the form stays open) when a field is missing or the save
+        /// fails, the error being reported to the user.
+        /// </summary>
+        protected virtual bool ulozObjektARefreshGridVTryCatch(DataDoFormuPoAkciEnum poAkci)
+        {
+            if (ReadOnly || !CheckControl())
+                return false;
+            try
+            {
+                DataZFormu();
+                BusObject.ClientSave();
+                ISeznamProMenu seznam = RefreshObject as ISeznamProMenu;
+                if (seznam != null)
+                    seznam.RefreshDataset();
+                return true;
+            }
+            catch (Exception ex)
+            {
+                System.Windows.MessageBox.Show(ex.Message, NadpisNadForm, System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Error);
+                return false;
+            }
+        }
+    }
+}

@@ -1,0 +1,23 @@
+using CYVETO.Sys.XamlPrizpusobeni;
+using CYVETO.XAMLControls.Custom;
+
+namespace CYVETO.SpolCiselniky.EDS
+{
+    /// <summary>
+    /// Purpose marks (účelové znaky).
+    /// </summary>
+    [MDANameAttribute("CYVETOSpolCiselniky:CiselnikKodyUcelovyZnakWPF")]
+    public class CiselnikKodyUcelovyZnakWPF : CYVETOCiselnik
+    {
+        protected override void InitializeFromMDA()
+        {
+            KeyField = "id";
+            DisplayField = "kod";
+            AddPopupColumn("kod", "Kód", 80);
+            DetailField = "popis";
+            AddPopupColumn("popis", "Popis", 300);
+            IDProCache = "isp_eKodyUcelovyZnak";
+            Init("_eKodyUcelovyZnak");
+        }
+    }
+}

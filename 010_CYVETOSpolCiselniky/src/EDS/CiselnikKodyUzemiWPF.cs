@@ -1,0 +1,23 @@
+using CYVETO.Sys.XamlPrizpusobeni;
+using CYVETO.XAMLControls.Custom;
+
+namespace CYVETO.SpolCiselniky.EDS
+{
+    /// <summary>
+    /// Territory codes (kódy území).
+    /// </summary>
+    [MDANameAttribute("CYVETOSpolCiselniky:CiselnikKodyUzemiWPF")]
+    public class CiselnikKodyUzemiWPF : CYVETOCiselnik
+    {
+        protected override void InitializeFromMDA()
+        {
+            KeyField = "id";
+            DisplayField = "kod";
+            AddPopupColumn("kod", "Kód", 80);
+            DetailField = "popis";
+            AddPopupColumn("popis", "Popis", 300);
+            IDProCache = "isp_eKodyUzemi";
+            Init("_eKodyUzemi");
+        }
+    }
+}
