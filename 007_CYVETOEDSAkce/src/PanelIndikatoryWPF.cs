@@ -8,9 +8,7 @@ using CYVETO.Sys.XamlPrizpusobeni;
 
 using CYVETO.EDS.Base;
 using CYVETO.WinControls.Prizpusobeni;
-using CYVETO.EDS.Base.DDDW;
 using CYVETO.Prizpusobeni;
-using CYVETO.EDS.Base.Parametry;
 
 
 namespace CYVETO.EDS.Akce

@@ -12,7 +12,6 @@ using CYVETO.WinControls.Prizpusobeni;
 using CYVETO.WinControls.Custom;
 using CYVETO.EDS.Base.DDDW;
 using CYVETO.Prizpusobeni;
-using CYVETO.EDS.Base.Parametry;
 
 
 namespace CYVETO.EDS.Akce

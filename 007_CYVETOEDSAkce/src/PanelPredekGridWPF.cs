@@ -5,8 +5,6 @@ using System.Windows.Forms;
 using CYVETO.XAMLControls.BasicForms;
 using CYVETO.WinControls.Interfaces;
 using CYVETO.Prizpusobeni;
-using CYVETO.XAMLControls.BasicTypes;
-using CYVETO.XAMLControls.ControlsUtils;
 using CYVETO.XAMLControls.Basic;
 using CYVETO.XAMLControls.Custom;
 using CYVETO.WinControls.Custom;
@@ -14,7 +12,6 @@ using CYVETO.XAMLControls.Utils;
 using CYVETO.Sys;
 using CYVETO.Sys.XamlPrizpusobeni;
 using CYVETO.MileRio;
-using CYVETO.EDS.Base.DDDW;
 using CYVETO.EDS.Base;
 
 namespace CYVETO.EDS.Akce

@@ -4,12 +4,9 @@ using System.Windows.Controls;
 using CYVETO.XAMLControls.BasicForms;
 using CYVETO.WinControls.Interfaces;
 using CYVETO.Prizpusobeni;
-using CYVETO.XAMLControls.ControlsUtils;
 using CYVETO.Sys;
 using CYVETO.Sys.XamlPrizpusobeni;
 using CYVETO.MileRio;
-using CYVETO.EDS.Base.DDDW;
-using CYVETO.XAMLControls.BasicTypes;
 
 
 namespace CYVETO.EDS.Akce

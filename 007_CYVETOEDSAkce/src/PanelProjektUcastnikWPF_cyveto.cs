@@ -13,17 +13,9 @@ using System.Windows.Interop;
 using System.Windows.Markup;
 
 using CYVETO.Sys;
-using CYVETO.Sys.WPF;
 using CYVETO.SpolCiselniky;
-using CYVETO.WinControls.Theme.Office2010.GenerickeEntity;
 using CYVETO.WinControls;
 using CYVETO.Sys.Data;
-using CYVETO.Sys.Controls;
-using CYVETO.Sys.Stanovit;
-using CYVETO.Sys.WPF.BaseControls;
-using CYVETO.Sys.WPF.BaseEvents;
-using CYVETO.Sys.WPF.BaseForms;
-using CYVETO.Sys.WPF.Controls;
 
 namespace CYVETO.EDS.Akce
 {

@@ -2,10 +2,7 @@ using CYVETO.XAMLControls.Agendy;
 using CYVETO.EDS.Base;
 using System.Windows.Forms;
 using CYVETO.MileRio;
-using CYVETO.EDS.Base.CerpaniDetail;
 using CYVETO.WinControls.Custom;
-using CYVETO.CYVETO2Win.Akce;
-using CYVETO.EDS.Base.DDDW;
 using CYVETO.Prizpusobeni;
 
 namespace CYVETO.EDS.Akce

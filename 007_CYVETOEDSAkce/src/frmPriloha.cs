@@ -10,7 +10,6 @@ using CYVETO.XAMLControls.Basic;
 using CYVETO.XAMLControls.BasicForms;
 using CYVETO.XAMLControls.Custom;
 using CYVETO.MileRio;
-using CYVETO.CYVETONineRays;
 using Microsoft.Win32;
 using CYVETO.MileRio.Exceptions;
 using CYVETO.Prizpusobeni.CYVETOAplication;

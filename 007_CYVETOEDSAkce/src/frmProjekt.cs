@@ -8,10 +8,8 @@ using CYVETO.EDS.Base;
 using CYVETO.MileRio;
 using CYVETO.WinControls.Interfaces;
 using CYVETO.XAMLControls.BasicForms;
-using CYVETO.XAMLControls.Forms;
 using CYVETO.XAMLControls.Basic;
 using CYVETO.XAMLControls.Custom;
-using CYVETO.EDS.Base.Controls;
 using CYVETO.EDS.Akce.Test;
 
 namespace CYVETO.EDS.Akce

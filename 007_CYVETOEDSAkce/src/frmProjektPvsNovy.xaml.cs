@@ -5,7 +5,6 @@ using CYVETO.WinControls.Interfaces;
 using CYVETO.Prizpusobeni.CYVETOAplication;
 using CYVETO.MileRio;
 using System.Data;
-using CYVETO.SpolCiselniky.CommonTypes;
 using System.ServiceModel;
 
 namespace CYVETO.EDS.Akce

@@ -5,19 +5,14 @@ using System.Windows.Controls.Primitives;
 using System.CodeDom.Compiler;
 using CYVETO.MileRio;
 using CYVETO.EDS.Akce;
-using CYVETO.EDS.Propojeni;
-using CYVETO.EDS.ModalDialog;
 
 using CYVETO.WinControls;
 using CYVETO.WinControls.Basic;
-using CYVETO.WinControls.Container;
 using CYVETO.WinControls.Interfaces;
 using CYVETO.XAMLControls;
 using CYVETO.XAMLControls.Basic;
 using CYVETO.XAMLControls.BasicForms;
 using CYVETO.XAMLControls.Custom;
-using CYVETO.XAMLControls.Container;
-using CYVETO.XAMLControls.DetailyForm;
 
 namespace CYVETO.EDS.Akce
 {

@@ -11,16 +11,12 @@ using System.Windows.Media.Effects;
 using System.Windows.Forms;
 
 using CYVETO.WinControls.Interfaces;
-using CYVETO.WinControls.Classes;
-using CYVETO.WinControls.Legacy;
 using CYVETO.WinControls.Custom;
-using CYVETO.MileRio.Globals;
 using CYVETO.MileRio;
 
 using CYVETO.XAMLControls.Basic;
 using CYVETO.XAMLControls.Custom;
 using CYVETO.XAMLControls.BasicForms;
-using CYVETO.XAMLControls.CustomForms;
 
 
 namespace CYVETO.EDS.Akce {

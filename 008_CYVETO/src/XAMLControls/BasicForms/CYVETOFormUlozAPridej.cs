@@ -32,12 +32,38 @@ namespace CYVETO.XAMLControls.BasicForms
 
         public T BusObject { get; protected set; }
 
+        /// <summary>
+        /// The form stands in a detail tab of an agenda rather than in its own window.
+        /// </summary>
+        public bool JsemVDetailu { get; set; }
+
+        /// <summary>
+        /// Why the data are being put into the form now.
+        /// </summary>
+        protected DataDoFormuPoAkciEnum DataDoFormuPoAkci_ { get; set; }
+
         protected abstract void DataDoFormu();
 
         protected abstract void DataZFormu();
 
+        protected virtual void BeforeDataDoFormu(DataDoFormuPoAkciEnum poAkci)
+        {
+        }
+
         protected virtual void AfterDataDoFormu(DataDoFormuPoAkciEnum poAkci)
         {
+        }
+
+        protected virtual void AfterDataZFormu()
+        {
+        }
+
+        private void dataDoFormu(DataDoFormuPoAkciEnum poAkci)
+        {
+            DataDoFormuPoAkci_ = poAkci;
+            BeforeDataDoFormu(poAkci);
+            DataDoFormu();
+            AfterDataDoFormu(poAkci);
         }
 
         public override void Nacti(string uid, DataRow dr)
@@ -45,15 +71,13 @@ namespace CYVETO.XAMLControls.BasicForms
             ReadLookups();
             T objekt = (T)Activator.CreateInstance(typeof(T));
             BusObject = string.IsNullOrEmpty(uid) ? objekt : (T)objekt.ClientLoad(uid);
-            DataDoFormu();
-            AfterDataDoFormu(DataDoFormuPoAkciEnum.PriPrvnimZobrazeniFormulare);
+            dataDoFormu(DataDoFormuPoAkciEnum.PriPrvnimZobrazeniFormulare);
         }
 
         private void nactiNovy(DataDoFormuPoAkciEnum poAkci)
         {
             BusObject = (T)Activator.CreateInstance(typeof(T));
-            DataDoFormu();
-            AfterDataDoFormu(poAkci);
+            dataDoFormu(poAkci);
         }
 
         /// <summary>
@@ -67,6 +91,7 @@ namespace CYVETO.XAMLControls.BasicForms
             try
             {
                 DataZFormu();
+                AfterDataZFormu();
                 BusObject.ClientSave();
                 ISeznamProMenu seznam = RefreshObject as ISeznamProMenu;
                 if (seznam != null)

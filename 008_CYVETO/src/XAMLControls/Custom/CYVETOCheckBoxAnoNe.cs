@@ -16,6 +16,12 @@ namespace CYVETO.XAMLControls.Custom
             Content = checkBox;
         }
 
+        public bool Checked
+        {
+            get { return checkBox.IsChecked == true; }
+            set { checkBox.IsChecked = value; }
+        }
+
         public string SSWMDAHodnota
         {
             get { return checkBox.IsChecked == true ? "A" : "N"; }

@@ -16,14 +16,14 @@ using CYVETO.XAMLControls.Basic;
 namespace CYVETO.XAMLControls.Custom
 {
     /// <summary>
-    /// WPF lookup (číselník): a code field, the detail text beside it and a "..." button with the list
-    /// of the code list rows. A subclass sets KeyField, DisplayField, DetailField, the popup columns and
+    /// WPF lookup (číselník): a code field (the text box, Text = Display), the detail text beside it and
+    /// a "..." button with the list of the code list rows. A subclass sets KeyField, DisplayField, DetailField, the popup columns and
     /// IDProCache in InitializeFromMDA and then calls Init with the SQL object; AdjustControls follows.
     /// Key is the KeyField value of the chosen row. Rows come from the data store (DataProSeznam) with
     /// Where and AdditionalParms, loaded on the first need or by NactiRucneData, and the rows shown are
     /// those passing VratRowFilter.
     /// </summary>
-    public class CYVETOCiselnik : CYVETOUserControl
+    public class CYVETOCiselnik : CYVETOTextBox
     {
         /// <summary>
         /// How the data are loaded: by the SQL object (SyncSQL), by the organisational structure state
@@ -58,7 +58,6 @@ namespace CYVETO.XAMLControls.Custom
 
         private static readonly Dictionary<string, DataTable> cache = new Dictionary<string, DataTable>();
 
-        private readonly TextBox txtDisplay = new TextBox();
         private readonly TextBlock txtDetail = new TextBlock();
         private readonly Popup popup = new Popup();
         private readonly DataGrid grid = new DataGrid();
@@ -83,12 +82,13 @@ namespace CYVETO.XAMLControls.Custom
             g.ColumnDefinitions.Add(new ColumnDefinition { Width = GridLength.Auto });
             g.ColumnDefinitions.Add(new ColumnDefinition { Width = new GridLength(1, GridUnitType.Star) });
             Button tlacitko = new Button { Content = "...", Width = 22 };
-            txtDisplay.MinWidth = 60;
+            Content = null;
+            textBox.MinWidth = 60;
             txtDetail.Margin = new Thickness(4, 0, 0, 0);
             txtDetail.VerticalAlignment = VerticalAlignment.Center;
             Grid.SetColumn(tlacitko, 1);
             Grid.SetColumn(txtDetail, 2);
-            g.Children.Add(txtDisplay);
+            g.Children.Add(textBox);
             g.Children.Add(tlacitko);
             g.Children.Add(txtDetail);
             Content = g;
@@ -100,11 +100,11 @@ namespace CYVETO.XAMLControls.Custom
             grid.MouseDoubleClick += (s, e) => vyberRadekZGridu();
             grid.KeyDown += (s, e) => { if (e.Key == System.Windows.Input.Key.Enter) vyberRadekZGridu(); else if (e.Key == System.Windows.Input.Key.Escape) popup.IsOpen = false; };
             popup.Child = grid;
-            popup.PlacementTarget = txtDisplay;
+            popup.PlacementTarget = textBox;
             popup.StaysOpen = false;
 
             tlacitko.Click += (s, e) => otevriSeznam();
-            txtDisplay.LostFocus += (s, e) => najdiPodleDisplay(txtDisplay.Text);
+            textBox.LostFocus += (s, e) => { if (!vyberPodleDisplay(Text)) zobrazKey(); };
             Loaded += (s, e) => zajistiInicializaci();
         }
 
@@ -136,7 +136,7 @@ namespace CYVETO.XAMLControls.Custom
             InitializeFromMDA();
             AdjustControls();
             if (DisplayWidth > 0)
-                txtDisplay.Width = DisplayWidth;
+                textBox.Width = DisplayWidth;
         }
 
         /// <summary>
@@ -371,6 +371,35 @@ namespace CYVETO.XAMLControls.Custom
             }
         }
 
+        /// <summary>
+        /// The code shown in the field (DisplayField of the chosen row). Setting it chooses the row with
+        /// that code; an unknown code stays shown with the Key unchanged.
+        /// </summary>
+        public string Display
+        {
+            get { return Text; }
+            set
+            {
+                Text = value ?? "";
+                vyberPodleDisplay(Text);
+            }
+        }
+
+        /// <summary>
+        /// Test autofill: an empty enabled lookup gets a random one of its shown rows.
+        /// </summary>
+        public override bool NastavSiNahodnouHodnotu()
+        {
+            if (NenastavovatNahodnouHodnotu || !Enabled || key.Length > 0)
+                return false;
+            if (!NacteniDatProbehlo)
+                NactiRucneData();
+            if (CurrentDataView == null || CurrentDataView.Count == 0)
+                return false;
+            Key = Convert.ToString(CurrentDataView[new Random().Next(CurrentDataView.Count)][KeyField]);
+            return true;
+        }
+
         public void ClearKey()
         {
             Key = "";
@@ -379,32 +408,32 @@ namespace CYVETO.XAMLControls.Custom
         private void zobrazKey()
         {
             DataRow r = CurrentDataRow;
-            txtDisplay.Text = r != null && DisplayField != null && r.Table.Columns.Contains(DisplayField) ? Convert.ToString(r[DisplayField]) : (r == null ? "" : key);
+            Text = r != null && DisplayField != null && r.Table.Columns.Contains(DisplayField) ? Convert.ToString(r[DisplayField]) : (r == null ? "" : key);
             txtDetail.Text = r != null && DetailField != null && r.Table.Columns.Contains(DetailField) ? Convert.ToString(r[DetailField]) : "";
         }
 
         /// <summary>
-        /// A typed code chooses the row with that DisplayField value among the shown rows; an empty text
-        /// clears the Key, an unknown code leaves it.
+        /// A code chooses the row with that DisplayField value among the shown rows (ignoring case and
+        /// surrounding spaces); an empty text clears the Key. False when no shown row has the code.
         /// </summary>
-        private void najdiPodleDisplay(string text)
+        private bool vyberPodleDisplay(string text)
         {
             if (string.IsNullOrWhiteSpace(text))
             {
                 Key = "";
-                return;
+                return true;
             }
             if (!NacteniDatProbehlo)
                 NactiRucneData();
             if (CurrentDataView == null || string.IsNullOrEmpty(DisplayField))
-                return;
+                return false;
             foreach (DataRowView rv in CurrentDataView)
                 if (string.Equals(Convert.ToString(rv[DisplayField]), text.Trim(), StringComparison.OrdinalIgnoreCase))
                 {
                     Key = Convert.ToString(rv[KeyField]);
-                    return;
+                    return true;
                 }
-            zobrazKey();
+            return false;
         }
 
         private void otevriSeznam()
@@ -421,11 +450,6 @@ namespace CYVETO.XAMLControls.Custom
             popup.IsOpen = false;
             if (rv != null)
                 Key = Convert.ToString(rv[KeyField]);
-        }
-
-        public override bool CYVETOFocus()
-        {
-            return txtDisplay.Focus();
         }
 
         #endregion
