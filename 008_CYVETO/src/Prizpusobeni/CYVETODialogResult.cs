@@ -1,16 +1,10 @@
 namespace CYVETO.Prizpusobeni
 {
     /// <summary>
-    /// How a CYVETO form was closed; Uloz = closed by saving.
+    /// Výsledek dialogu nezávislý na rozhraní: hodnoty DialogResult a vlastní výsledky formulářů (Uloz, CYVETOOk, CYVETOCancel).
     /// </summary>
     public enum CYVETODialogResult
     {
-        None,
-        OK,
-        Uloz,
-        Yes,
-        No,
-        CYVETOOk,
-        CYVETOCancel,
+        None, OK, Cancel, Abort, Retry, Ignore, Yes, No, Uloz, CYVETOOk, CYVETOCancel
     }
 }

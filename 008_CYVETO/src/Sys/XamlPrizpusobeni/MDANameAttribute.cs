@@ -3,11 +3,10 @@ using System;
 namespace CYVETO.Sys.XamlPrizpusobeni
 {
     /// <summary>
-    /// Name of a control in the MDA class map ("Knihovna:Trida"); UtilsMapaTrid reads it from every type
-    /// of a library. A type may carry more names.
+    /// Jméno třídy v mapě tříd MDA ("Knihovna:Trida"), podle kterého UtilsMapaTrid najde typ.
     /// </summary>
     [AttributeUsage(AttributeTargets.Class, AllowMultiple = true, Inherited = false)]
-    public class MDANameAttribute : Attribute
+    public class MDANameAttribute : System.Attribute
     {
         public MDANameAttribute(string mdaName)
         {
