@@ -14,8 +14,8 @@ namespace CYVETO.SpolCiselniky.EDS
             KeyField = "id";
             DisplayField = "kodRadku";
             AddPopupColumn("kodRadku", "Kód řádku", 80);
-            DetailField = "popisRadku";
-            AddPopupColumn("popisRadku", "Popis", 300);
+            DetailField = "popis";
+            AddPopupColumn("popis", "Popis", 300);
             IDProCache = "isp_eBilanceGroupIK";
             Init("_eBilanceGroupIK");
         }

@@ -12,10 +12,10 @@ namespace CYVETO.SpolCiselniky.EDS
         protected override void InitializeFromMDA()
         {
             KeyField = "id";
-            DisplayField = "kod";
-            AddPopupColumn("kod", "Kód", 80);
-            DetailField = "popis";
-            AddPopupColumn("popis", "Popis", 300);
+            DisplayField = "kodBanky";
+            AddPopupColumn("kodBanky", "Kód", 80);
+            DetailField = "nazev";
+            AddPopupColumn("nazev", "Popis", 300);
             IDProCache = "isp_eKodyBanky";
             Init("_eKodyBanky");
         }

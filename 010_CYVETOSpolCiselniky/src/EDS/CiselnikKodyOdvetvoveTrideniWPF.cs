@@ -12,8 +12,8 @@ namespace CYVETO.SpolCiselniky.EDS
         protected override void InitializeFromMDA()
         {
             KeyField = "id";
-            DisplayField = "kod";
-            AddPopupColumn("kod", "Kód", 80);
+            DisplayField = "kodOdvetvi";
+            AddPopupColumn("kodOdvetvi", "Kód", 80);
             DetailField = "nazevOdvetvi";
             AddPopupColumn("nazevOdvetvi", "Název odvětví", 300);
             IDProCache = "isp_eKodyOdvetvoveTrideni";

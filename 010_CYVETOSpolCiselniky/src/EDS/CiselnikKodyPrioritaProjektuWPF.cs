@@ -12,8 +12,8 @@ namespace CYVETO.SpolCiselniky.EDS
         protected override void InitializeFromMDA()
         {
             KeyField = "id";
-            DisplayField = "kod";
-            AddPopupColumn("kod", "Kód", 80);
+            DisplayField = "kodPrioritaProjektu";
+            AddPopupColumn("kodPrioritaProjektu", "Kód", 80);
             DetailField = "popis";
             AddPopupColumn("popis", "Popis", 300);
             IDProCache = "isp_eKodyPrioritaProjektu";

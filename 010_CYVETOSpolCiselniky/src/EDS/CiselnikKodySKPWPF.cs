@@ -14,8 +14,8 @@ namespace CYVETO.SpolCiselniky.EDS
             KeyField = "id";
             DisplayField = "kod";
             AddPopupColumn("kod", "Kód", 80);
-            DetailField = "popis";
-            AddPopupColumn("popis", "Popis", 300);
+            DetailField = "nazev";
+            AddPopupColumn("nazev", "Popis", 300);
             IDProCache = "isp_eKodySKP";
             Init("_eKodySKP");
         }

@@ -12,10 +12,10 @@ namespace CYVETO.SpolCiselniky.EDS
         protected override void InitializeFromMDA()
         {
             KeyField = "id";
-            DisplayField = "kod";
-            AddPopupColumn("kod", "Kód", 80);
-            DetailField = "popis";
-            AddPopupColumn("popis", "Popis", 300);
+            DisplayField = "kodUcelovyZnak";
+            AddPopupColumn("kodUcelovyZnak", "Kód", 80);
+            DetailField = "popisUcelovehoZnaku";
+            AddPopupColumn("popisUcelovehoZnaku", "Popis", 300);
             IDProCache = "isp_eKodyUcelovyZnak";
             Init("_eKodyUcelovyZnak");
         }

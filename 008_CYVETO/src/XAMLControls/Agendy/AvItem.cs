@@ -6,7 +6,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 using CYVETO.MileRio;
-using CYVETO.MileRio.ImporMetodyProFramework;
 using CYVETO.MileRio.Exceptions;
 using CYVETO.Sys;
 using CYVETO.Sys.Data;
@@ -127,7 +126,7 @@ namespace CYVETO.XAMLControls.Agendy
             {
                 // The cursor is reset in finally, so a throwing handler cannot leave the wait
                 // cursor stuck on.
-                if (showHourGlass) Utils.UseWaitCursor(true);
+                if (showHourGlass) CYVETO.Sys.Data.Utils.UseWaitCursor(true);
                 if (Action != null) Action(sender, e);
             }
             catch (Exception ex)
@@ -135,7 +134,7 @@ namespace CYVETO.XAMLControls.Agendy
                 Prizpusobeni.CYVETOAplication.CYVETOErrors.UserErrors(ex, Session.Current.ID, Session.Current.LoginName);
             }
             finally {
-                if (showHourGlass) Utils.UseWaitCursor(false);
+                if (showHourGlass) CYVETO.Sys.Data.Utils.UseWaitCursor(false);
             };
         }
 

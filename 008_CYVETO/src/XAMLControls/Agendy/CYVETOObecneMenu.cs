@@ -5,7 +5,6 @@ using System.Data;
 using CYVETO.MileRio;
 using CYVETO.WinControls.Prizpusobeni;
 using CYVETO.WinControls.Interfaces;
-using CYVETO.WinControls.SeznamyControls;
 
 namespace CYVETO.XAMLControls.Agendy
 {
