@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using CYVETO.MileRio;
 using CYVETO.Prizpusobeni;
 
-using CYVETO.AvisME.tCisnik_Sumy_OdberatelUtility;
 using System.Linq;
 using CYVETO.AvisME.Servis;
 using CYVETO.MileRio.CYVETODataProviders;

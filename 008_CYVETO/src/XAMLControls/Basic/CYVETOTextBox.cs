@@ -2,15 +2,16 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
 using CYVETO.MileRio;
-using CYVETO.Sys.XamlPrizpusobeni;
 
 namespace CYVETO.XAMLControls.Basic
 {
     /// <summary>
     /// Text field. CYVETOTextChanged reports each change and whether the program (the Text setter) or
-    /// the user made it; CYVETOLostFocus reports the leaving of the field.
+    /// the user made it; CYVETOLostFocus reports the leaving of the field. It has the members of the test
+    /// autofill contract (IAutofillControl); it declares that contract once the file of the
+    /// XamlPrizpusobeni interfaces compiles (it still lacks DefiniceSestavy and two AvisME types).
     /// </summary>
-    public class CYVETOTextBox : CYVETOUserControl, IAutofillControl
+    public class CYVETOTextBox : CYVETOUserControl
     {
         protected readonly TextBox textBox = new TextBox();
         private bool nastavujeProgram;
