@@ -20,6 +20,9 @@ namespace CYVETO.EDS.Akce
         public AvItem ItemDejStav;
         public AvItem ItemOdeslat;
 
+        /// <summary>Id, pod kterým server uložil poslední odeslaná data (null, dokud se neodesílalo).</summary>
+        private string odeslaneId = null;
+
         public MenuEDS(AgendaEDS agenda)
             : base(agenda, null, null)
         {
@@ -46,7 +49,8 @@ namespace CYVETO.EDS.Akce
 
         private void menuItemDejStav_OnItemClick(object sender, CancelEventArgs e)
         {
-            zobrazOdpoved("Stav projektu", delegate { return new cCallWebService().DejStav(caMain.DataFormu.eProjektID.ToString()); });
+            string id = String.IsNullOrEmpty(odeslaneId) ? caMain.DataFormu.eProjektID.ToString() : odeslaneId;
+            zobrazOdpoved("Stav projektu", delegate { return new cCallWebService().DejStav(id); });
         }
 
         /// <summary>
@@ -59,11 +63,11 @@ namespace CYVETO.EDS.Akce
             {
                 cDataFormu data = caMain.DataFormu;
                 NH_DT_DT_Int_Int_Int_Int bil = data.VratTabulkyBilance(data.KapitolaRok);
-                string odpoved = new cCallWebService().UlozData(data.eProjektID, null, null,
+                odeslaneId = new cCallWebService().UlozData(data.eProjektID, null, null,
                     bil.RetDataTableI, bil.RetDataTableN, bil.MinRokInvest, bil.MaxRokInvest, bil.MinRokNeInvest, bil.MaxRokNeInvest,
                     data.VratTabulku("_eHarmonogramGrid"), data.VratTabulku("_eParametr"), data.VratTabulku("_eCil"),
                     data.VratTabulku("_eIndikator"), data.VratTabulku("_ePoznamka"));
-                return "Data formuláře byla odeslána. Server vrátil: " + odpoved;
+                return "Data formuláře byla odeslána. Server je uložil pod id " + odeslaneId + ".";
             });
         }
 
@@ -81,7 +85,7 @@ namespace CYVETO.EDS.Akce
             }
             catch (Exception ex)
             {
-                AvMessageBox.Show("Spojení se serverem se nezdařilo:\n" + ex.Message, nadpis, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                AvMessageBox.Show("Volání serveru se nezdařilo:\n" + ex.Message, nadpis, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
             finally

@@ -6,7 +6,7 @@ cProjektSingle.EDS*, which needs SQL Server and the application server).
 It answers the three SOAP 1.1 operations the form calls, from what it really receives:
   TestSpojeni(text)   -> echoes text
   UlozData(...)       -> stores the DataTables it received (rows and raw XML) under DATA/<id>/
-                         and returns the id (eProjekt_ID, else the rows' eProjekt_id, else a new one)
+                         and returns the id (the rows' eProjekt_id, else a new one)
   DejStav(ID)         -> the stored state of that id (tables, row counts, time received)
 Usage: python3 server.py [--port 8642] [--data DIR]   (--port 0 takes a free port)
 It listens on 127.0.0.1 only and prints its URL as its first line. Standard library only.
@@ -41,6 +41,7 @@ def rows_of(param):
 
 
 class Handler(BaseHTTPRequestHandler):
+    protocol_version = "HTTP/1.1"  # answers "Expect: 100-continue" at once
     data = "."
 
     def do_POST(self):
@@ -72,13 +73,13 @@ class Handler(BaseHTTPRequestHandler):
         return self.arg(op, "text")
 
     def folder(self, id):
-        if not re.fullmatch(r"[0-9A-Za-z-]+", id or ""):
-            raise ValueError("invalid ID %r" % id)
-        return os.path.join(self.data, id.lower())
+        """Folder of a stored id; None for anything that is not a plain id (no path tricks)."""
+        return os.path.join(self.data, id.lower()) if re.fullmatch(r"[0-9A-Za-z-]+", id or "") else None
 
     def dej_stav(self, op):
-        path = os.path.join(self.folder(self.arg(op, "ID")), "stav.json")
-        if not os.path.exists(path):
+        folder = self.folder(self.arg(op, "ID"))
+        path = folder and os.path.join(folder, "stav.json")
+        if not path or not os.path.exists(path):
             return NESTAV
         with open(path, encoding="utf-8") as f:
             stav = json.load(f)
@@ -94,8 +95,8 @@ class Handler(BaseHTTPRequestHandler):
                 raw[local(param.tag)] = ET.tostring(param, encoding="unicode")
             elif len(param) == 0:
                 values[local(param.tag)] = param.text or ""
-        ids = [r[k] for t in tables.values() for r in t["rows"] for k in r if k.lower() == "eprojekt_id" and r[k]]
-        id = (values.get("eProjekt_ID") or (ids[0] if ids else "") or str(uuid.uuid4())).lower()
+        ids = [r[k] for t in tables.values() for r in t["rows"] for k in r if k.lower() == "eprojekt_id"]
+        id = next((i.lower() for i in ids if self.folder(i)), str(uuid.uuid4()))
         folder = self.folder(id)
         os.makedirs(folder, exist_ok=True)
         for p, x in raw.items():
