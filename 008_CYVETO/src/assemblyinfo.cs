@@ -18,4 +18,3 @@ using System.Runtime.CompilerServices;
 //
 [assembly: AssemblyVersion("4.3.3.117")]
 [assembly: AssemblyFileVersion("4.3.3.117")]
-[assembly: InternalsVisibleTo("EDSformular.Tests")]

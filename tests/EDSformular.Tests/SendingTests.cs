@@ -5,7 +5,8 @@ using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
-using CYVETO.EDS.Akce;
+using System.Reflection;
+using System.Runtime.ExceptionServices;
 using CYVETO.EDS.Base.EDSWebForm;
 using Xunit;
 
@@ -28,7 +29,9 @@ namespace EDSformular.Tests
                     "\"" + Path.Combine(dir, "stubs", "EDSWebFormServer", "server.py") + "\" --port 0 --data \"" + Data + "\"");
                 psi.UseShellExecute = false;
                 psi.RedirectStandardOutput = true;
+                psi.RedirectStandardError = true;   // its request log
                 proces = Process.Start(psi);
+                proces.BeginErrorReadLine();
                 NastavUrl(proces.StandardOutput.ReadLine());
             }
 
@@ -48,11 +51,26 @@ namespace EDSformular.Tests
             konfigurace.Save();
         }
 
+        /// <summary>Calls a method of a new cCallWebService (internal to the program), as the form's menu does.</summary>
+        static string Volej(string metoda, params object[] parametry)
+        {
+            Type typ = typeof(FormSync).Assembly.GetType("CYVETO.EDS.Akce.cCallWebService", true);
+            try
+            {
+                return (string)typ.GetMethod(metoda).Invoke(Activator.CreateInstance(typ), parametry);
+            }
+            catch (TargetInvocationException e)
+            {
+                ExceptionDispatchInfo.Capture(e.InnerException).Throw();
+                throw;
+            }
+        }
+
         [Fact]
         public void TestSpojeniEchoesItsTextWithTheResponseTime()
         {
             using (new StandIn())
-                Assert.StartsWith("Spojení Odezva v čase ", new cCallWebService().TestSpojeni());
+                Assert.StartsWith("Spojení Odezva v čase ", Volej("TestSpojeni"));
         }
 
         [Fact]
@@ -72,15 +90,14 @@ namespace EDSformular.Tests
 
             using (StandIn server = new StandIn())
             {
-                cCallWebService ws = new cCallWebService();
-                string id = ws.UlozData(projektId, null, null, invest, null, 2025, 2026, 2025, 2026, null, null, cile, null, null);
+                string id = Volej("UlozData", (CYVETO.MileRio.DBGuid)projektId, null, null, invest, null, 2025, 2026, 2025, 2026, null, null, cile, null, null);
 
                 Assert.Equal(projektId, id);
                 string ulozeno = File.ReadAllText(Path.Combine(server.Data, id, "stav.json"));
                 Assert.Contains("změněný cíl", ulozeno);
                 Assert.Contains("1500.5", ulozeno);
-                Assert.Contains("investTable (InvesticniBilance) 1 řádků, cileTable (_eCil) 3 řádků.\n\r\n\rOdezva v čase ", ws.DejStav(id));
-                Assert.StartsWith("Projekt není v centrální databázi uložen", ws.DejStav(Guid.NewGuid().ToString()));
+                Assert.Contains("investTable (InvesticniBilance) 1 řádků, cileTable (_eCil) 3 řádků.\n\r\n\rOdezva v čase ", Volej("DejStav", id));
+                Assert.StartsWith("Projekt není v centrální databázi uložen", Volej("DejStav", Guid.NewGuid().ToString()));
             }
         }
 
@@ -94,7 +111,7 @@ namespace EDSformular.Tests
             NastavUrl("http://127.0.0.1:" + port + "/FormSync.asmx");
 
             Stopwatch cas = Stopwatch.StartNew();
-            Assert.Throws<WebException>(() => new cCallWebService().TestSpojeni());
+            Assert.Throws<WebException>(() => Volej("TestSpojeni"));
             Assert.True(cas.Elapsed.TotalSeconds < 10);
         }
     }
