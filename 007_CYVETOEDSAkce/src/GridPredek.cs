@@ -260,7 +260,7 @@ namespace CYVETO.EDS.Akce
             if (this.metaData.Count == 0)
             {
                 foreach (DataColumn sloupec in this.tabulka.Columns)
-                    this.pridejSloupec(sloupec.ColumnName, sloupec.ColumnName, false, 0);
+                    this.pridejSloupec(sloupec.ColumnName, sloupec.ColumnName, false, 0, null);
                 return;
             }
             foreach (MetaData m in this.metaData)
@@ -268,13 +268,24 @@ namespace CYVETO.EDS.Akce
                 // Sloupec s pomocným sloupcem ukazuje kód z pomocného sloupce.
                 string zdroj = this.grid.PomocneSloupce.Contains(m.Sloupec) ? PrefixPomocnehoSloupce + m.Sloupec : m.Sloupec;
                 if (this.tabulka.Columns.Contains(zdroj))
-                    this.pridejSloupec(zdroj, m.Nadpis, m.JenProCteni, m.Sirka);
+                    this.pridejSloupec(zdroj, m.Nadpis, m.JenProCteni, m.Sirka, zdroj == m.Sloupec ? m.TypEditoru : null);
             }
         }
 
-        private void pridejSloupec(string sloupec, string nadpis, bool jenProCteni, int sirka)
+        private void pridejSloupec(string sloupec, string nadpis, bool jenProCteni, int sirka, Type typEditoru)
         {
-            DataGridViewTextBoxColumn col = new DataGridViewTextBoxColumn();
+            DataGridViewColumn col;
+            // Rozbalovací výběr (ComboBox) nabízí v buňce tytéž položky.
+            if (typEditoru != null && typeof(ComboBox).IsAssignableFrom(typEditoru))
+            {
+                DataGridViewComboBoxColumn combo = new DataGridViewComboBoxColumn();
+                using (ComboBox vzor = (ComboBox)Activator.CreateInstance(typEditoru))
+                    foreach (object polozka in vzor.Items)
+                        combo.Items.Add(polozka);
+                col = combo;
+            }
+            else
+                col = new DataGridViewTextBoxColumn();
             col.Name = sloupec;
             col.DataPropertyName = sloupec;
             col.HeaderText = nadpis;

@@ -69,7 +69,6 @@ namespace CYVETO.EDS.Akce
         private void InitializeComponent()
         {
             this.isPanel1 = new IsPanel();
-            this.gridPredek = new GridPredek();
             this.isPanelPravy = new IsPanel();
             this.isButtonPridat = new AvButton();
             this.isButtonUlozit = new AvButton();

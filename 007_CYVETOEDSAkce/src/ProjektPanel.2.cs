@@ -28,7 +28,6 @@ namespace CYVETO.EDS.Akce
 {
     public partial class ProjektPanel : EDSFormPanel
     {                
-        protected CYVETO.EDS.Ciselniky.CiselnikKodyKa cisUcelovyPrevodProstredku;
 
         /// <summary>
         /// Code-list fields are set only when the source value is not null, so a null leaves the

@@ -1,0 +1,9 @@
+namespace CYVETO.EDS.Ciselniky
+{
+    /// <summary>
+    /// Číselník kódů harmonogramu.
+    /// </summary>
+    public class CiselnikKodyHarmonogram : CYVETO.WinControls.Custom.AvCiselnik
+    {
+    }
+}

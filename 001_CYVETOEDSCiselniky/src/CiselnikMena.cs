@@ -1,0 +1,9 @@
+namespace CYVETO.EDS.Ciselniky
+{
+    /// <summary>
+    /// Číselník měn.
+    /// </summary>
+    public class CiselnikMena : CYVETO.WinControls.Custom.AvCiselnik
+    {
+    }
+}

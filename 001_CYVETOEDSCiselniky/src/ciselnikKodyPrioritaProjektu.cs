@@ -1,0 +1,9 @@
+namespace CYVETO.EDS.Ciselniky
+{
+    /// <summary>
+    /// Číselník kódů priority projektu.
+    /// </summary>
+    public class ciselnikKodyPrioritaProjektu : CYVETO.WinControls.Custom.AvCiselnik
+    {
+    }
+}

@@ -1,0 +1,13 @@
+namespace CYVETO.EDS.Ciselniky
+{
+    /// <summary>
+    /// Číselník středisek EDS; nabízí střediska modulu Modul (identifikátor aplikace).
+    /// </summary>
+    public class ciselnikStrediskoEDS : CYVETO.WinControls.Custom.AvCiselnik
+    {
+        /// <summary>
+        /// Modul (identifikátor aplikace), jehož střediska číselník nabízí.
+        /// </summary>
+        public string Modul { get; set; }
+    }
+}
