@@ -20,6 +20,9 @@ namespace CYVETO.EDS.Base
         EDS,
         SMVS,
         UkonceniProjektu,
-        Cerpani
+        Cerpani,
+        Op,
+        NeOp,
+        Fpp
     };
 }

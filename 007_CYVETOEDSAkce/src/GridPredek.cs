@@ -516,7 +516,7 @@ namespace CYVETO.EDS.Akce
                 return;
             this.UlozData();
             string sloupec = this.grid.Columns[e.ColumnIndex].DataPropertyName;
-            this.OnColumnValueChanged(new AvCellValueChangedEventArgs2(sloupec, drv.Row[sloupec], drv.Row));
+            this.OnColumnValueChanged(new AvCellValueChangedEventArgs2(sloupec, e.RowIndex, drv.Row[sloupec]) { RowInTable = drv.Row });
         }
 
         protected virtual void OnColumnValueChanged(AvCellValueChangedEventArgs2 e)

@@ -1,4 +1,3 @@
-using CYVETO.WinControls.Delegates;
 using CYVETO.WinControls.Custom;
 using CYVETO.WinControls.Basic;
 using CYVETO.MileRio;

@@ -2,27 +2,14 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 
-using CYVETO.EDS.Ciselniky.Comparers;
 using CYVETO.EDS.Ciselniky;
 using CYVETO.Framework;
-using CYVETO.Spolecne.Translators;
-using CYVETO.Spolecne.Ciselniky;
 using CYVETO.WinControls.Basic;
 using CYVETO.WinControls.Custom;
-using CYVETO.WinControls.DataType;
 using CYVETO.EDS.Base;
 using System.Windows.Forms;
 using CYVETO.WinControls.Ciselniky;
-using CYVETO.WinControls.Comparers;
-using CYVETO.EDS.Ciselniky.Proxy;
-using CYVETO.CYVETOControlsController;
 using CYVETO.MileRio;
-using CYVETO.MileRio.Enums;
-using CYVETO.WebService.Clients;
-using CYVETO.WebService;
-using CYVETO.EDS.Akce.WebService.Base;
-using CYVETO.WebService.Basic;
-using CYVETO.WebService.WebServiceWrappers;
 
 namespace CYVETO.EDS.Akce
 {

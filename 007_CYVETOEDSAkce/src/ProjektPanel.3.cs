@@ -6,6 +6,7 @@ using System.Text;
 using System.Windows.Forms;
 using CYVETO.EDS.Base;
 using CYVETO.MileRio;
+using CYVETO.Prizpusobeni;
 using CYVETO.WinControls.Basic;
 
 namespace CYVETO.EDS.Akce

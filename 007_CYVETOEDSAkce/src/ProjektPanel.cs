@@ -4,17 +4,13 @@ using System.Windows.Forms;
 using CYVETO.MileRio;
 using CYVETO.WinControls.Basic;
 using System.Data;
-using CYVETO.WinControls.Grid;
 using System.Xaml;
 using CYVETO.WinControls.Ciselniky;
 using System.IO;
-using CYVETO.EDS.Ostatni1;
 using CYVETO.WinControls.Custom;
 using CYVETO.Prizpusobeni;
 using CYVETO.EDS.Ciselniky;
-using CYVETO.EDS.Uzivatel;
 using System.ServiceModel;
-using CYVETO.XAMLControls.Custom;
 
 namespace CYVETO.EDS.Akce
 {

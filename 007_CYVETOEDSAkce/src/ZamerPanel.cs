@@ -1,11 +1,8 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using CYVETO.DataCache;
 using CYVETO.MileRio;
-using CYVETO.MileRio.CastZalozek;
 using CYVETO.WinControls.Basic;
-using CYVETO.MileRio.Forms;
 
 namespace CYVETO.EDS.Akce
 {

@@ -21,5 +21,10 @@ namespace CYVETO.WinControls.Custom
         public string FieldName { get { return fieldName; } }
         public int RowHandle { get { return rowHandle; } }
         public object Value { get { return value; } }
+
+        /// <summary>
+        /// Řádek tabulky dat, ve kterém se hodnota změnila.
+        /// </summary>
+        public System.Data.DataRow RowInTable { get; set; }
     }
 }

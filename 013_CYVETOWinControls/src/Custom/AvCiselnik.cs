@@ -93,7 +93,26 @@ namespace CYVETO.WinControls.Custom
         public string Display
         {
             get { return txtKod.Text; }
+            set { VyberPodleKodu(value ?? ""); }
         }
+
+        /// <summary>
+        /// Popis (DetailField) vybraného řádku.
+        /// </summary>
+        public string DisplayDetail
+        {
+            get { return lblPopis.Text; }
+        }
+
+        /// <summary>
+        /// Nevyvolávat změnu klíče okamžitě při psaní kódu.
+        /// </summary>
+        public bool NevyvolavejKeyChangeOkamzite { get; set; }
+
+        /// <summary>
+        /// Povinný číselník s jediným řádkem si ho vybere sám.
+        /// </summary>
+        public bool DoplnovatHodnotuProPovinnePriJednomZaznamu { get; set; }
 
         public string KeyField
         {
