@@ -1,4 +1,3 @@
-using CYVETO.WinControls.Delegates;
 using CYVETO.WinControls.Custom;
 using CYVETO.WinControls.Basic;
 using CYVETO.MileRio;
@@ -69,7 +68,6 @@ namespace CYVETO.EDS.Akce
         private void InitializeComponent()
         {
             this.isPanel1 = new IsPanel();
-            this.gridPredek = new GridPredek();
             this.isPanelPravy = new IsPanel();
             this.isButtonPridat = new AvButton();
             this.isButtonUlozit = new AvButton();
