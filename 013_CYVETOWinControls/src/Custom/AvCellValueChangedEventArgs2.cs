@@ -22,10 +22,5 @@ namespace CYVETO.WinControls.Custom
         public string FieldName { get { return fieldName; } }
         public DataRow RowInTable { get { return rowInTable; } }
         public object Value { get { return value; } }
-
-        /// <summary>
-        /// Řádek tabulky dat, ve kterém se hodnota změnila.
-        /// </summary>
-        public System.Data.DataRow RowInTable { get; set; }
     }
 }

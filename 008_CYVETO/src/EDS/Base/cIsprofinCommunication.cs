@@ -6,11 +6,8 @@ using System.ComponentModel;
 using System.Reflection;
 using CYVETO.MileRio;
 using CYVETO.Sys;
-using CYVETO.Sys.DataAccess;
 using CYVETO.MileRio.CYVETODataProviders;
 using CYVETO.MileRio.Exceptions;
-using CYVETO.MileRio.ComponentModel;
-using CYVETO.MileRio.Collections;
 
 namespace CYVETO.EDS.Base
 {
