@@ -6,9 +6,8 @@ namespace CYVETO.DMS
     using System.Data;
     using System.Linq.Expressions;
     using CYVETO.MileRio;
-    using CYVETO.MileRio.CoreObjects;
     using CYVETO.MileRio.Exceptions;
-    using CYVETO.MileRio.PrevodniTabulka;
+    using static CYVETO.MileRio.PrevodniTabulka;
     using CYVETODataProviderParameters = CYVETO.MileRio.CYVETODataCommunication.CYVETODataProviderParameters;
     using CYVETO.Sys.SQLUtils;
 

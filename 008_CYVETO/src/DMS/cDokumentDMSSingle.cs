@@ -8,7 +8,6 @@ using System.IO;
 using System.Linq;
 using CYVETO.MileRio;
 using CYVETO.MileRio.Attribute;
-using CYVETO.MileRio.ORM;
 using CYVETO.Sys.FileManagementSystem;
 
 #endregion

@@ -1,12 +1,6 @@
 using System.Data.SqlClient;
 using CYVETO.MileRio;
-using CYVETO.CYVETO_NH_BP2010;
-using CYVETO.AV.Objects.AvisME_TRINITY;
 using System.Windows;
-using Services.Diagnostics;
-using CYVETO.SSWMS.Objects.DMS;
-using PJSSW.Framework.DMS;
-using CYVETO.WSE;
 using CYVETO.CYVETONineRays.Security;
 using CYVETO.Sys;
 

@@ -4,7 +4,6 @@ using System.Data;
 using System.Linq.Expressions;
 using CYVETO.MileRio;
 using CYVETO.Sys;
-using CYVETO.CYVETODatabase;
 using System.Linq;
 using CYVETO.Sys.SQLUtils;
 

@@ -5,10 +5,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Web;
 using System.Linq.Expressions;
-using CYVETO.MileRio.PreviewGeneration;
-using CYVETO.MileRio.AdvancedGrid;
-using CYVETO.MileRio.CYVETOBinding;
-using CYVETO.MileRio.CYVETOTasks;
 
 namespace CYVETO.MIVEZO
 {

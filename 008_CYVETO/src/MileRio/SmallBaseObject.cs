@@ -1866,7 +1866,11 @@ namespace CYVETO.MileRio
       crRead = Load,
       crWrite = Update,
       crNew = Insert,
-      crDelete = Delete
+      crDelete = Delete,
+      // cIsprofinCommunication checks its save with Add (new record) and Edit (existing record):
+      // the same rights as Insert and Update in Save, so they stay within the checked set.
+      Add = Insert,
+      Edit = Update
     }
   }
 }

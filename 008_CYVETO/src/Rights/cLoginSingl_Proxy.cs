@@ -1,11 +1,8 @@
 using System.Data.SqlClient;
 using System.Security.Cryptography.X509Certificates;
 using CYVETO.MileRio;
-using Services.Diagnostics;
 using CYVETO.Rights;
-using CYVETO.CYVETOHelper;
 using CYVETO.CYVETONineRays.Security;
-using CYVETO.SSWMS.Objects.Rights;
 using CYVETO.Sys;
 
 namespace CYVETO.Rights

@@ -2,7 +2,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Collections.Generic;
 using CYVETO.MileRio;
-using CYVETO.IdentityServices.Objects;
 using System.DirectoryServices;
 using CYVETO.Sys;
 

@@ -4,12 +4,7 @@ using System.Data;
 using CYVETO.MileRio;
 using CYVETO.Sys;
 using CYVETO.MileRio.Exceptions;
-using CYVETO.Internet;
-using CYVETO.Utils;
-using CYVETO.Attribute;
 using CYVETO.MileRio.Attribute;
-using CYVETO.Bound;
-using CYVETO.MileRio.Tlac;
 
 namespace CYVETO.Servis
 {

@@ -5,12 +5,8 @@ using System.Data.SqlClient;
 using System.Web;
 using CYVETO.MileRio;
 using CYVETO.Rights;
-using CYVETO.CYVETOHelper;
 using CYVETO.Servis;
-using CYVETO.CYVETOServerClasses;
 using CYVETO.Sys;
-using CYVETO.AgendaNumberingSystem;
-using CYVETO.AV.Objects.AvisMEOrg_Servis;
 
 namespace CYVETO.Servis
 {

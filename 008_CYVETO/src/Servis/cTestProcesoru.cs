@@ -1,10 +1,8 @@
 using System;
 using System.ServiceModel;
 using CYVETO.MileRio;
-using CYVETO.MileRio.Remote;
 using System.Data;
 using CYVETO.Sys;
-using CYVETO.Utils;
 
 namespace CYVETO.Servis
 {

@@ -2,7 +2,6 @@ using System;
 using System.ServiceModel;
 using CYVETO.MileRio;
 using CYVETO.MileRio.Attribute;
-using CYVETO.MileRio.Remote;
 using System.Data;
 using CYVETO.Sys;
 

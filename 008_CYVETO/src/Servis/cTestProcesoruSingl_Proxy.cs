@@ -3,7 +3,6 @@ using System.Data.SqlClient;
 using CYVETO.MileRio;
 using CYVETO.Sys;
 using CYVETO.CYVETONineRays.Security;
-using CYVETO.CYVETO_NH_BP2010;
 
 namespace CYVETO.Servis
 {

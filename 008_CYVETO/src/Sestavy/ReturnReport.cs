@@ -7,10 +7,8 @@ using CYVETO.MileRio;
 using CYVETO.Servis;
 using CYVETO.AvisME;
 using CYVETO.AvisME.Servis;
-using CYVETO.MSDialogs;
 using CYVETO.Prizpusobeni;
 using CYVETO.WinControls.Agendy;
-using CYVETO.ClientClasses;
 
 namespace CYVETO.Sestavy
 {

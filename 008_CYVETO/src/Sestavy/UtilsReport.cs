@@ -2,8 +2,6 @@ using System.Collections;
 using System.Windows.Forms;
 using CYVETO.MileRio;
 using CYVETO.MileRio.Exceptions;
-using CYVETO.MileRio.Tlac;
-using CYVETO.Utils;
 using System.Linq;
 
 namespace CYVETO.Sestavy

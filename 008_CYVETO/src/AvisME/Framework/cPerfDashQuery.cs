@@ -5,12 +5,9 @@ using System.Data.SqlTypes;
 using System.Linq.Expressions;
 
 using CYVETO.MileRio;
-using CYVETO.MileRio.Collections;
 using CYVETO.MileRio.Exceptions;
 using static CYVETO.MileRio.CYVETODataCommunication;
-using CYVETO.MileRio.Utils;
 using CYVETO.Sys.SQLUtils;
-using CYVETO.MileRio.Logging;
 
 namespace CYVETO.AvisME.Framework
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using CYVETO.MileRio;
 using CYVETO.Sys.SQLUtils;
-using CYVETO.Sys.DBUtils.EnumUtils;
 
 namespace CYVETO.AvisME.GlobalniCiselniky
 {

@@ -2,7 +2,6 @@ using System;
 using System.Data.SqlClient;
 using CYVETO.MileRio;
 using CYVETO.Sys;
-using CYVETO.CYVETOHelper;
 using CYVETO.Rights;
 
 namespace CYVETO.AvisME.PodvojneUcetnictvi

@@ -3,7 +3,6 @@ using System.Data;
 using System.Linq.Expressions;
 using System.Collections.Generic;
 using CYVETO.MileRio;
-using CYVETO.MileRio.GeneralExtend;
 using CYVETO.MileRio.Exceptions;
 using CYVETO.Sys.SQLUtils;
 

@@ -6,13 +6,8 @@ namespace CYVETO.AvisME.RegistrSmluv
 	using System.Linq;
 	using System.Linq.Expressions;
 
-	using CYVETO.AvisME.CYVETOServerCommon.VypocetDPH;
 	using CYVETO.MileRio;
 	using CYVETO.Sys.SQLUtils;
-	using CYVETO.AvisME.AvisSpecUtils;
-	using CYVETO.Utils;
-	using CYVETO.AvisME.SerialKeyUtils;
-	using CYVETO.AvisME.AvisSpecUtils.DichVersions;
 
 
 

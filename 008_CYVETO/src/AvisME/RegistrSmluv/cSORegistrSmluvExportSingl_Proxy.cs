@@ -2,13 +2,8 @@ using System;
 using System.Data.SqlClient;
 using CYVETO.MileRio;
 using CYVETO.CYVETONineRays.Security;
-using CYVETO.CYVETO_NH_Utils2008;
-using CYVETO.AV.Objects.AvisME_OBREREN;
-using CYVETO.CYVETO_NH_BP2010;
-using CYVETO.CYVETOSpravceSablon;
-using CYVETO.CYVETOSpravceSablon.Objects;
 using CYVETO.Sys;
-using SORSUtils;
+using static CYVETO.AvisME.RegistrSmluv.SORSUtils;
 
 namespace CYVETO.AvisME.RegistrSmluv
 {

@@ -7,8 +7,6 @@ using System.Windows.Forms;
 using static CYVETO.MileRio.CYVETODataCommunication;
 using CYVETO.Sys.SQLUtils;
 using System.Linq.Expressions;
-using CYVETO.Sys.DataModelling;
-using CYVETO.Sys.SQLUtils.Mapper;
 
 
 namespace CYVETO.AvisME.Servis

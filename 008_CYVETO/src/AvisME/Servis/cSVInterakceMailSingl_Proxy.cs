@@ -1,11 +1,7 @@
 using System.Data.SqlClient;
 using CYVETO.MileRio;
-using CYVETO.CYVETOHelper;
-using CYVETO.SSWMS.Objects.Servis;
-using CYVETO.CYVETOServerClasses;
 using IServices = CYVETO.AV.Objects.AvisMEOrg_Servis.IServices;
 using CYVETO.CYVETONineRays.Security;
-using Services.Diagnostics;
 using CYVETO.Sys;
 
 namespace CYVETO.AvisME.Servis

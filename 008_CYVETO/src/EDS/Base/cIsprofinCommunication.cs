@@ -413,7 +413,7 @@ namespace CYVETO.EDS.Base
             }
             set
             {
-                ID = value;
+                ID = (string)value;
             }
         }
 

@@ -1,0 +1,37 @@
+using System;
+
+namespace CYVETO.MileRio.Excel
+{
+    /// <summary>
+    /// One cell of a sheet: its value or formula, font and background colour.
+    /// </summary>
+    [Serializable]
+    public class CYVETOCell
+    {
+        public CYVETOCell()
+        {
+        }
+
+        public CYVETOCell(string value)
+        {
+            Value = value;
+        }
+
+        public string Value { get; set; }
+
+        public string Formula { get; set; }
+
+        private CYVETOFont font = new CYVETOFont();
+        public CYVETOFont Font
+        {
+            get { return font; }
+        }
+
+        private CYVETOColor.ColorPallete backgroundColor = CYVETOColor.ColorPallete.Default;
+        public CYVETOColor.ColorPallete BackgroundColor
+        {
+            get { return backgroundColor; }
+            set { backgroundColor = value; }
+        }
+    }
+}
