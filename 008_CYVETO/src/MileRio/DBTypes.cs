@@ -282,6 +282,9 @@ namespace CYVETO.MileRio
 
         public static implicit operator DBDecimal(decimal d) { return new DBDecimal(d, false); }
         public static DBDecimal operator +(DBDecimal a, DBDecimal b) { return new DBDecimal(a.v + b.v, false); }
+        public static DBDecimal operator -(DBDecimal a, DBDecimal b) { return new DBDecimal(a.v - b.v, false); }
+        public static bool operator <(DBDecimal a, DBDecimal b) { return a.v < b.v; }
+        public static bool operator >(DBDecimal a, DBDecimal b) { return a.v > b.v; }
         public static bool operator ==(DBDecimal a, DBDecimal b) { return a.Equals(b); }
         public static bool operator !=(DBDecimal a, DBDecimal b) { return !a.Equals(b); }
 
