@@ -5,6 +5,7 @@ using System.Xml.Schema;
 using System.Collections.Generic;
 
 using CYVETO.MileRio;
+using Exceptions = CYVETO.MileRio.Exceptions;
 
 namespace CYVETO.DMS
 {

@@ -5,6 +5,7 @@ namespace CYVETO.DMS
     using System.Data;
     using System.Collections.Generic;
     using CYVETO.MileRio;
+using Exceptions = CYVETO.MileRio.Exceptions;
 
     #endregion
 

@@ -4,6 +4,7 @@ using System.Linq.Expressions;
 using System.Web;
 using System.Xml.Serialization;
 using CYVETO.MileRio;
+using Exceptions = CYVETO.MileRio.Exceptions;
 using CYVETO.Sys.SQLUtils;
 using System.Data;
 using CYVETO.AvisME.ESSElektronickaSpisovaSluzba;

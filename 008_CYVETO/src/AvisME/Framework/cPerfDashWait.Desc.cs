@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq.Expressions;
 using CYVETO.MileRio;
+using Exceptions = CYVETO.MileRio.Exceptions;
 
 namespace CYVETO.AvisME.Framework
 {
