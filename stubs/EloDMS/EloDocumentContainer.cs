@@ -28,5 +28,25 @@ namespace CYVETO.DMS
         {
             documents.Remove(document);
         }
+
+        /// <summary>The application that files the folder into the archive.</summary>
+        public string CYVETOAppName { get; set; }
+
+        /// <summary>Where in the archive the folder is filed (the basic and the additional archive path).</summary>
+        public string BasicEnlistment { get; set; }
+
+        public string AdditionalEnlistment { get; set; }
+
+        /// <summary>Version support: the archive keeps the versions of the folder's documents as differences.</summary>
+        public bool VRSupport { get; set; }
+
+        /// <summary>Files the given folder where this one is filed; gives it back.</summary>
+        public T SetEnlistmentToContainer<T>(T container) where T : EloDocumentContainer
+        {
+            container.CYVETOAppName = CYVETOAppName;
+            container.BasicEnlistment = BasicEnlistment;
+            container.AdditionalEnlistment = AdditionalEnlistment;
+            return container;
+        }
     }
 }

@@ -3,14 +3,11 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Text;
-using OpenPop.Mime;
-using OpenPop.Pop3;
 using CYVETO.MileRio.Mail;
 using CYVETO.MileRio.Security;
 using CYVETO.MileRio;
 using CYVETO.MileRio.Attribute;
 using CYVETO.Sys;
-using MIME;
 using CYVETODataProviderParameters = CYVETO.MileRio.CYVETODataCommunication.CYVETODataProviderParameters;
 
 namespace CYVETO.AvisME.Servis
