@@ -1509,7 +1509,7 @@ namespace CYVETO.AvisME.RegistrSmluv
 
             // This reads attachment metadata only, not file contents. It is the cheaper call when
             // only the name is needed.
-            IEnumerable<cFMSSouborVDBAgendaP2O> items = CYVETOFileManagementSystemSingle_Proxy.GetAttachmentsInfoOnly(this.ID, this.SessionId, true)
+            IEnumerable<cFMSSouborVDBAgendaP2O> items = CYVETO.Sys.FileManagementSystem.CYVETOFileManagementSystemSingle_Proxy.GetAttachmentsInfoOnly(this.ID, this.SessionId, true)
                 .Where(p => Path.GetExtension(p.NazevSouboru.ToString()).Trim('.').Equals(FILTER_EXTENSION, StringComparison.OrdinalIgnoreCase));
 
             // If there are several PDF attachments, only the first one returned is used. If there
@@ -1533,7 +1533,7 @@ namespace CYVETO.AvisME.RegistrSmluv
             cFMSSouborVDB retVal = null;
             // This call loads full attachment contents, unlike the metadata-only call above. The
             // same PDF filter and first-match rule apply.
-            var items = CYVETOFileManagementSystemSingle_Proxy.GetLoadedAttachments(this.ID, this.SessionId, false)
+            var items = CYVETO.Sys.FileManagementSystem.CYVETOFileManagementSystemSingle_Proxy.GetLoadedAttachments(this.ID, this.SessionId, false)
                 .Where(p => Path.GetExtension(p.NazevSouboru.ToString()).Trim('.').Equals(FILTER_EXTENSION, StringComparison.OrdinalIgnoreCase));
 
             // The result is null when the record has no PDF attachment.

@@ -1,6 +1,5 @@
 using System.Data.SqlClient;
 using CYVETO.MileRio;
-using IServices = CYVETO.AV.Objects.AvisMEOrg_Servis.IServices;
 using CYVETO.CYVETONineRays.Security;
 using CYVETO.Sys;
 

@@ -8,7 +8,7 @@ using System.Xml.Linq;
 using System.Net;
 using CYVETO.Sys.EPDService;
 
-namespace CYVETO.LanbeVan.RegistrSmluv
+namespace CYVETO.AvisME.RegistrSmluv
 {
     /// <summary>
     /// Holds one client and session at a time; call Login, then GetEPDDataMessages, then Logout.
