@@ -96,7 +96,7 @@ namespace CYVETO.MileRio
         {
             cSVTestProtokolDetail result;
             // Returns the first test with a matching session, or null when none is running for it.
-            result = ListTestAgend.Find(ta => (ta.SessionId == sId).ToBoolean());
+            result = ListTestAgend.Find(ta => ta.SessionId == sId);
             return result;
         }
 

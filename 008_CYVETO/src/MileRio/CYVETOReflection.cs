@@ -17,7 +17,7 @@ namespace CYVETO.MileRio
         /// <param name="objType"></param>
         /// <param name="propertyName"></param>
         /// <returns></returns>
-        public static T GetAttribute<T>(Type objType, string propertyName) where T : Attribute
+        public static T GetAttribute<T>(Type objType, string propertyName) where T : System.Attribute
         {
             // GetProperty with no binding flags sees only public properties and throws
             // AmbiguousMatchException if several share the name.

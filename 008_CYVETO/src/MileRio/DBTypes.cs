@@ -36,7 +36,7 @@ namespace CYVETO.MileRio
     }
 
     [Serializable]
-    public struct DBGuid : IEquatable<DBGuid>
+    public struct DBGuid : IEquatable<DBGuid>, IAvDataType
     {
         public static readonly string AccessDeny = DBHodnota.AccessDeny;
         public static readonly DBGuid Null = new DBGuid();
@@ -86,7 +86,7 @@ namespace CYVETO.MileRio
     }
 
     [Serializable]
-    public struct DBString : IEquatable<DBString>
+    public struct DBString : IEquatable<DBString>, IAvDataType
     {
         public static readonly string AccessDeny = DBHodnota.AccessDeny;
         public static readonly DBString Null = new DBString();
@@ -132,7 +132,7 @@ namespace CYVETO.MileRio
     }
 
     [Serializable]
-    public struct DBDateTime : IEquatable<DBDateTime>
+    public struct DBDateTime : IEquatable<DBDateTime>, IAvDataType
     {
         public static readonly string AccessDeny = DBHodnota.AccessDeny;
         public static readonly DBDateTime Null = new DBDateTime();
@@ -170,7 +170,7 @@ namespace CYVETO.MileRio
     }
 
     [Serializable]
-    public struct DBInt : IEquatable<DBInt>
+    public struct DBInt : IEquatable<DBInt>, IAvDataType
     {
         public static readonly string AccessDeny = DBHodnota.AccessDeny;
         public static readonly DBInt Null = new DBInt();
@@ -212,7 +212,7 @@ namespace CYVETO.MileRio
     /// Bez operatoru &amp;, true a false: &amp;&amp;, &amp;, ! a |= pracuji s bool. Null je jako false.
     /// </summary>
     [Serializable]
-    public struct DBBool : IEquatable<DBBool>
+    public struct DBBool : IEquatable<DBBool>, IAvDataType
     {
         public static readonly string AccessDeny = DBHodnota.AccessDeny;
         public static readonly DBBool Null = new DBBool();
@@ -256,7 +256,7 @@ namespace CYVETO.MileRio
     }
 
     [Serializable]
-    public struct DBDecimal : IEquatable<DBDecimal>
+    public struct DBDecimal : IEquatable<DBDecimal>, IAvDataType
     {
         public static readonly string AccessDeny = DBHodnota.AccessDeny;
 
@@ -292,7 +292,7 @@ namespace CYVETO.MileRio
     }
 
     [Serializable]
-    public struct DBLong : IEquatable<DBLong>
+    public struct DBLong : IEquatable<DBLong>, IAvDataType
     {
         public static readonly string AccessDeny = DBHodnota.AccessDeny;
 

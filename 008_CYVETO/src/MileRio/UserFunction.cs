@@ -16,6 +16,9 @@ namespace CYVETO.MileRio
     {
         public enum WhereConditionOperator { and, or }
 
+        /// <summary>How often (ms) a client tells the server that it is alive; the server marks inactive the users idle three times as long.</summary>
+        public const int IntervalProClientRefreshEvent = 60000;
+
         /// <summary>Replaces the whole-word occurrences of slovo (a word may begin with @, like a SQL parameter).</summary>
         public static string ReplaceWholeWord(string text, string slovo, string nahrada, RegexOptions volby)
         {
@@ -195,6 +198,14 @@ namespace CYVETO.MileRio
             System.Xml.Linq.XElement endpoint = System.Xml.Linq.XDocument.Load(soubor).Descendants("endpoint").FirstOrDefault(e => e.Attribute("address") != null);
             Uri adresa;
             return endpoint != null && Uri.TryCreate((string)endpoint.Attribute("address"), UriKind.Absolute, out adresa) ? adresa.Port.ToString() : "";
+        }
+
+        /// <summary>Whether two values of the DB value types are equal (two missing values are equal).</summary>
+        public static bool CYVETOEquals(IAvDataType a, IAvDataType b)
+        {
+            if (a == null || b == null)
+                return a == null && b == null;
+            return a.Equals(b);
         }
     }
 }

@@ -15,7 +15,7 @@ using System.Diagnostics;
 
 using CYVETO.MileRio;
 using CYVETO.MileRio.Security;
-using CYVETO.MileRio.SSWDataProviders;
+using CYVETO.MileRio.CYVETODataProviders;
 #endregion
 
 namespace CYVETO.MileRio
@@ -29,7 +29,7 @@ namespace CYVETO.MileRio
         private static bool init = true;
         private static bool kill = true;
 
-        private static Dictionary<Guid, CYVETO.MileRio.SSWDataProviders.Utils.SSWTransactionInfo_LastLongestPair> dicUserTransactionsInfo = null;
+        private static Dictionary<Guid, CYVETO.MileRio.CYVETODataProviders.Utils.CYVETOTransactionInfo_LastLongestPair> dicUserTransactionsInfo = null;
 
         private static bool probehlaInicializaceBezSessionID_begin = false;
 
@@ -76,7 +76,7 @@ namespace CYVETO.MileRio
                 {
                     if (dicUserTransactionsInfo.ContainsKey(sessionId.ToGuid()))
                     {
-                        CYVETO.MileRio.SSWDataProviders.Utils.SSWTransactionInfo_LastLongestPair userTransactionsLastLongestPair = null;
+                        CYVETO.MileRio.CYVETODataProviders.Utils.CYVETOTransactionInfo_LastLongestPair userTransactionsLastLongestPair = null;
                         lock (dicUserTransactionsInfo)
                         {
                             if (dicUserTransactionsInfo != null)
@@ -93,7 +93,7 @@ namespace CYVETO.MileRio
                         }
                         if (userTransactionsLastLongestPair != null)
                         {
-                            CYVETO.MileRio.SSWDataProviders.Utils.SSWTransactionInfo userTransactions = userTransactionsLastLongestPair.LongestTransaction;
+                            CYVETO.MileRio.CYVETODataProviders.Utils.CYVETOTransactionInfo userTransactions = userTransactionsLastLongestPair.LongestTransaction;
                             // The longest transaction is saved as a review record only when its
                             // measured duration exceeds 30 seconds. The start time falls back to
                             // TransactionInit when TransactionStart is absent.
@@ -126,7 +126,7 @@ namespace CYVETO.MileRio
                                 // the method must run before ServerSession.Delete for this
                                 // session, as the order in deleteInactiveUsers ensures.
                                 userTransactionsBO.LoginName = ServerSession.GetUserSessionInfo(sessionId, true, null).LoginName;
-                                userTransactionsBO.UserTransaction = (DBString)System.SSWXmlSerializer.Serialize(userTransactions, false);
+                                userTransactionsBO.UserTransaction = (DBString)System.CYVETOXmlSerializer.Serialize(userTransactions, false);
                                 userTransactionsBO.ServerSave();
                             }
                         }
@@ -139,12 +139,12 @@ namespace CYVETO.MileRio
         /// </summary>
         /// <param name="sessionId"></param>
         /// <param name="userTransactions"></param>
-        public static void SetUserTransactionsInfo(Guid sessionId, CYVETO.MileRio.SSWDataProviders.Utils.SSWTransactionInfo_LastLongestPair userTransactions)
+        public static void SetUserTransactionsInfo(Guid sessionId, CYVETO.MileRio.CYVETODataProviders.Utils.CYVETOTransactionInfo_LastLongestPair userTransactions)
         {
             // The dictionary is created lazily on first use, outside any lock.
             if (dicUserTransactionsInfo == null)
             {
-                dicUserTransactionsInfo = new Dictionary<Guid, CYVETO.MileRio.SSWDataProviders.Utils.SSWTransactionInfo_LastLongestPair>();
+                dicUserTransactionsInfo = new Dictionary<Guid, CYVETO.MileRio.CYVETODataProviders.Utils.CYVETOTransactionInfo_LastLongestPair>();
             }
             lock (dicUserTransactionsInfo)
             {
@@ -157,9 +157,9 @@ namespace CYVETO.MileRio
         /// <summary>
         /// </summary>
         /// <param name="sessionId"></param>
-        public static Dictionary<Guid, CYVETO.MileRio.SSWDataProviders.Utils.SSWTransactionInfo_LastLongestPair> GetUserTransactions(DBGuid sessionId)
+        public static Dictionary<Guid, CYVETO.MileRio.CYVETODataProviders.Utils.CYVETOTransactionInfo_LastLongestPair> GetUserTransactions(DBGuid sessionId)
         {
-            Dictionary<Guid, CYVETO.MileRio.SSWDataProviders.Utils.SSWTransactionInfo_LastLongestPair> retValue = null;
+            Dictionary<Guid, CYVETO.MileRio.CYVETODataProviders.Utils.CYVETOTransactionInfo_LastLongestPair> retValue = null;
 
             // A null session id returns every tracked session; otherwise only the given one is
             // returned. The result is null, not an empty dictionary, when nothing matches.
@@ -171,8 +171,8 @@ namespace CYVETO.MileRio
                     {
                         if (dicUserTransactionsInfo != null && dicUserTransactionsInfo.Count > 0)
                         {
-                            retValue = new Dictionary<Guid, CYVETO.MileRio.SSWDataProviders.Utils.SSWTransactionInfo_LastLongestPair>();
-                            foreach (CYVETO.MileRio.SSWDataProviders.Utils.SSWTransactionInfo_LastLongestPair userTransactionInfo in dicUserTransactionsInfo.Values)
+                            retValue = new Dictionary<Guid, CYVETO.MileRio.CYVETODataProviders.Utils.CYVETOTransactionInfo_LastLongestPair>();
+                            foreach (CYVETO.MileRio.CYVETODataProviders.Utils.CYVETOTransactionInfo_LastLongestPair userTransactionInfo in dicUserTransactionsInfo.Values)
                             {
                                 // Each entry is cloned under the lock, so callers get a snapshot
                                 // they can read without holding the lock. The snapshot is keyed by
@@ -195,7 +195,7 @@ namespace CYVETO.MileRio
                             {
                                 if (dicUserTransactionsInfo.ContainsKey(sessionId.ToGuid()))
                                 {
-                                    retValue = new Dictionary<Guid, CYVETO.MileRio.SSWDataProviders.Utils.SSWTransactionInfo_LastLongestPair>();
+                                    retValue = new Dictionary<Guid, CYVETO.MileRio.CYVETODataProviders.Utils.CYVETOTransactionInfo_LastLongestPair>();
                                     retValue.Add(sessionId.ToGuid(), dicUserTransactionsInfo[sessionId.ToGuid()].Clone());
                                 }
                             }
@@ -262,7 +262,7 @@ namespace CYVETO.MileRio
 			}
 			catch (Exception ex2)
 			{
-				SSWError.ZalogujExceptionANikdyNespadni(ex2);
+				CYVETOError.ZalogujExceptionANikdyNespadni(ex2);
 			}
 		}
         /// <summary>
@@ -316,7 +316,7 @@ namespace CYVETO.MileRio
             }
             catch (Exception ex)
             {
-                SSWError.ErrorLog(ex, null, DateTime.Now, "OneObject", "", "NewUser", ex.GetType().ToString(), ex.Message, (DBInt)(string)null, "-", "-", (DBGuid)"", (DBString)"-", "-", -1);
+                CYVETOError.ErrorLog(ex, null, DateTime.Now, "OneObject", "", "NewUser", ex.GetType().ToString(), ex.Message, (DBInt)(string)null, "-", "-", (DBGuid)"", (DBString)"-", "-", -1);
             }
         }
 
@@ -359,20 +359,20 @@ namespace CYVETO.MileRio
                                     {
                                         if (Enviroment.LogujOdhlasovani)
                                         {
-                                            File.AppendAllText(Path.Combine(Enviroment.GetAppPath(), "odhlasovani.txt"), string.Format("SSW.MileRio.cActiveUsersStack.Initialize BEGIN: SetStateServerObject now: {0} | SSW.Prizpusobeni.SSWAplication.Instance == null: {1} | SSW.Prizpusobeni.SSWAplication.Instance.StateServerObjekt == null: {2} | SSW.Prizpusobeni.SSWAplication.Instance.StateServerNastaven: {3} | UserName: {4}" + Environment.NewLine, DateTime.Now, CYVETO.Prizpusobeni.SSWAplication.Instance == null, CYVETO.Prizpusobeni.SSWAplication.Instance.StateServerObjekt == null, CYVETO.Prizpusobeni.SSWAplication.Instance.StateServerNastaven, Environment.UserName));
+                                            File.AppendAllText(Path.Combine(Enviroment.GetAppPath(), "odhlasovani.txt"), string.Format("SSW.MileRio.cActiveUsersStack.Initialize BEGIN: SetStateServerObject now: {0} | SSW.Prizpusobeni.SSWAplication.Instance == null: {1} | SSW.Prizpusobeni.SSWAplication.Instance.StateServerObjekt == null: {2} | SSW.Prizpusobeni.SSWAplication.Instance.StateServerNastaven: {3} | UserName: {4}" + Environment.NewLine, DateTime.Now, CYVETO.Prizpusobeni.CYVETOAplication.Instance == null, CYVETO.Prizpusobeni.CYVETOAplication.Instance.StateServerObjekt == null, CYVETO.Prizpusobeni.CYVETOAplication.Instance.StateServerNastaven, Environment.UserName));
                                         }
                                     }
                                     catch { }
 
                                     // A failure to register the state server object is logged, and
                                     // initialisation continues with starting the timer.
-                                    CYVETO.Prizpusobeni.SSWAplication.Instance.SetStateServerObject(new CYVETO.Sys.StateServer());
+                                    CYVETO.Prizpusobeni.CYVETOAplication.Instance.SetStateServerObject(new CYVETO.Sys.StateServer());
 
                                     try
                                     {
                                         if (Enviroment.LogujOdhlasovani)
                                         {
-                                            File.AppendAllText(Path.Combine(Enviroment.GetAppPath(), "odhlasovani.txt"), string.Format("SSW.MileRio.cActiveUsersStack.Initialize END: SetStateServerObject now: {0} | SSW.Prizpusobeni.SSWAplication.Instance == null: {1} | SSW.Prizpusobeni.SSWAplication.Instance.StateServerObjekt == null: {2} | SSW.Prizpusobeni.SSWAplication.Instance.StateServerNastaven: {3} | UserName: {4}" + Environment.NewLine, DateTime.Now, CYVETO.Prizpusobeni.SSWAplication.Instance == null, CYVETO.Prizpusobeni.SSWAplication.Instance.StateServerObjekt == null, CYVETO.Prizpusobeni.SSWAplication.Instance.StateServerNastaven, Environment.UserName));
+                                            File.AppendAllText(Path.Combine(Enviroment.GetAppPath(), "odhlasovani.txt"), string.Format("SSW.MileRio.cActiveUsersStack.Initialize END: SetStateServerObject now: {0} | SSW.Prizpusobeni.SSWAplication.Instance == null: {1} | SSW.Prizpusobeni.SSWAplication.Instance.StateServerObjekt == null: {2} | SSW.Prizpusobeni.SSWAplication.Instance.StateServerNastaven: {3} | UserName: {4}" + Environment.NewLine, DateTime.Now, CYVETO.Prizpusobeni.CYVETOAplication.Instance == null, CYVETO.Prizpusobeni.CYVETOAplication.Instance.StateServerObjekt == null, CYVETO.Prizpusobeni.CYVETOAplication.Instance.StateServerNastaven, Environment.UserName));
                                         }
                                     }
                                     catch { }
@@ -383,11 +383,11 @@ namespace CYVETO.MileRio
                                     {
                                         if (Enviroment.LogujOdhlasovani)
                                         {
-                                            File.AppendAllText(Path.Combine(Enviroment.GetAppPath(), "odhlasovani.txt"), string.Format("SSW.MileRio.cActiveUsersStack.Initialize ERROR: SetStateServerObject now: {0} | SSW.Prizpusobeni.SSWAplication.Instance == null: {1} | SSW.Prizpusobeni.SSWAplication.Instance.StateServerObjekt == null: {2} | SSW.Prizpusobeni.SSWAplication.Instance.StateServerNastaven: {3} | UserName: {4} | ex.Message: {5}" + Environment.NewLine, DateTime.Now, CYVETO.Prizpusobeni.SSWAplication.Instance == null, CYVETO.Prizpusobeni.SSWAplication.Instance.StateServerObjekt == null, CYVETO.Prizpusobeni.SSWAplication.Instance.StateServerNastaven, Environment.UserName, ex.Message));
+                                            File.AppendAllText(Path.Combine(Enviroment.GetAppPath(), "odhlasovani.txt"), string.Format("SSW.MileRio.cActiveUsersStack.Initialize ERROR: SetStateServerObject now: {0} | SSW.Prizpusobeni.SSWAplication.Instance == null: {1} | SSW.Prizpusobeni.SSWAplication.Instance.StateServerObjekt == null: {2} | SSW.Prizpusobeni.SSWAplication.Instance.StateServerNastaven: {3} | UserName: {4} | ex.Message: {5}" + Environment.NewLine, DateTime.Now, CYVETO.Prizpusobeni.CYVETOAplication.Instance == null, CYVETO.Prizpusobeni.CYVETOAplication.Instance.StateServerObjekt == null, CYVETO.Prizpusobeni.CYVETOAplication.Instance.StateServerNastaven, Environment.UserName, ex.Message));
                                         }
                                     }
                                     catch { }
-                                    SSWError.ZalogujExceptionANikdyNespadni(ex);
+                                    CYVETOError.ZalogujExceptionANikdyNespadni(ex);
                                 } 
 
                                 // The handler is attached only inside the once-only block. Running
@@ -403,7 +403,7 @@ namespace CYVETO.MileRio
                                 }
                                 catch (Exception e)
                                 {
-                                    SSWError.ZalogujExceptionANikdyNespadni(e);
+                                    CYVETOError.ZalogujExceptionANikdyNespadni(e);
                                 }
 
                                 if (CYVETO.Sys.AvTrace.CasovaneSablony)
@@ -442,7 +442,7 @@ namespace CYVETO.MileRio
             }
             catch (Exception ex)
             {
-                SSWError.ZalogujExceptionANikdyNespadni(ex);
+                CYVETOError.ZalogujExceptionANikdyNespadni(ex);
             }
         }
 
@@ -479,7 +479,7 @@ namespace CYVETO.MileRio
                     drW["lastActivity"] = DateTime.Now;
                     drW["lastVersion"] = 1;
                     drW["active"] = 1;
-                    CYVETO.MileRio.SSWDataProviders.Utils.SessionConnectPublicInfo connectInfo = CYVETO.MileRio.SSWDataProviders.SSWDataProviderServerOnly.GetSessionConnectInfo(new Guid(sessionid));
+                    CYVETO.MileRio.CYVETODataProviders.Utils.SessionConnectPublicInfo connectInfo = CYVETO.MileRio.CYVETODataProviders.CYVETODataProviderServerOnly.GetSessionConnectInfo(new Guid(sessionid));
                     drW["dbName"] = connectInfo.DBName;
                     drW["dbServerName"] = connectInfo.DBServerName;
                     drW["cUzivatel_id"] = userid;
@@ -540,7 +540,7 @@ namespace CYVETO.MileRio
                 catch (Exception ex)
                 {
 
-                    SSWError.ErrorLog(ex, null, DateTime.Now, "OneObject", "", "NewUser", ex.GetType().ToString(), ex.Message, (DBInt)(string)null, "-", "-", (DBGuid)sessionid, (DBString)"-", "-", -1);
+                    CYVETOError.ErrorLog(ex, null, DateTime.Now, "OneObject", "", "NewUser", ex.GetType().ToString(), ex.Message, (DBInt)(string)null, "-", "-", (DBGuid)sessionid, (DBString)"-", "-", -1);
                     throw new Exceptions.OnlyErrorLogException(actDirective + " - " + ex.Message);
                 }
 
@@ -622,7 +622,7 @@ namespace CYVETO.MileRio
                 }
                 catch (Exception ex)
                 {
-                    SSWError.ZalogujExceptionANikdyNespadni(ex);
+                    CYVETOError.ZalogujExceptionANikdyNespadni(ex);
                 }
             }
             Console.WriteLine(Enviroment.ServerInfo.Now.ToLongTimeString() + " - DeleteUser: " + sessionId.ToString() + ": " + sw.ElapsedMilliseconds.ToString() + " [ms]");
@@ -670,7 +670,7 @@ namespace CYVETO.MileRio
                 DBGuid cachedSessionId = sessionId;
                 bool searchAlsoInPublicCollection = true;
                 bool beCarefullToLocalSQLProcesses = false;
-                SSWDataCommunication.KillProcessInDataStore(dataAccessObjectName, MethodName, cachedSessionId, searchAlsoInPublicCollection, beCarefullToLocalSQLProcesses);
+                CYVETODataCommunication.KillProcessInDataStore(dataAccessObjectName, MethodName, cachedSessionId, searchAlsoInPublicCollection, beCarefullToLocalSQLProcesses);
             }
             catch (Exception ex)
             {
@@ -702,7 +702,7 @@ namespace CYVETO.MileRio
             }
             catch (Exception ex)
             {
-                SSWError.ZalogujExceptionANikdyNespadni(ex);
+                CYVETOError.ZalogujExceptionANikdyNespadni(ex);
             }
             try
             {
@@ -742,7 +742,7 @@ namespace CYVETO.MileRio
             }
             catch (Exception e)
             {
-                SSWError.ZalogujExceptionANikdyNespadni(e);
+                CYVETOError.ZalogujExceptionANikdyNespadni(e);
                 CYVETO.Sys.AvTrace.WriteToTrace("ETACU:" + e.ToString().Replace(Environment.NewLine, "|") + "-" + e.Message.Replace(Environment.NewLine, "|"), CallingObject: "OneObject.cs", Typ: CYVETO.Sys.AvTrace.TraceType.Error, s: sessionid);
             }
 
@@ -850,15 +850,15 @@ namespace CYVETO.MileRio
                                 // The stored procedure receives the session id, a flag saying the
                                 // logout came from the application, and the machine, user and
                                 // application path as detail.
-                                CYVETO.MileRio.SSWDataProviders.Utils.SSWDataProviderRequestParams dataProviderRequestParams = new CYVETO.MileRio.SSWDataProviders.Utils.SSWDataProviderRequestParams();
+                                CYVETO.MileRio.CYVETODataProviders.Utils.CYVETODataProviderRequestParams dataProviderRequestParams = new CYVETO.MileRio.CYVETODataProviders.Utils.CYVETODataProviderRequestParams();
                                 dataProviderRequestParams.SetParam("id_2", objId);
                                 dataProviderRequestParams.SetParam("zaplikace", "true");
                                 dataProviderRequestParams.SetParam("detail", machineName);
                                 dataProviderRequestParams.SetParam("ap_server", string.Format("{0}, {1}", Environment.MachineName, Enviroment.GetAppPath()));
-                                dataProviderRequestParams.CommandType = CYVETO.MileRio.SSWDataProviders.Utils.SSWDataProviderRequestParams.SSWCommandTypeEnum.StoredProcedure;
+                                dataProviderRequestParams.CommandType = CYVETO.MileRio.CYVETODataProviders.Utils.CYVETODataProviderRequestParams.CYVETOCommandTypeEnum.StoredProcedure;
                                 dataProviderRequestParams.ObjectName = "dsp_AktivniUzivatel_delete";
                                 bool cache = true;
-                                CYVETO.MileRio.SSWDataProviders.SSWDataProviderServerOnly dataProvider = new CYVETO.MileRio.SSWDataProviders.SSWDataProviderServerOnly(cache);
+                                CYVETO.MileRio.CYVETODataProviders.CYVETODataProviderServerOnly dataProvider = new CYVETO.MileRio.CYVETODataProviders.CYVETODataProviderServerOnly(cache);
                                 dataProvider.ExecuteNonQuery(dataProviderRequestParams);
                             }
                             catch (Exception ex)
@@ -870,7 +870,7 @@ namespace CYVETO.MileRio
                             // the cached connect info for the session, then the server session
                             // itself.
                             CYVETO.Sys.StateServer.DeleteDataRow(JmenoStateTabulky, objId);
-                            CYVETO.MileRio.SSWDataProviders.SSWDataProviderServerOnlyCache.Instance.RemoveSessionConnectInfoFromCollection(objId.ToGuid());
+                            CYVETO.MileRio.CYVETODataProviders.CYVETODataProviderServerOnlyCache.Instance.RemoveSessionConnectInfoFromCollection(objId.ToGuid());
                             
                             ServerSession.Delete(objId);
                             
@@ -929,7 +929,7 @@ namespace CYVETO.MileRio
                 }
                 catch (Exception e)
                 {
-                    SSWError.ZalogujExceptionANikdyNespadni(e);
+                    CYVETOError.ZalogujExceptionANikdyNespadni(e);
                     CYVETO.Sys.AvTrace.WriteToTrace("ETACU:" + e.ToString().Replace(Environment.NewLine, "|") + "-" + e.Message.Replace(Environment.NewLine, "|"), CallingObject: "OneObject.cs", Typ: CYVETO.Sys.AvTrace.TraceType.Error, s: sessionId.ToString());
                 }
             }
@@ -941,7 +941,7 @@ namespace CYVETO.MileRio
         {
             // Attendance is handled only for the SSWOffice application, or when no application
             // instance exists, and only when JsemNaProseku returns true.
-            if ((CYVETO.Prizpusobeni.SSWAplication.Instance == null || CYVETO.Prizpusobeni.SSWAplication.Instance.ApplicationIdentifier == CYVETO.Prizpusobeni.SSWAplication.ApplicationIdentifierEnum.SSWOffice) &&
+            if ((CYVETO.Prizpusobeni.CYVETOAplication.Instance == null || CYVETO.Prizpusobeni.CYVETOAplication.Instance.ApplicationIdentifier == CYVETO.Prizpusobeni.CYVETOAplication.ApplicationIdentifierEnum.SSWOffice) &&
                 Enviroment.JsemNaProseku())
             {
                 DBGuid cZamestnanec_id = (DBGuid)(string)null;
@@ -958,7 +958,7 @@ namespace CYVETO.MileRio
                     DateTime nowServerTime = Enviroment.ServerInfo.Now;
                     string dataWhere = CYVETO.AvisME.Mivezo.cMivezoOfficeUtils.VratWhereProAutomat(cZamestnanec_id, nowServerTime);
                     string where = dataWhere;
-                    DataTable dtAutomat = SSWDataCommunication.GetDataTableFromDataStoreVS2010("cMivezoOfficeDochazkaAutomatAgenda", (DBGuid)sid, null, where, null, null);
+                    DataTable dtAutomat = CYVETODataCommunication.GetDataTableFromDataStoreVS2010("cMivezoOfficeDochazkaAutomatAgenda", (DBGuid)sid, null, where, null, null);
                     // The automatic rule applies only when exactly one automat row matches; zero
                     // or several rows mean no attendance is touched. ukonceniAutomaticky stays
                     // true only when the value parses as true. When it does not parse, TryParse
@@ -970,7 +970,7 @@ namespace CYVETO.MileRio
 
                         string dataWhereDochazka = CYVETO.AvisME.Mivezo.cMivezoOfficeUtils.VratWhereProDochazku(cZamestnanec_id, nowServerTime);
                         where = dataWhereDochazka;
-                        DataTable dtDochazka = SSWDataCommunication.GetDataTableFromDataStoreVS2010("cMivezoOfficeDochazkaAgenda", (DBGuid)sid, null, where, null, null);
+                        DataTable dtDochazka = CYVETODataCommunication.GetDataTableFromDataStoreVS2010("cMivezoOfficeDochazkaAgenda", (DBGuid)sid, null, where, null, null);
                         // Only attendance records of the same activity as the automat row are
                         // considered, and the first match is used.
                         DataRow[] dochazky = dtDochazka.Select(string.Format("cinnost = '{0}'", dtAutomat.Rows[0]["cinnost"]));
@@ -1001,14 +1001,14 @@ namespace CYVETO.MileRio
                             DateTime dateTimeByday = nowServerTime.AddDays(-1);
                             string dataWherebyday = CYVETO.AvisME.Mivezo.cMivezoOfficeUtils.VratWhereProAutomat(cZamestnanec_id, dateTimeByday);
                             where = dataWherebyday;
-                            DataTable dtAutomatByday = SSWDataCommunication.GetDataTableFromDataStoreVS2010("cMivezoOfficeDochazkaAutomatAgenda", (DBGuid)sid, null, where, null, null);
+                            DataTable dtAutomatByday = CYVETODataCommunication.GetDataTableFromDataStoreVS2010("cMivezoOfficeDochazkaAutomatAgenda", (DBGuid)sid, null, where, null, null);
                             if (dtAutomatByday.Rows.Count == 1)
                             {
                                 bool ukonceniAutomatickyByday = true;
                                 bool.TryParse(dtAutomatByday.Rows[0]["ukonceniAutomaticky"].ToString(), out ukonceniAutomatickyByday);
                                 string dataWhereDochazkaByday = CYVETO.AvisME.Mivezo.cMivezoOfficeUtils.VratWhereProDochazku(cZamestnanec_id, dateTimeByday);
                                 where = dataWhereDochazkaByday;
-                                DataTable dtDochazkaByday = SSWDataCommunication.GetDataTableFromDataStoreVS2010("cMivezoOfficeDochazkaAgenda", (DBGuid)sid, null, where, null, null);
+                                DataTable dtDochazkaByday = CYVETODataCommunication.GetDataTableFromDataStoreVS2010("cMivezoOfficeDochazkaAgenda", (DBGuid)sid, null, where, null, null);
                                 DataRow[] dochazkyByday = dtDochazkaByday.Select(string.Format("cinnost = '{0}'", dtAutomatByday.Rows[0]["cinnost"]));
                                 if (dtDochazkaByday.Rows.Count > 0 && dochazkyByday.Length > 0)
                                 {

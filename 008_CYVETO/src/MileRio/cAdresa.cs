@@ -4,6 +4,7 @@ using System.Data;
 using CYVETO.MileRio.Exceptions;
 using System.Data.SqlTypes;
 using System.Linq.Expressions;
+using CYVETO.Sys.SQLUtils;
 using static CYVETO.MileRio.CYVETODataCommunication;
 
 namespace CYVETO.MileRio

@@ -57,6 +57,13 @@ namespace CYVETO.MileRio.CYVETODataProviders
             }
         }
 
+        /// <summary>Forgets the database of the session (when the session ends).</summary>
+        public void RemoveSessionConnectInfoFromCollection(Guid sessionId)
+        {
+            lock (sessionConnectInfo)
+                sessionConnectInfo.Remove(sessionId);
+        }
+
         /// <summary>Whether the session has a provider (in a transaction); no provider is ever made in this program.</summary>
         public bool ExistsCYVETODataProviderInTransactionInCollection(DBGuid sessionId, bool jenVTransakci)
         {
