@@ -10,10 +10,9 @@ using CYVETO.XAMLControls.Basic;
 using CYVETO.XAMLControls.BasicForms;
 using CYVETO.XAMLControls.Custom;
 using CYVETO.MileRio;
-using CYVETO.CYVETONineRays;
 using Microsoft.Win32;
 using CYVETO.MileRio.Exceptions;
-using CYVETO.Prizpusobeni.CYVETOAplication;
+using static CYVETO.Prizpusobeni.CYVETOAplication;
 using CYVETO.WinControls.Interfaces;
 
 namespace CYVETO.EDS.Akce
