@@ -334,6 +334,23 @@ namespace CYVETO.MileRio
     }
 
     /// <summary>
+    /// Names of the table columns of the object: id and its properties of the DB value types declared
+    /// below SmallBaseObject, each with a lower-case first letter (Login -> login, CUzivatel_id -> cUzivatel_id).
+    /// </summary>
+    public List<string> GetPropertiesColumnNames()
+    {
+      List<string> names = new List<string> { "id" };
+      foreach (PropertyInfo pi in GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance))
+        if (pi.DeclaringType != typeof(SmallBaseObject) && typeof(IAvDataType).IsAssignableFrom(pi.PropertyType) && pi.GetIndexParameters().Length == 0)
+        {
+          string name = char.ToLowerInvariant(pi.Name[0]) + pi.Name.Substring(1);
+          if (!names.Contains(name, StringComparer.OrdinalIgnoreCase))
+            names.Add(name);
+        }
+      return names;
+    }
+
+    /// <summary>
     /// The property is looked up by name, public instance members only, ignoring case. A missing
     /// property throws OnlyInformationException. The value is converted to the property type before
     /// it is set.

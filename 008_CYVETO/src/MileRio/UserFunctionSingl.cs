@@ -59,6 +59,40 @@ namespace CYVETO.MileRio
       }
     }
 
+    /// <summary>
+    /// Saves the rows a grid added (each as a new T with the row's values in its properties of the same
+    /// names) and deletes the objects of the rows it removed (by their id in columnDeleted_id), in one
+    /// transaction; true when done.
+    /// </summary>
+    [MethodSinglAttribute()]
+    public bool SaveG2G<T>(DBGuid sId, DataTable inserted, DataTable deleted, string columnDeleted_id = "id") where T : SmallBaseObject
+    {
+      T smallBaseObject = (T)Activator.CreateInstance(typeof(T), new object[] { sId });
+      smallBaseObject.BeginTransaction();
+      try
+      {
+        if (inserted != null)
+          foreach (DataRow row in inserted.Rows)
+          {
+            T busObject = (T)Activator.CreateInstance(typeof(T), new object[] { sId });
+            foreach (DataColumn column in inserted.Columns)
+              if (typeof(T).GetProperty(column.ColumnName, System.Reflection.BindingFlags.IgnoreCase | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance) != null)
+                busObject.SetPropertyValue(column.ColumnName, row[column]);
+            busObject.ServerSave();
+          }
+        if (deleted != null)
+          foreach (DataRow row in deleted.Rows)
+            smallBaseObject.ServerDelete(row[columnDeleted_id, row.RowState == DataRowState.Deleted ? DataRowVersion.Original : DataRowVersion.Current].ToString());
+        smallBaseObject.CommitTransaction();
+        return true;
+      }
+      catch (Exception)
+      {
+        smallBaseObject.RollbackTransaction();
+        throw;
+      }
+    }
+
     [MethodSinglAttribute()]
     public void DeleteBusObjects(IEnumerable<SmallBaseObject> listBusObjects)
     {

@@ -8,6 +8,7 @@ using CYVETO.MileRio.CYVETODataProviders.Utils;
 using System.Xml.XPath;
 using System.IO.Compression;
 using CYVETO.MileRio.CYVETODataProviders;
+using CYVETO.Sys;
 
 namespace CYVETO.MileRio.CYVETODataProviders
 {
