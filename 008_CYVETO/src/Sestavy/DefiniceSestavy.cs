@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using System.Collections;
 using CYVETO.MileRio;
-using CYVETO.MileRio.ReportUtility;
+using static CYVETO.MileRio.ReportUtility;
 
 namespace CYVETO.Sestavy
 {

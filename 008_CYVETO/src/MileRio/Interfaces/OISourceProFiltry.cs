@@ -2,8 +2,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 
-using CYVETO.MileRio.Client;
-using CYVETO.MileRio.Sestavy;
 
 namespace CYVETO.MileRio.Interfaces
 {
