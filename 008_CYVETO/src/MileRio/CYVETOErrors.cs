@@ -1,21 +1,10 @@
-using System;
-
 namespace CYVETO.MileRio
 {
     /// <summary>
-    /// Minimal version (written under the start issue; the MileRio core issue owns it): the old name of
-    /// CYVETOError, to which its error reports are passed.
+    /// The name most callers give CYVETOError (CYVETOErrors.UserErrors(...)): the same error handling,
+    /// its static members reached through this name.
     /// </summary>
-    public static class CYVETOErrors
+    public class CYVETOErrors : CYVETOError
     {
-        public static void UserErrors(Exception ex)
-        {
-            CYVETOError.UserErrors(ex);
-        }
-
-        public static void UserErrors(Exception ex, DBGuid session, DBString loginName)
-        {
-            CYVETOError.UserErrors(ex, session, loginName);
-        }
     }
 }

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using static CYVETO.Prizpusobeni.CYVETOAplication;
 
 namespace CYVETO.MileRio.CInterfaces
 {

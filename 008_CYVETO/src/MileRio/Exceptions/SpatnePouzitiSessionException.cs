@@ -1,16 +1,24 @@
 using System;
+using System.Runtime.Serialization;
 
 namespace CYVETO.MileRio.Exceptions
 {
-    /// <summary>
-    /// Minimal version (written under the start issue; the MileRio core issue owns it):
-    /// Session used on the wrong side (client code asked on the server, or the reverse).
-    /// </summary>
-    public class SpatnePouzitiSessionException : Exception
-    {
-        public SpatnePouzitiSessionException(string message)
-            : base(message)
-        {
-        }
-    }
+	/// <summary>
+	/// The session (or a transaction) is used where it must not be, e.g. Session.Current on the server.
+	/// </summary>
+	[Serializable()]
+	public class SpatnePouzitiSessionException : Exception
+	{
+		public SpatnePouzitiSessionException()
+		{
+		}
+
+		public SpatnePouzitiSessionException(String message) : base (message)
+		{
+		}
+
+		protected SpatnePouzitiSessionException(SerializationInfo info, StreamingContext context) : base(info, context)
+		{
+		}
+	}
 }
