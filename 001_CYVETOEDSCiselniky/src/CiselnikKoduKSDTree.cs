@@ -3,7 +3,11 @@ namespace CYVETO.EDS.Ciselniky
     /// <summary>
     /// Číselník kódů KSD, stromový výběr.
     /// </summary>
-    public class CiselnikKoduKSDTree : CYVETO.WinControls.Custom.AvCiselnik
+    public class CiselnikKoduKSDTree : CiselnikEDSFormular
     {
+        public CiselnikKoduKSDTree()
+            : base("_eKodySKP", "kod", "popis")
+        {
+        }
     }
 }

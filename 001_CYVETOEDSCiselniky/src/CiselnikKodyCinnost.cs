@@ -1,9 +1,15 @@
+using System.Data;
+
 namespace CYVETO.EDS.Ciselniky
 {
     /// <summary>
     /// Číselník kódů činnosti (výkonová struktura).
     /// </summary>
-    public class CiselnikKodyCinnost : CYVETO.WinControls.Custom.AvCiselnik
+    public class CiselnikKodyCinnost : CiselnikEDSFormular
     {
+        public CiselnikKodyCinnost()
+            : base("_eKodyCinnost", "kod", "popis", new DataColumn("platnost"), new DataColumn("eKodyKapitola_id"))
+        {
+        }
     }
 }

@@ -3,7 +3,11 @@ namespace CYVETO.EDS.Ciselniky
     /// <summary>
     /// Číselník kódů funkce státu první úrovně (dotační titul).
     /// </summary>
-    public class CiselnikKodyFunkceStatu1U : CYVETO.WinControls.Custom.AvCiselnik
+    public class CiselnikKodyFunkceStatu1U : CiselnikEDSFormular
     {
+        public CiselnikKodyFunkceStatu1U()
+            : base("_eKodyFunkceStatu1U", "kod", "popis")
+        {
+        }
     }
 }

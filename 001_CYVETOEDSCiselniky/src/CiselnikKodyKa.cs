@@ -5,8 +5,13 @@ namespace CYVETO.EDS.Ciselniky
     /// <summary>
     /// Číselník kapitol; nabízí kapitoly uživatele CUzivatel_id.
     /// </summary>
-    public class CiselnikKodyKa : CYVETO.WinControls.Custom.AvCiselnik
+    public class CiselnikKodyKa : CiselnikEDSFormular
     {
+        public CiselnikKodyKa()
+            : base("_eKodyKapitola", "kod", "popis")
+        {
+        }
+
         /// <summary>
         /// Uživatel, jehož kapitoly číselník nabízí.
         /// </summary>

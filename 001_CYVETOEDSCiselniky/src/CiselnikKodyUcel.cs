@@ -3,7 +3,11 @@ namespace CYVETO.EDS.Ciselniky
     /// <summary>
     /// Číselník kódů účelu.
     /// </summary>
-    public class CiselnikKodyUcel : CYVETO.WinControls.Custom.AvCiselnik
+    public class CiselnikKodyUcel : CiselnikEDSFormular
     {
+        public CiselnikKodyUcel()
+            : base("_eKodyUcel", "kod", "popis")
+        {
+        }
     }
 }

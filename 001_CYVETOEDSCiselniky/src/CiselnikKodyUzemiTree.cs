@@ -3,7 +3,11 @@ namespace CYVETO.EDS.Ciselniky
     /// <summary>
     /// Číselník kódů území (okres), stromový výběr.
     /// </summary>
-    public class CiselnikKodyUzemiTree : CYVETO.WinControls.Custom.AvCiselnik
+    public class CiselnikKodyUzemiTree : CiselnikEDSFormular
     {
+        public CiselnikKodyUzemiTree()
+            : base("_eKodyUzemi", "kod", "popis")
+        {
+        }
     }
 }

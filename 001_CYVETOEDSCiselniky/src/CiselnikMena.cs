@@ -3,7 +3,11 @@ namespace CYVETO.EDS.Ciselniky
     /// <summary>
     /// Číselník měn.
     /// </summary>
-    public class CiselnikMena : CYVETO.WinControls.Custom.AvCiselnik
+    public class CiselnikMena : CiselnikEDSFormular
     {
+        public CiselnikMena()
+            : base("cMena", "kod", "popis")
+        {
+        }
     }
 }

@@ -3,7 +3,11 @@ namespace CYVETO.EDS.Ciselniky
     /// <summary>
     /// Číselník států.
     /// </summary>
-    public class CiselnikStat : CYVETO.WinControls.Custom.AvCiselnik
+    public class CiselnikStat : CiselnikEDSFormular
     {
+        public CiselnikStat()
+            : base("cStat", "kod", "popis")
+        {
+        }
     }
 }

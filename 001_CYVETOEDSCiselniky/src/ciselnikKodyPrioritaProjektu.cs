@@ -3,7 +3,11 @@ namespace CYVETO.EDS.Ciselniky
     /// <summary>
     /// Číselník kódů priority projektu.
     /// </summary>
-    public class ciselnikKodyPrioritaProjektu : CYVETO.WinControls.Custom.AvCiselnik
+    public class ciselnikKodyPrioritaProjektu : CiselnikEDSFormular
     {
+        public ciselnikKodyPrioritaProjektu()
+            : base("_eKodyPrioritaProjektu", "kod", "popis")
+        {
+        }
     }
 }

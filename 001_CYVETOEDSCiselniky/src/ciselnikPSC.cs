@@ -3,7 +3,11 @@ namespace CYVETO.EDS.Ciselniky
     /// <summary>
     /// Číselník poštovních směrovacích čísel.
     /// </summary>
-    public class ciselnikPSC : CYVETO.WinControls.Custom.AvCiselnik
+    public class ciselnikPSC : CiselnikEDSFormular
     {
+        public ciselnikPSC()
+            : base("_ePSC", "kod", "popis")
+        {
+        }
     }
 }

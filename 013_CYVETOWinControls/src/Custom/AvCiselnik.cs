@@ -311,7 +311,7 @@ namespace CYVETO.WinControls.Custom
         /// <summary>
         /// Filtr řádků nabízených k výběru: Where a filtry seznamu.
         /// </summary>
-        public string VratRowFilter()
+        public virtual string VratRowFilter()
         {
             List<string> casti = new List<string>();
             if (!string.IsNullOrEmpty(where))

@@ -1,0 +1,207 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Windows.Forms;
+using CYVETO.EDS.Akce;
+using CYVETO.EDS.Base;
+using CYVETO.MileRio;
+using CYVETO.Prizpusobeni;
+using Xunit;
+
+namespace EDSformular.Tests
+{
+    public class FormWindowTests
+    {
+        private class Definice : IDefiniceAgendy
+        {
+            public string ID { get; set; }
+            public string Label { get; set; }
+            public string Description { get; set; }
+            public string Picture { get; set; }
+            public string AssemblyName { get; set; }
+            public string ClassName { get; set; }
+            public string IDNadrizenaAgenda { get; set; }
+            public string GuidProFrmWorking { get; set; }
+            public ParametryProAgendu Parms { get; set; }
+        }
+
+        /// <summary>Soubor formuláře s projektem, cílem, harmonogramem a oběma bilancemi.</summary>
+        private static string zapisSoubor()
+        {
+            string adresar = Path.Combine(Path.GetTempPath(), "formwin-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(adresar);
+            cDataFormu data = new cDataFormu();
+            data.SouborPracovni = Path.Combine(adresar, "akce.EDS");
+            data.eProjektID = Guid.NewGuid();
+            DataTable projekt = data.VratTabulku("_eProjekt");
+            projekt.Columns.Add("nazev"); projekt.Columns.Add("obec"); projekt.Columns.Add("cisloPopisne");
+            projekt.Rows[0]["rok"] = 2025; projekt.Rows[0]["nazev"] = "Oprava školy"; projekt.Rows[0]["obec"] = "Brno"; projekt.Rows[0]["cisloPopisne"] = "12";
+            data.VratTabulku("_eCil").Rows.Add(Guid.NewGuid().ToString(), data.eProjektID.ToString(), 1, "Zateplit budovu");
+            DataTable harmonogram = data.VratTabulku("_eHarmonogramGrid");
+            foreach (int poradi in new[] { 1, 2 })
+            {
+                DataRow h = harmonogram.NewRow();
+                h["id"] = Guid.NewGuid().ToString(); h["poradoveCislo"] = poradi; h["editKod_ra"] = "A";
+                h["datumZahajeni"] = new DateTime(2025, poradi, 1); h["datumUkonceni"] = new DateTime(2025, 6, 30);
+                harmonogram.Rows.Add(h);
+            }
+            NH_DT_DT_Int_Int_Int_Int bilance = data.VratTabulkyBilance(2025);
+            pridejRadekBilance(bilance.RetDataTableI, "6111", 100m);
+            pridejRadekBilance(bilance.RetDataTableN, "5111", 40m);
+            pridejRadekBilance(bilance.RetDataTableN, "5169", 2m);
+            cFileDataEDS.Uloz(data);
+            return data.SouborPracovni;
+        }
+
+        private static void pridejRadekBilance(DataTable tabulka, string kod, decimal castka2025)
+        {
+            if (!tabulka.Columns.Contains("_helper_eKodyRadku_ID"))
+                tabulka.Columns.Add("_helper_eKodyRadku_ID");
+            DataRow r = tabulka.NewRow();
+            r["id"] = Guid.NewGuid().ToString(); r["_helper_eKodyRadku_ID"] = kod; r["R2025"] = castka2025;
+            tabulka.Rows.Add(r);
+        }
+
+        /// <summary>Hlavní agenda nad souborem, jak ji otevře hlavní okno; formulář je zobrazený.</summary>
+        private static frmEDS otevri(string soubor, out AgendaEDS agenda)
+        {
+            CYVETOAplication.Instance.ApplicationIdentifier = CYVETOAplication.ApplicationIdentifierEnum.EDS;
+            caMain.Rok = 2025;
+            caMain.DataFormu = new cDataFormu();
+            caMain.DataFormu.SouborPracovni = soubor;
+            agenda = new AgendaEDS(new Definice() { ID = "AgendaEDS", Label = "EDS" });
+            frmEDS frm = (frmEDS)agenda.Seznam;
+            Form okno = new Form();
+            okno.Controls.Add(frm);
+            frm.Dock = DockStyle.Fill;
+            okno.Show();
+            Application.DoEvents();
+            return frm;
+        }
+
+        private static T prvek<T>(Control kde, string jmeno) where T : Control
+        {
+            return (T)kde.Controls.Find(jmeno, true)[0];
+        }
+
+        /// <summary>Odpoví na nejbližší dotaz (MessageBox) zadanou volbou.</summary>
+        private static void odpovez(DialogResult odpoved)
+        {
+            Timer casovac = new Timer() { Interval = 50 };
+            casovac.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                    if (f.Modal)
+                    {
+                        casovac.Stop();
+                        f.DialogResult = odpoved;
+                        return;
+                    }
+            };
+            casovac.Start();
+        }
+
+        [Fact]
+        public void ZalozkyUkazujiHodnotySouboru()
+        {
+            AgendaEDS agenda;
+            frmEDS frm = otevri(zapisSoubor(), out agenda);
+            Assert.Equal("Oprava školy", prvek<TextBox>(frm, "txtNazev").Text);
+            Assert.Equal("Brno", prvek<TextBox>(frm, "txtObec").Text);
+            Assert.Equal("2025", prvek<TextBox>(frm, "txtRok").Text);
+            Assert.Equal("Zateplit budovu", prvek<TextBox>(frm, "txtZamer").Text);
+            Assert.Equal(2, prvek<GridHarmonogram>(frm, "gridPredek").GetDataTable().Rows.Count);
+            Assert.Equal(1, frm.ObjDataZalozek.bilance.InvestPanel.VratPocetRadku());
+            Assert.Equal(2, frm.ObjDataZalozek.bilance.NeinvestPanel.VratPocetRadku());
+            Assert.False(frm.Zmeneno);
+        }
+
+        [Fact]
+        public void UpravaPridanyASmazanyRadekSeUlozeniSouboruZnovuNactou()
+        {
+            AgendaEDS agenda;
+            string soubor = zapisSoubor();
+            frmEDS frm = otevri(soubor, out agenda);
+            prvek<TextBox>(frm, "txtNazev").Text = "Oprava a přístavba školy";
+            GridBilancePanel invest = frm.ObjDataZalozek.bilance.InvestPanel;
+            invest.Pridej();
+            DataRow novy = invest.VratBusinessVzdy<DataTable>().Rows[1];
+            novy["_helper_eKodyRadku_ID"] = "6121"; novy["R2026"] = 7m;
+            GridHarmonogram harmonogram = prvek<GridHarmonogram>(frm, "gridPredek");
+            harmonogram.CurrentRowNumber = 0;
+            odpovez(DialogResult.Yes);
+            harmonogram.SmazatRadek();
+            Assert.True(frm.Zmeneno);
+
+            foreach (AvSeznamMenu.Item polozka in agenda.AvMenu.Items)
+                if (polozka.ID == MenuEDS.IdUlozit)
+                    polozka.Click();
+            Assert.False(frm.Zmeneno);
+
+            frm = otevri(soubor, out agenda);
+            Assert.Equal("Oprava a přístavba školy", prvek<TextBox>(frm, "txtNazev").Text);
+            DataTable investice = frm.ObjDataZalozek.bilance.InvestPanel.VratBusinessVzdy<DataTable>();
+            Assert.Equal(2, investice.Rows.Count);
+            Assert.Equal(7m, investice.Select("_helper_eKodyRadku_ID = '6121'")[0]["R2026"]);
+            DataTable zbyly = prvek<GridHarmonogram>(frm, "gridPredek").GetDataTable();
+            Assert.Equal(1, zbyly.Rows.Count);
+            Assert.Equal(2, zbyly.Rows[0]["poradoveCislo"]);
+        }
+
+        [Fact]
+        public void SouctovaBilanceSecteInvesticniANeinvesticniRadky()
+        {
+            AgendaEDS agenda;
+            frmEDS frm = otevri(zapisSoubor(), out agenda);
+            DataTable soucty = frm.ObjDataZalozek.bilance.gridBilanceSoucet.GetDataTable();
+            // Celková bilance (kódy 7xxx) sčítá řádky obou druhů se stejným kódem; částky jsou
+            // v milióntinách.
+            Assert.Equal(100m * 1000000, soucty.Select("kodRadku = '6111'")[0]["R2025"]);
+            Assert.Equal(140m * 1000000, soucty.Select("kodRadku = '7111'")[0]["R2025"]);
+            Assert.Equal(142m * 1000000, soucty.Select("kodRadku = '74ps'")[0]["R2025"]);
+
+            DataRow dalsi = frm.ObjDataZalozek.bilance.NeinvestPanel.VratBusinessVzdy<DataTable>().Rows[0];
+            dalsi["R2025"] = 60m;
+            frm.PrepocitejSouctovouBilanci();
+            soucty = frm.ObjDataZalozek.bilance.gridBilanceSoucet.GetDataTable();
+            Assert.Equal(160m * 1000000, soucty.Select("kodRadku = '7111'")[0]["R2025"]);
+            Assert.Equal(162m * 1000000, soucty.Select("kodRadku = '74ps'")[0]["R2025"]);
+            Assert.Equal("Neinvestiční bilance", soucty.Select("kodRadku = '5111'")[0]["skupina"]);
+        }
+
+        [Fact]
+        public void KontrolaUvedePrazdnouPovinnouPolozkuJmenem()
+        {
+            AgendaEDS agenda;
+            frmEDS frm = otevri(zapisSoubor(), out agenda);
+            prvek<TextBox>(frm, "txtNazev").Text = "";
+            string protokol = frm.VratProtokolKontroly();
+            Assert.Contains("Není vyplněna povinná položka Název.", protokol);
+            Assert.DoesNotContain("Obec", protokol);
+            prvek<TextBox>(frm, "txtNazev").Text = "Oprava školy";
+            Assert.DoesNotContain("Název", frm.VratProtokolKontroly());
+        }
+
+        [Fact]
+        public void ZavreniSNeulozenouZmenouSeZepta()
+        {
+            AgendaEDS agenda;
+            string soubor = zapisSoubor();
+            frmEDS frm = otevri(soubor, out agenda);
+            Assert.True(agenda.SpustKontrolyPredUkoncenim());
+
+            prvek<TextBox>(frm, "txtObec").Text = "Praha";
+            odpovez(DialogResult.Cancel);
+            Assert.False(agenda.SpustKontrolyPredUkoncenim());
+            odpovez(DialogResult.No);
+            Assert.True(agenda.SpustKontrolyPredUkoncenim());
+            Assert.Equal("Brno", prvek<TextBox>(otevri(soubor, out agenda), "txtObec").Text);
+
+            frm = (frmEDS)agenda.Seznam;
+            prvek<TextBox>(frm, "txtObec").Text = "Praha";
+            odpovez(DialogResult.Yes);
+            Assert.True(agenda.SpustKontrolyPredUkoncenim());
+            Assert.Equal("Praha", prvek<TextBox>(otevri(soubor, out agenda), "txtObec").Text);
+        }
+    }
+}
