@@ -9,7 +9,6 @@ using CYVETO.MileRio.Attribute;
 using CYVETO.MileRio.CYVETODataProviders;
 using System.Timers;
 using CYVETO.MileRio.CYVETODataProviders.Utils;
-using CYVETO.MileRio.Configuration;
 using CYVETO.Servis;
 
 using System.Security.Cryptography;

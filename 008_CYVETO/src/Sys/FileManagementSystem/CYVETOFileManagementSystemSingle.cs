@@ -4,12 +4,9 @@ using System.Linq;
 using System.IO;
 using CYVETO.MileRio;
 using CYVETO.MileRio.Attribute;
-using CYVETO.MileRio.ClientSingl;
 using System.Xml.Serialization;
 using System.IO.Compression;
 using CYVETO.Prizpusobeni;
-using CYVETO.MileRio.ClientFactories;
-using CYVETO.Sys.FileManagementSystemTransport;
 using static CYVETO.MileRio.CYVETODataCommunication;
 using System.Linq.Expressions;
 

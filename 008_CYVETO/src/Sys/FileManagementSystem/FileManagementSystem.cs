@@ -10,9 +10,8 @@ namespace CYVETO.Sys.FileManagementSystem
 	using System.Data;
 	using CYVETO.Prizpusobeni;
 	using System.Windows.Forms;
-	using CYVETO.MileRio.ExternalLib;
 	using static CYVETO.MileRio.CYVETODataCommunication;
-	using CYVETO.Prizpusobeni.CYVETOAplication;
+	using static CYVETO.Prizpusobeni.CYVETOAplication;
 
 	[ServerSide(ServerMode.LoadAndSave)]
 	internal class PrevodyPrilohSingl : cBaseForSingl
