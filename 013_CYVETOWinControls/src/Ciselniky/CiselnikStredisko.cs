@@ -9,7 +9,6 @@ using CYVETO.MileRio;
 using CYVETO.WinControls.Basic;
 using CYVETO.WinControls.Custom;
 using CYVETO.Prizpusobeni;
-using CYVETO.WinControls.Whr2;
 using CYVETO.Sys;
 using CYVETO.Sys.XamlPrizpusobeni;
 

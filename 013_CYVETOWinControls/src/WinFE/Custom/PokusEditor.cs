@@ -23,7 +23,7 @@ namespace WinFE.Custom
 
                 if (edSvc != null)
                 {
-                    AvMessageBox.Show("Bla");
+                    CYVETO.WinControls.Basic.AvMessageBox.Show("Bla");
                     value = "Bla" + value;
                 }
             }
