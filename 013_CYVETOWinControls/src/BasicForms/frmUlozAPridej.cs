@@ -27,6 +27,11 @@ namespace CYVETO.WinControls.BasicForms
             DolniPanel.Controls.Add(btnUloz);
         }
 
+        public frmUlozAPridej(PraAgenda agenda) : this()
+        {
+            this.agenda = agenda;
+        }
+
         /// <summary>
         /// Enter nezavírá detail (skryté OK), ukládá se tlačítkem Uložit.
         /// </summary>

@@ -48,6 +48,10 @@ namespace CYVETO.WinControls.Custom
         private readonly List<PopupColumn> popupColumns = new List<PopupColumn>();
         private readonly Dictionary<string, string> popupFilters = new Dictionary<string, string>();
         private CYVETO.WinControls.Custom.KeyChangeEventHandler afterKeyChangeICiselnik;
+        private bool autoWidth;
+        private string guidProXML = "";
+        private string sortStr = "";
+        private AddTreeViewButtonParams treeviewParametry;
 
         public event KeyChangeEventHandler AfterKeyChangeEvent;
         public event EventHandler ButtonPressed;
@@ -237,6 +241,71 @@ namespace CYVETO.WinControls.Custom
             set { seznamZavislychCiselniku = value; }
         }
 
+        /// <summary>
+        /// Šířky sloupců seznamu se neberou z AddPopupColumn, ale přizpůsobí se obsahu.
+        /// </summary>
+        public bool AutoWidth
+        {
+            get { return autoWidth; }
+            set { autoWidth = value; }
+        }
+
+        /// <summary>
+        /// Klíč, pod kterým si seznam číselníku ukládá rozložení.
+        /// </summary>
+        public string GuidProXML
+        {
+            get { return string.IsNullOrEmpty(guidProXML) ? idProCache : guidProXML; }
+            set { guidProXML = value; }
+        }
+
+        /// <summary>
+        /// Řazení seznamu, jak je uživatel naposledy nechal ("sloupec ASC, sloupec DESC").
+        /// </summary>
+        public string SortStr
+        {
+            get { return sortStr; }
+            set { sortStr = value; }
+        }
+
+        /// <summary>
+        /// Sloupce seznamu (jména v datech) v pořadí AddPopupColumn.
+        /// </summary>
+        public string[] DataSetNames
+        {
+            get { return popupColumns.ConvertAll(delegate (PopupColumn pc) { return pc.Sloupec; }).ToArray(); }
+        }
+
+        /// <summary>
+        /// Nadpisy sloupců seznamu v pořadí AddPopupColumn.
+        /// </summary>
+        public string[] PublicNames
+        {
+            get { return popupColumns.ConvertAll(delegate (PopupColumn pc) { return pc.Nadpis; }).ToArray(); }
+        }
+
+        /// <summary>
+        /// Sloupce seznamu: ke jménu sloupce nadpis a šířka.
+        /// </summary>
+        public System.Collections.Specialized.NameValueCollection PopupColumns
+        {
+            get
+            {
+                System.Collections.Specialized.NameValueCollection nvc = new System.Collections.Specialized.NameValueCollection();
+                foreach (PopupColumn pc in popupColumns)
+                {
+                    nvc.Add(pc.Sloupec, pc.Nadpis);
+                    nvc.Add(pc.Sloupec, pc.Sirka.ToString());
+                }
+                return nvc;
+            }
+        }
+
+        public AddTreeViewButtonParams treeviewParams
+        {
+            get { return treeviewParametry; }
+        }
+
         event CYVETO.WinControls.Custom.KeyChangeEventHandler ICiselnik.AfterKeyChangeEvent
         {
             add { afterKeyChangeICiselnik += value; }
@@ -327,9 +396,34 @@ namespace CYVETO.WinControls.Custom
             return popupFilters.TryGetValue(key ?? "", out f) ? f : "";
         }
 
+        /// <summary>
+        /// Filtr seznamu zadaný v okně zdroj (např. rozbalovacím seznamu číselníku).
+        /// </summary>
+        public void SetPopupFilter(object zdroj, string filter)
+        {
+            SetPopupFilter(zdroj == null ? "" : zdroj.GetType().FullName, filter);
+        }
+
         public void RemovePopupFilter(string key)
         {
             popupFilters.Remove(key ?? "");
+        }
+
+        /// <summary>
+        /// Řádky číselníku se budou vybírat ze stromu podle parametrů.
+        /// </summary>
+        public void AddTreeViewButton(AddTreeViewButtonParams parametry)
+        {
+            treeviewParametry = parametry;
+        }
+
+        /// <summary>
+        /// Obnoví data po stisku tlačítka obnovit v seznamu; false = číselník vlastní obnovení nemá a data
+        /// obnoví RefreshDataSet.
+        /// </summary>
+        public virtual bool OnRefreshButtonClick()
+        {
+            return false;
         }
 
         public void AddButton()
