@@ -1,17 +1,20 @@
+using System;
+
 namespace CYVETO.Sestavy
 {
     /// <summary>
-    /// Sloupec, podle kterého lze obecnou sestavu řadit. Nejmenší verze: drží, co dává konstruktor.
+    /// Sloupec, podle kterého lze sestavu třídit: jméno v databázi a jméno pro uživatele.
     /// </summary>
+    [Serializable()]
     public class SloupecekProSestavuSortovaci
     {
-        public readonly string JmenoVDatabazi;
-        public readonly string UzivatelskeJmeno;
-
         public SloupecekProSestavuSortovaci(string jmenoVDatabazi, string uzivatelskeJmeno)
         {
-            JmenoVDatabazi = jmenoVDatabazi;
-            UzivatelskeJmeno = uzivatelskeJmeno;
+            this.JmenoVDatabazi = jmenoVDatabazi;
+            this.UzivatelskeJmeno = uzivatelskeJmeno;
         }
+
+        public string JmenoVDatabazi { get; private set; }
+        public string UzivatelskeJmeno { get; private set; }
     }
 }
