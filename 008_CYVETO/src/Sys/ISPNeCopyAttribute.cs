@@ -3,10 +3,9 @@ using System;
 namespace CYVETO.Sys
 {
     /// <summary>
-    /// Minimal ISPNeCopyAttribute (written under the MileRio core issue; the Sys issue owns it): marks a
-    /// property that copying one business object into another leaves out.
+    /// Vlastnost, kterou kopírování objektu ISPROFIN (cIsprofinCommunication) nepřenáší.
     /// </summary>
-    [AttributeUsage(AttributeTargets.Property)]
+    [AttributeUsage(AttributeTargets.Property | AttributeTargets.Field, AllowMultiple = false)]
     public class ISPNeCopyAttribute : System.Attribute
     {
     }

@@ -1,63 +1,97 @@
 using System;
 using System.ComponentModel;
 using System.IO;
-using System.Threading;
 
 namespace CYVETO.Sys
 {
     /// <summary>
-    /// Minimal SharedFramework (written under the MileRio core issue with the members MileRio files use;
-    /// the Sys issue owns the full class): process-wide facts shared by client and server code.
+    /// Údaje o prostředí, ve kterém framework běží (klient / server pod IIS, návrhář), a cesty k
+    /// adresáři aplikace.
     /// </summary>
     public static class SharedFramework
     {
-        /// <summary>Whether this process is the client (set at start).</summary>
+        /// <summary>
+        /// Nastavuje Session.IsClient; na klientu true.
+        /// </summary>
         public static bool IsClient { get; set; }
 
-        /// <summary>The folder of the program.</summary>
-        public static string GetAppPath()
-        {
-            return AppDomain.CurrentDomain.BaseDirectory;
-        }
-
-        public static string GetAppPath(bool bezUprav)
-        {
-            return GetAppPath();
-        }
-
-        /// <summary>False while a designer hosts the controls.</summary>
-        public static bool NotDesignMode
-        {
-            get { return LicenseManager.UsageMode != LicenseUsageMode.Designtime; }
-        }
-
-        /// <summary>Cancels an abort requested for the current thread (a caught ThreadAbortException then does not rethrow).</summary>
-        public static void ResetAbort()
-        {
-            if ((Thread.CurrentThread.ThreadState & ThreadState.AbortRequested) != 0)
-                Thread.ResetAbort();
-        }
-
-        /// <summary>A folder of the user's data that the program keeps (Local application data\CYVETO), created when missing.</summary>
-        public static string CYVETOAdresarKterySeNemaze
-        {
-            get
-            {
-                string adresar = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "CYVETO");
-                Directory.CreateDirectory(adresar);
-                return adresar;
-            }
-        }
-
-        /// <summary>Whether the code runs in a web application (IIS).</summary>
+        /// <summary>
+        /// Běží v ASP.NET hostiteli (IIS).
+        /// </summary>
         public static bool BezimPodIIS
         {
             get { return System.Web.Hosting.HostingEnvironment.IsHosted; }
         }
 
+        /// <summary>
+        /// False v návrháři Visual Studia, kde se nemá sahat na server ani databázi.
+        /// </summary>
+        public static bool NotDesignMode
+        {
+            get
+            {
+                if (LicenseManager.UsageMode == LicenseUsageMode.Designtime)
+                    return false;
+                string proces = System.Diagnostics.Process.GetCurrentProcess().ProcessName.ToLowerInvariant();
+                return proces != "devenv" && proces != "xdesproc" && proces != "blend";
+            }
+        }
+
+        /// <summary>
+        /// Název podadresáře adresáře aplikace, který se při aktualizaci nemaže.
+        /// </summary>
+        public static string CYVETOAdresarKterySeNemaze
+        {
+            get { return "Nemazat"; }
+        }
+
+        /// <summary>
+        /// Trvalý adresář uživatele (mimo adresář aplikace), založí jej, když chybí.
+        /// </summary>
         public static string GetAndCreatePermanentDirectory
         {
-            get { return CYVETOAdresarKterySeNemaze; }
+            get
+            {
+                string adresar = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "CYVETO");
+                if (!Directory.Exists(adresar))
+                    Directory.CreateDirectory(adresar);
+                return adresar;
+            }
+        }
+
+        public static string GetAppPath()
+        {
+            return GetAppPath(false);
+        }
+
+        /// <summary>
+        /// Adresář aplikace bez koncového oddělovače. Pod IIS je to kořen webové aplikace, ne jeho
+        /// bin; bezUprav = true vrací adresář, odkud se sestava zavedla, tak jak je.
+        /// </summary>
+        public static string GetAppPath(bool bezUprav)
+        {
+            string cesta = AppDomain.CurrentDomain.BaseDirectory;
+            if (!bezUprav && BezimPodIIS)
+                cesta = System.Web.HttpRuntime.AppDomainAppPath;
+            return cesta.TrimEnd('\\', '/');
+        }
+
+        /// <summary>
+        /// Zruší přerušení vlákna v bloku catch (ThreadAbortException), aby vlákno běželo dál;
+        /// mimo přerušení nedělá nic.
+        /// </summary>
+        public static void ResetAbort()
+        {
+            try
+            {
+                System.Threading.Thread.ResetAbort();
+            }
+            catch (System.Threading.ThreadStateException)
+            {
+            }
+            catch (PlatformNotSupportedException)
+            {
+            }
         }
     }
 }

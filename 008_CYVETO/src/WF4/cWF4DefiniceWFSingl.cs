@@ -1,6 +1,5 @@
 using CYVETO.MileRio;
 using static CYVETO.MileRio.CYVETODataCommunication;
-using CYVETO.MileRio.Templates;
 
 using System;
 using System.Linq;

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using static CYVETO.Prizpusobeni.CYVETOAplication;
 
 namespace CYVETO.MileRio.CInterfaces
 {

@@ -19,6 +19,22 @@ namespace CYVETO.WinControls.Custom {
     public enum ColorConditionsEnum {
         Between,
         Equal,
+        EqualsI,
+        Char,
+        EQUAL,
+        Je,
+        NeniOperatorObsahuje,
+        Mensi,
+        Vetsi,
+        MensiRovno,
+        VetsiRovno,
+        MeziInkluziv,
+        MeziExkluziv,
+        conditionGT,
+        conditionGTEQ,
+        conditionLT,
+        conditionLTEQ,
+        conditionNEQ,
         Greater,
         GreaterOrEqual,
         Less,
@@ -33,6 +49,8 @@ namespace CYVETO.WinControls.Custom {
         None,
         Ascending,
         Descending,
+        Asc = Ascending,
+        Desc = Descending,
     }
     
     /// <summary>
@@ -42,6 +60,8 @@ namespace CYVETO.WinControls.Custom {
     public enum ColumnsConditionsEnum {
         Between,
         Equal,
+        EQUAL,
+        RowColumnReadOnlyTrueFalse,
         Greater,
         GreaterOrEqual,
         Less,

@@ -1,0 +1,13 @@
+namespace CYVETO.EDS.Ciselniky
+{
+    /// <summary>
+    /// Číselník kódů účelu.
+    /// </summary>
+    public class CiselnikKodyUcel : CiselnikEDSFormular
+    {
+        public CiselnikKodyUcel()
+            : base("_eKodyUcel", "kod", "popis")
+        {
+        }
+    }
+}

@@ -1,0 +1,13 @@
+namespace CYVETO.EDS.Ciselniky
+{
+    /// <summary>
+    /// Číselník kódů území (okres), stromový výběr.
+    /// </summary>
+    public class CiselnikKodyUzemiTree : CiselnikEDSFormular
+    {
+        public CiselnikKodyUzemiTree()
+            : base("_eKodyUzemi", "kod", "popis")
+        {
+        }
+    }
+}
