@@ -1,10 +1,12 @@
+using CYVETO.MileRio;
+
 namespace CYVETO.DataSets
 {
     /// <summary>
-    /// Definice agendy přečtená ze seznamu agend (element AGENDA: Guid, Label, Description, ICOFile, AssemblyName,
-    /// ClassName), jak ji vrací CYVETOSeznamDefinovanychAgend.VratDefiniciAgendy pro spuštění agendy.
+    /// Definition of one agenda as the agenda list (element AGENDA) gives it: Guid, label, description,
+    /// icon, and the class that implements it with its assembly.
     /// </summary>
-    public class AgendaItem : CYVETO.MileRio.IDefiniceAgendy
+    public class AgendaItem : IDefiniceAgendy
     {
         public string ID { get; set; }
         public string Label { get; set; }
@@ -14,6 +16,6 @@ namespace CYVETO.DataSets
         public string ClassName { get; set; }
         public string IDNadrizenaAgenda { get; set; }
         public string GuidProFrmWorking { get; set; }
-        public CYVETO.MileRio.ParametryProAgendu Parms { get; set; }
+        public ParametryProAgendu Parms { get; set; }
     }
 }

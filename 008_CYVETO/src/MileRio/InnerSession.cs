@@ -178,6 +178,17 @@ namespace CYVETO.MileRio
         public DBGuid ID { get; private set; }
         #endregion
 
+        #region DataAccess
+        /// <summary>
+        /// Data the client reads for its session (the agenda list of the application). The program runs without an
+        /// application server, so this is the in-process reader the proxy AgendyXMLFile_Proxy uses without remoting.
+        /// </summary>
+        internal AgendyXMLFile DataAccess
+        {
+            get { return new AgendyXMLFile(); }
+        }
+        #endregion
+
         #region Zastup
         public enum TypZastupu
         {

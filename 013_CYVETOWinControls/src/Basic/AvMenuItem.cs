@@ -12,7 +12,7 @@ namespace CYVETO.WinControls.Basic
     {
         private string uid = "";
         private string parentUID = "";
-        private Bitmap icon;
+        private Image icon;
         private Bitmap iconTmp;
         private string probihaAkce = "";
 
@@ -36,7 +36,7 @@ namespace CYVETO.WinControls.Basic
             set { parentUID = value; }
         }
 
-        public Bitmap Icon
+        public Image Icon
         {
             get { return icon; }
             set { icon = value; }
@@ -54,9 +54,28 @@ namespace CYVETO.WinControls.Basic
             set { probihaAkce = value; }
         }
 
-        public Menu Owner
+        /// <summary>
+        /// The menu that holds this item; its Items are the items beside this one (SeznamSpustenychAgendLight
+        /// finds an item's position there, as in a tool strip).
+        /// </summary>
+        public MenuOwner Owner
         {
-            get { return Parent; }
+            get { return Parent == null ? null : new MenuOwner(Parent); }
+        }
+
+        public class MenuOwner
+        {
+            private readonly Menu menu;
+
+            public MenuOwner(Menu menu)
+            {
+                this.menu = menu;
+            }
+
+            public Menu.MenuItemCollection Items
+            {
+                get { return menu.MenuItems; }
+            }
         }
 
         public void Add(int index, AvMenuItem item)
