@@ -11,7 +11,7 @@ namespace CYVETO.Sys.FileManagementSystem
 	using CYVETO.Prizpusobeni;
 	using System.Windows.Forms;
 	using static CYVETO.MileRio.CYVETODataCommunication;
-	using CYVETO.Prizpusobeni.CYVETOAplication;
+	using static CYVETO.Prizpusobeni.CYVETOAplication;
 
 	[ServerSide(ServerMode.LoadAndSave)]
 	internal class PrevodyPrilohSingl : cBaseForSingl
