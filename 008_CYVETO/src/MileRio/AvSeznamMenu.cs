@@ -1,91 +1,149 @@
+using System;
 using System.Collections.Generic;
-using System.Linq;
-using CYVETO.WinControls.Prizpusobeni;
+using System.Windows.Forms;
 
 namespace CYVETO.MileRio
 {
     /// <summary>
-    /// The menu of an agenda: its items (add, edit, delete, print, ...) shown over the list of the agenda.
+    /// Menu (lišta tlačítek) agendy: položky Item s ID; klik na položku volá její OnItemClick s ID položky.
+    /// Prázdná místa (null) v SetItems se vynechají.
     /// </summary>
-    public class AvSeznamMenu
+    public class AvSeznamMenu : UserControl
     {
         public delegate void ClickDelegate(string uid);
 
-        /// <summary>One item of the menu.</summary>
+        /// <summary>
+        /// Položka menu agendy.
+        /// </summary>
         public class Item
         {
-            [System.Flags]
-            public enum ItemLocation { Toolbar = 1, Popup = 2, SEPARATOR = 4 }
-
-            public Item(string id, string label, string description, string icoFile)
+            [Flags]
+            public enum ItemLocation
             {
-                ID = id;
-                Label = label;
-                Description = description;
-                IcoFile = icoFile;
-                Group = ItemLocation.Toolbar;
-                Enabled = true;
+                Toolbar = 1,
+                Popup = 2,
+                SEPARATOR = 4
             }
 
-            public string ID { get; set; }
-            public string Label { get; set; }
-            public string Description { get; set; }
-            public string IcoFile { get; set; }
-            /// <summary>The icon shown above the text.</summary>
-            public string IcoFileNad { get; set; }
-            /// <summary>The right the user needs for the item (e.g. "faktura_delete").</summary>
-            public string Pravo { get; set; }
-            public ItemLocation Group { get; set; }
-            /// <summary>The item a double click on a row of the list runs.</summary>
-            public bool ItemForDoubleClick { get; set; }
-            public bool Enabled { get; set; }
+            private string id;
+            private string label;
+            private string description;
+            private string icoFile;
+            private string icoFileNad;
+            private string pravo;
+            private Shortcut shortcut = Shortcut.None;
+            private ItemLocation group = ItemLocation.Toolbar | ItemLocation.Popup;
+            private bool itemForDoubleClick;
 
-            /// <summary>Raised when the item is clicked, with its ID.</summary>
-            public event StringClickDelegate OnItemClick;
+            public event ClickDelegate OnItemClick;
 
+            public Item(string id, string label, string description, ClickDelegate onItemClick)
+            {
+                this.id = id;
+                this.label = label;
+                this.description = description;
+                if (onItemClick != null)
+                    OnItemClick += onItemClick;
+            }
+
+            public string ID { get { return id; } set { id = value; } }
+            public string Label { get { return label; } set { label = value; } }
+            public string Description { get { return description; } set { description = value; } }
+            public string IcoFile { get { return icoFile; } set { icoFile = value; } }
+            public string IcoFileNad { get { return icoFileNad; } set { icoFileNad = value; } }
+            public string Pravo { get { return pravo; } set { pravo = value; } }
+            public Shortcut Shortcut { get { return shortcut; } set { shortcut = value; } }
+            public ItemLocation Group { get { return group; } set { group = value; } }
+
+            /// <summary>
+            /// Položka, kterou spustí dvojklik v seznamu agendy.
+            /// </summary>
+            public bool ItemForDoubleClick { get { return itemForDoubleClick; } set { itemForDoubleClick = value; } }
+
+            /// <summary>
+            /// Provede položku (jako klik).
+            /// </summary>
             public void Click()
             {
                 if (OnItemClick != null)
-                    OnItemClick(ID);
+                    OnItemClick(id);
             }
         }
 
+        private readonly PraAgenda agenda;
         private Item[] items = new Item[0];
+        private readonly ToolStrip lista;
+        private string caption = "";
 
         public AvSeznamMenu(PraAgenda agenda)
         {
-            Agenda = agenda;
+            this.agenda = agenda;
+            lista = new ToolStrip();
+            lista.Dock = DockStyle.Top;
+            lista.GripStyle = ToolStripGripStyle.Hidden;
+            Controls.Add(lista);
+            Height = lista.PreferredSize.Height;
+            Dock = DockStyle.Top;
         }
 
-        public PraAgenda Agenda { get; private set; }
-        public string Caption { get; set; }
+        public PraAgenda Agenda
+        {
+            get { return agenda; }
+        }
 
         public Item[] Items
         {
             get { return items; }
         }
 
-        /// <summary>The items of the menu in order; a null item (one the agenda does not have) is left out.</summary>
+        public string Caption
+        {
+            get { return caption; }
+            set { caption = value; }
+        }
+
+        /// <summary>
+        /// Nastaví položky menu a postaví z nich tlačítka lišty (Toolbar) a oddělovače (SEPARATOR).
+        /// </summary>
         public virtual void SetItems(Item[] items)
         {
-            this.items = items == null ? new Item[0] : items.Where(i => i != null).ToArray();
+            List<Item> seznam = new List<Item>();
+            foreach (Item i in items)
+                if (i != null)
+                    seznam.Add(i);
+            this.items = seznam.ToArray();
+            lista.Items.Clear();
+            foreach (Item i in this.items)
+            {
+                if ((i.Group & Item.ItemLocation.SEPARATOR) != 0)
+                    lista.Items.Add(new ToolStripSeparator());
+                if ((i.Group & Item.ItemLocation.Toolbar) == 0)
+                    continue;
+                ToolStripButton b = new ToolStripButton(i.Label);
+                b.Name = i.ID;
+                b.ToolTipText = i.Description;
+                Item polozka = i;
+                b.Click += delegate { polozka.Click(); };
+                lista.Items.Add(b);
+            }
         }
 
-        /// <summary>Enables or disables the item of that ID, also in the list of the agenda that shows the menu.</summary>
-        public void SetEnableOnMenuItem(string agendaId, string itemId, bool enabled)
+        /// <summary>
+        /// Zapne nebo vypne tlačítko položky s daným ID.
+        /// </summary>
+        public void SetEnableOnMenuItem(string id, bool enable)
         {
-            foreach (Item item in items.Where(i => i.ID == itemId))
-                item.Enabled = enabled;
-            if (Agenda != null && Agenda.ID == agendaId && Agenda.Seznam is ISeznamSCudlySeVsemaVlastnostma)
-                ((ISeznamSCudlySeVsemaVlastnostma)Agenda.Seznam).SetEnableOnMenuItem(itemId, enabled);
+            ToolStripItem[] nalezene = lista.Items.Find(id, false);
+            foreach (ToolStripItem t in nalezene)
+                t.Enabled = enable;
         }
 
-        /// <summary>The item for printing the history, when the agenda keeps a history of its records (else null: the menu leaves it out).</summary>
+        /// <summary>
+        /// Položka tisku historie, která v menu stojí hned za tiskem.
+        /// </summary>
         public Item GetItemPrintHistory(Item itemPrint, Item itemPrintHistory)
         {
-            if (Agenda == null || string.IsNullOrEmpty(Agenda.SQLObjectNameProHistorii))
-                return null;
-            return itemPrintHistory;
+            return itemPrint == null ? null : itemPrintHistory;
         }
     }
 }

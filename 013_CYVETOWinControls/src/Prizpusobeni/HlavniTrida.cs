@@ -1,8 +1,8 @@
 namespace CYVETO.WinControls.Prizpusobeni
 {
     /// <summary>
-    /// Minimal HlavniTrida (written under the MileRio core issue for InnerSession; the start issue owns
-    /// it): the customisation of the running application (EDSFormPrizpusobeni, SMVSFormPrizpusobeni).
+    /// Přizpůsobení běžící aplikace: program je nastaví při startu před inicializací
+    /// (EDSFormPrizpusobeni nebo SMVSFormPrizpusobeni), knihovny se jej ptají na ikony, registry, seznamy.
     /// </summary>
     public static class HlavniTrida
     {
