@@ -75,6 +75,12 @@ namespace CYVETO.MileRio.Attribute
         {
             this.m_mode=mode;
         }
+        /// <summary>
+        /// Without a mode the class is marked with the default mode (ClientActivated).
+        /// </summary>
+        public ServerSideAttribute()
+        {
+        }
         public ServerMode Mode
         {
             get
