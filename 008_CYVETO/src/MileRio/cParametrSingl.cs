@@ -22,7 +22,7 @@ namespace CYVETO.MileRio
         {
             string parametrValue = null;
 
-            parametrValue = Sys.Parametry.cParametrySingl_Proxy.DejHodnotu(klic, sId, modul);
+            parametrValue = cParametrySingl_Proxy.DejHodnotu(klic, sId, modul);
 
             return parametrValue;
         }

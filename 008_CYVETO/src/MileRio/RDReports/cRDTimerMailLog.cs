@@ -127,7 +127,7 @@ namespace CYVETO.MileRio.RDReports {
         /// <summary>
         /// The expression is turned into SQL with the same sId that the loader uses.
         /// </summary>
-        public static System.Collections.Generic.List<cRDTimerMailLog> LoadToList(CYVETO.Sys.DBGuid sId, System.Linq.Expressions.Expression<System.Func<cRDTimerMailLog, bool>> expression, CYVETODataCommunication.CYVETODataProviderParameters _addp = null) {
+        public static System.Collections.Generic.List<cRDTimerMailLog> LoadToList(CYVETO.MileRio.DBGuid sId, System.Linq.Expressions.Expression<System.Func<cRDTimerMailLog, bool>> expression, CYVETODataCommunication.CYVETODataProviderParameters _addp = null) {
             String sqlwhere = CYVETOExpressionVisitorForLoadToList.GetSQLWhere(expression, sId);
             cRDTimerMailLog _o = new cRDTimerMailLog(sId);
             return _o.LoadToList<cRDTimerMailLog>(sqlwhere, _addp);

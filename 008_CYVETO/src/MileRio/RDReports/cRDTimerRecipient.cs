@@ -84,7 +84,7 @@ namespace CYVETO.MileRio.RDReports {
             return _o.LoadToList<cRDTimerRecipient>(_where, _addp);
         }
         
-        public static System.Collections.Generic.List<cRDTimerRecipient> LoadToList(CYVETO.Sys.DBGuid sId, System.Linq.Expressions.Expression<System.Func<cRDTimerRecipient, bool>> expression, CYVETODataCommunication.CYVETODataProviderParameters _addp = null) {
+        public static System.Collections.Generic.List<cRDTimerRecipient> LoadToList(CYVETO.MileRio.DBGuid sId, System.Linq.Expressions.Expression<System.Func<cRDTimerRecipient, bool>> expression, CYVETODataCommunication.CYVETODataProviderParameters _addp = null) {
             String sqlwhere = CYVETOExpressionVisitorForLoadToList.GetSQLWhere(expression, sId);
             cRDTimerRecipient _o = new cRDTimerRecipient(sId);
             return _o.LoadToList<cRDTimerRecipient>(sqlwhere, _addp);
