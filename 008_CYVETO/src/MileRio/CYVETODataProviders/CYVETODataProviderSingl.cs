@@ -5,7 +5,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using CYVETO.MileRio.CYVETODataProviders.Utils;
-using CYVETO.Sys;
 using System.Xml.XPath;
 using System.IO.Compression;
 using CYVETO.MileRio.CYVETODataProviders;
