@@ -17,6 +17,11 @@ namespace EDSformular.Tests
             public bool Pise(char znak) { KeyPressEventArgs e = new KeyPressEventArgs(znak); OnKeyPress(e); return !e.Handled; }
         }
 
+        private class Maska : AvTextBoxMask
+        {
+            public bool Pise(char znak) { KeyPressEventArgs e = new KeyPressEventArgs(znak); OnKeyPress(e); return !e.Handled; }
+        }
+
         private class Datum : AvTextBoxDatum
         {
             public void Opust() { OnValidating(new CancelEventArgs()); }
@@ -59,6 +64,18 @@ namespace EDSformular.Tests
             txt.Text = "-5";
             txt.Opust();
             Assert.Equal(-5m, txt.Hodnota.ToDecimal());
+        }
+
+        [Fact]
+        public void RokSMaskouPrijmeJenCtyriCislice()
+        {
+            Maska txt = new Maska();
+            txt.Mask = "####";
+            Assert.True(txt.Pise('2'));
+            Assert.False(txt.Pise('a'));
+            Assert.Equal(4, txt.MaxLength);
+            Assert.True(txt.JePlatnyText("2024"));
+            Assert.False(txt.JePlatnyText("20a4"));
         }
 
         [Fact]
