@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using CYVETO.MileRio;
 using CYVETO.WF4;
-using CYVETO.Interface;
 using System.Windows.Forms;
 using System.Windows;
 using System.Activities;
@@ -12,8 +11,6 @@ using System.Xaml;
 using System.Activities.XamlIntegration;
 using System.Windows.Markup;
 using System.Data;
-using CYVETO.MileRio.Data;
-using CYVETO.WF4.Proxies;
 
 namespace CYVETO.WF4
 {
@@ -106,7 +103,7 @@ namespace CYVETO.WF4
         /// </summary>
         public static void ZapisDoLogu(DBGuid sId, Guid _workflowInstanceId, string _aktivityID, string _text, TypLoguEnum _typLogu)
         {
-            List<cWF4SpusteneWF> spl = cWF4SpusteneWF.LoadToList(sId, HL => HL.WorkFlowInstanceId().ToString() == _workflowInstanceId.ToString());
+            List<cWF4SpusteneWF> spl = cWF4SpusteneWF.LoadToList(sId, HL => HL.WorkFlowInstanceId.ToString() == _workflowInstanceId.ToString());
             // Throws if no started workflow has this instance id. If several match, the first is
             // used.
             DBGuid cWF4SpusteneWF_id = (DBGuid)spl[0].ID;
