@@ -8,11 +8,6 @@ namespace CYVETO.EDS.Base
     /// </summary>
     public abstract class AgendaIsprofinBase : PraAgenda
     {
-        /// <summary>
-        /// Soubor nápovědy agendy (.chm); null, pokud agenda žádný nemá.
-        /// </summary>
-        public string CYVETOHelpFile = null;
-
         protected AgendaIsprofinBase(IDefiniceAgendy agenda)
             : base(agenda)
         {

@@ -516,7 +516,7 @@ namespace CYVETO.EDS.Akce
                 return;
             this.UlozData();
             string sloupec = this.grid.Columns[e.ColumnIndex].DataPropertyName;
-            this.OnColumnValueChanged(new AvCellValueChangedEventArgs2(sloupec, e.RowIndex, drv.Row[sloupec]) { RowInTable = drv.Row });
+            this.OnColumnValueChanged(new AvCellValueChangedEventArgs2(sloupec, drv.Row, drv.Row[sloupec]));
         }
 
         protected virtual void OnColumnValueChanged(AvCellValueChangedEventArgs2 e)

@@ -35,9 +35,7 @@ namespace CYVETO.EDS.Akce
 
         private Item vytvorPolozku(string id, string nazev, string popis, ClickDelegate akce)
         {
-            Item polozka = new Item(id, nazev, popis, null);
-            polozka.OnItemClick += akce;
-            return polozka;
+            return new Item(id, nazev, popis, akce);
         }
 
         /// <summary>
