@@ -1866,7 +1866,10 @@ namespace CYVETO.MileRio
       crRead = Load,
       crWrite = Update,
       crNew = Insert,
-      crDelete = Delete
+      crDelete = Delete,
+      // The save check of cIsprofinCommunication: a new record needs Add, an existing one Edit.
+      Add = Insert,
+      Edit = Update
     }
   }
 }

@@ -195,7 +195,7 @@ namespace CYVETO.EDS.Base
 
         public void CopyProperties(cIsprofinCommunication zdroj)
         {
-            SetValuesFromImport(zdroj.GetValuesForExportImport(ExportImportEnums.TypKopietProperties.CopyAllProp));
+            SetValuesFromImport(zdroj.GetValuesForExportImport());
         }
 
         [ISPNeCopy]
@@ -413,7 +413,7 @@ namespace CYVETO.EDS.Base
             }
             set
             {
-                ID = value;
+                ID = (string)value;
             }
         }
 
