@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using CYVETO.MileRio;
 using CYVETO.EDS.Base;
-using CYVETO.SSWMDA;
 using System.Data;
 
 namespace CYVETO.EDS.Ciselniky

@@ -2,18 +2,15 @@ using System;
 using System.Collections.Generic;
 using System.Linq.Expressions;
 using CYVETO.MileRio;
-using CYVETO.EDS.Rozcestnik;
 using CommonCL;
 using CYVETO.MileRio.Exceptions;
 using CYVETO.EDS.Cisleniky;
 using CYVETO.EDS;
 using CYVETO.MileRio.Interfaces;
-using CYVETO.MileRio.Operators;
 using System.Xml.Serialization;
 using System.Data;
 using CYVETO.EDS.Base;
 using CYVETO.MileRio.Attribute;
-using CYVETO.MileRio.Data;
 using CYVETO.Sys.SQLUtils;
 using static CYVETO.MileRio.CYVETODataCommunication;
 

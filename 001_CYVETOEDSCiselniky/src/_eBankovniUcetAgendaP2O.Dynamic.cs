@@ -7,10 +7,6 @@ using System.Data.SqlClient;
 using CYVETO.EDS.Ciselniky;
 using CYVETO.Sys.SQLUtils;
 using CYVETO.MileRio;
-using CYVETO.MileRio.SqlUtils;
-using CYVETO.Sys.ExceptionHandling;
-using CYVETO.Sys.Logging;
-using CYVETO.Sys.Utils;
 
 using System.Data.SqlTypes;
 using System.Xml.Serialization;

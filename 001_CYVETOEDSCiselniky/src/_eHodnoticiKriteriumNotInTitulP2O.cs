@@ -5,15 +5,6 @@ using System.Linq.Expressions;
 using CYVETO.MileRio;
 using System.Data;
 using CYVETO.Sys.SQLUtils;
-using CYVETO.EDS.BO.Ciselniky;
-using CYVETO.EDS.BO.Dashboard;
-using CYVETO.EDS.BO.ERP.PV;
-using CYVETO.EDS.BO.ERP.SKPP;
-using CYVETO.EDS.BO.GlobConsts;
-using CYVETO.EDS.BO.INV;
-using CYVETO.EDS.BO.ReportsOLD;
-using CYVETO.EDS.BO.Spravce;
-using CYVETO.EDS.BO.Sys;
 using CYVETO.Sys;
 
 namespace CYVETO.EDS.Ciselniky

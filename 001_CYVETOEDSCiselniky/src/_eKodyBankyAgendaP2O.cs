@@ -4,9 +4,6 @@ using System.Linq;
 using System.Linq.Expressions;
 using CYVETO.Sys.SQLUtils;
 using CYVETO.MileRio;
-using CYVETO.EDS.Uctarna;
-using CYVETO.EDS.Sklad;
-using CYVETO.EDS.Fakturace;
 
 namespace CYVETO.EDS.Ciselniky
 {

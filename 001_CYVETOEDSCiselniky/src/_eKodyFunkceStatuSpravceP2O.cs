@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Serialization;
 using CYVETO.MileRio;
-using CYVETO.Sys.Logging;
 using EDS = CYVETO.EDS;
 
 using CYVETO.Sys.SQLUtils;

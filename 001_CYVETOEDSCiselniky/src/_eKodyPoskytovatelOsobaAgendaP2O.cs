@@ -9,9 +9,6 @@ using System.Xml.Serialization;
 using CYVETO.MileRio;
 using CYVETO.Sys;
 using CYVETO.Sys.SQLUtils;
-using CYVETO.Sys.SQLUtils.Reflection;
-using CYVETO.Sys.SystemUtils;
-using CYVETO.EDS.Generic;
 using CYVETO.EDS.Ciselniky;
 
 

@@ -1,7 +1,3 @@
-using CYVETO.EAD.Kernel.Servers.L5;
-using CYVETO.EDS.AsyncDataManager;
-using CYVETO.EDS.BusinessObjects.P2O;
-using CYVETO.EDS.Enums;
 using CYVETO.MileRio;
 using CYVETO.Sys;
 using CYVETO.Sys.SQLUtils;

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using CYVETO.Sys.SQLUtils;
 using CYVETO.MileRio;
 using System.Linq.Expressions;
-using CYVETO.Sys.Exceptions;
-using CYVETO.MileRio.SSWSQLAndXMLUtils;
 using System.Linq;
 
 namespace CYVETO.EDS.Ciselniky

@@ -4,11 +4,6 @@ using System.Linq;
 using CYVETO.MileRio;
 using System.Data.SqlClient;
 using System.Data;
-using MDInfo = CYVETO.MileRio.MethodDescriptionAttribute;
-using MDDF = CYVETO.MileRio.MethodDescriptionDefinitionFlags;
-using trans = CYVETO.Plugin.Tools.Trans;
-using CYVETO.Plugin.Tools;
-using CYVETO.Sys.Err;
 using CYVETO.Sys;
 using CYVETO.Sys.SQLUtils;
 

@@ -12,7 +12,6 @@ using System.Data.SqlClient;
 using System.Linq.Expressions;
 using CYVETO.Sys.SQLUtils;
 
-using cyvetoCFunc = CYVETO.MileRio.StringUtils.CFunc;
 
 
 

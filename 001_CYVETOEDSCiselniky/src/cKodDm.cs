@@ -4,7 +4,6 @@ using System.Data;
 using CYVETO.EDS.Base;
 using CYVETO.MileRio;
 using CYVETO.Sys.Data;
-using CYVETO.Sys.Common;
 
 namespace CYVETO.EDS.Ciselniky
 {
@@ -36,7 +35,7 @@ namespace CYVETO.EDS.Ciselniky
 		public override void ServerSave()
 		{
 			// ID is not copied onto the row; only the five data columns are written.
-			DataSetMain tabDataSet = FillEmpty();
+			DataSet tabDataSet = FillEmpty();
 			DataRow row = tabDataSet.Tables[0].Rows[0];
 
 			row["kod_dm"] = kod_dm.Value;

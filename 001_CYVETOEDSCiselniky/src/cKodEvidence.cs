@@ -4,7 +4,6 @@ using System.Data;
 using CYVETO.EDS.Base;
 using CYVETO.MileRio;
 using CYVETO.Sys.Data;
-using CYVETO.Sys.Common;
 
 namespace CYVETO.EDS.Ciselniky
 {
@@ -36,7 +35,7 @@ namespace CYVETO.EDS.Ciselniky
 
 		public override void ServerSave()
 		{
-			DataSetMain tabDataSet = FillEmpty();
+			DataSet tabDataSet = FillEmpty();
 			DataRow row = tabDataSet.Tables[0].Rows[0];
 
 			// All six data columns must be assigned because the row starts empty from FillEmpty.

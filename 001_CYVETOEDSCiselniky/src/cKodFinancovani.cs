@@ -55,7 +55,7 @@ namespace CYVETO.EDS.Ciselniky
         /// </summary>
         public override void ServerSave()
         {
-            DataSetMain ds = this.FillEmpty();
+            DataSet ds = this.FillEmpty();
             ds.Tables[0].Rows[0]["kod_financovani"] = kod_financovani.Value;
             ds.Tables[0].Rows[0]["popis"] = popis.Value;
             ds.Tables[0].Rows[0]["platnostOd"] = platnostOd.Value;

@@ -46,7 +46,7 @@ namespace CYVETO.EDS.Ciselniky
         /// </summary>
         public override void ServerSave()
         {
-            DataSetMain ds = this.FillEmpty();
+            DataSet ds = this.FillEmpty();
             ds.Tables[0].Rows[0]["form"] = form.Value;
             ds.Tables[0].Rows[0]["nazev"] = nazev.Value;
             this.SaveDataSet(ds);

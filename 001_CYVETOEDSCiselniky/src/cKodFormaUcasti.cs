@@ -54,7 +54,7 @@ namespace CYVETO.EDS.Ciselniky
         /// </summary>
         public override void ServerSave()
         {
-            DataSetMain ds = this.FillEmpty();
+            DataSet ds = this.FillEmpty();
             ds.Tables[0].Rows[0]["kod_formaUcasti"] = kod_formaUcasti.Value;
             ds.Tables[0].Rows[0]["popis"] = popis.Value;
             ds.Tables[0].Rows[0]["platnostOd"] = platnostOd.Value;

@@ -61,7 +61,7 @@ namespace CYVETO.EDS.Ciselniky
         /// </summary>
         public override void ServerSave()
         {
-            DataSetMain ds = this.FillEmpty();
+            DataSet ds = this.FillEmpty();
             ds.Tables[0].Rows[0]["kod_harmonogram"] = kod_harmonogram.Value;
             ds.Tables[0].Rows[0]["popis"] = popis.Value;
             ds.Tables[0].Rows[0]["kodyOrgZarazeni_id"] = kodyOrgZarazeni_id.Value;

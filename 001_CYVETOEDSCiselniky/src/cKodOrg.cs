@@ -52,7 +52,7 @@ namespace CYVETO.EDS.Ciselniky
         /// </summary>
         public override void ServerSave()
         {
-            DataSetMain ds = this.FillEmpty();
+            DataSet ds = this.FillEmpty();
             ds.Tables[0].Rows[0]["kod_org"] = kod_org.Value;
             ds.Tables[0].Rows[0]["popis"] = popis.Value;
             ds.Tables[0].Rows[0]["plny_popis"] = plny_popis.Value;

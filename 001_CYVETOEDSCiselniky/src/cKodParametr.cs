@@ -72,7 +72,7 @@ namespace CYVETO.EDS.Ciselniky
         {
           // The row comes from FillEmpty, not from the loaded data, so every column must be
           // written here or it keeps its empty default.
-          DataSetMain dsData = FillEmpty();
+          DataSet dsData = FillEmpty();
           DataRow rData = dsData.Tables[0].Rows[0];
           // The id column is not written here; identity is left to the base class.
           rData["kodyPg_ID"] = kodyPg_ID.Value;

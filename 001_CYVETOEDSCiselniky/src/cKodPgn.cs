@@ -68,7 +68,7 @@ namespace CYVETO.EDS.Ciselniky
         public override void ServerSave()
         {
           // FillEmpty gives a fresh row; any column not set below keeps its empty default.
-          DataSetMain dsData = FillEmpty();
+          DataSet dsData = FillEmpty();
           DataRow rData = dsData.Tables[0].Rows[0];
           // The id column is not written here; identity is handled by the base class.
           rData["kod_ka"] = kod_ka.Value;

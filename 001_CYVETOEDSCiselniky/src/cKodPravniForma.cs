@@ -62,7 +62,7 @@ namespace CYVETO.EDS.Ciselniky
         public override void ServerSave()
         {
           // Starts from an empty row, so any column not set stays at its default.
-          DataSetMain dsData = FillEmpty();
+          DataSet dsData = FillEmpty();
           DataRow rData = dsData.Tables[0].Rows[0];
           // The id column is not written here; identity is left to the base class.
           rData["kod_pravniForma"] = kod_pravniForma.Value;

@@ -64,7 +64,7 @@ namespace CYVETO.EDS.Ciselniky
         public override void ServerSave()
         {
           // An empty row from FillEmpty; columns not assigned below stay empty.
-          DataSetMain dsData = FillEmpty();
+          DataSet dsData = FillEmpty();
           DataRow rData = dsData.Tables[0].Rows[0];
           // The id column is not written here; identity is handled by the base class.
           rData["kod_rpd"] = kod_rpd.Value;

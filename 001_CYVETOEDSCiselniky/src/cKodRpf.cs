@@ -64,7 +64,7 @@ namespace CYVETO.EDS.Ciselniky
         public override void ServerSave()
         {
           // A fresh empty row; every column must be set below or it stays empty.
-          DataSetMain dsData = FillEmpty();
+          DataSet dsData = FillEmpty();
           DataRow rData = dsData.Tables[0].Rows[0];
           // The id column is not written here; identity is left to the base class.
           rData["kod_rpf"] = kod_rpf.Value;

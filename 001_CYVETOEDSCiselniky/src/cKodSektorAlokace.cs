@@ -62,7 +62,7 @@ namespace CYVETO.EDS.Ciselniky
         public override void ServerSave()
         {
           // Starts from an empty row; any unassigned column keeps its default.
-          DataSetMain dsData = FillEmpty();
+          DataSet dsData = FillEmpty();
           DataRow rData = dsData.Tables[0].Rows[0];
           // The id column is not written here; identity is handled by the base class.
           rData["kod_sektorAlokace"] = kod_sektorAlokace.Value;

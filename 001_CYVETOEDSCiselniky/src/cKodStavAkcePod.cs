@@ -3,7 +3,6 @@ using CYVETO.MileRio;
 using System.Data;
 using CYVETO.Sys.Data;
 using CYVETO.MileRio.Exceptions;
-using CYVETO.Sys.Lang;
 using CYVETO.EDS.Base;
 
 namespace CYVETO.EDS.Ciselniky
@@ -145,7 +144,7 @@ namespace CYVETO.EDS.Ciselniky
                     throw new OnlyMessageBoxException("Cyklická reference není přípustná.");
                 }
 
-                DataSetMain ds = this.FillEmpty();
+                DataSet ds = this.FillEmpty();
 
                 DataRow dr = ds.Tables[0].Rows[0];
 

@@ -3,7 +3,6 @@ using CYVETO.MileRio;
 using System.Data;
 using CYVETO.Sys.Data;
 using CYVETO.MileRio.Exceptions;
-using CYVETO.Sys.Lang;
 using CYVETO.EDS.Base;
 
 namespace CYVETO.EDS.Ciselniky
@@ -67,7 +66,7 @@ namespace CYVETO.EDS.Ciselniky
 
             // Saves without a transaction and without checks, so duplicate user-placement pairs
             // are not stopped here.
-            DataSetMain ds = this.FillEmpty();
+            DataSet ds = this.FillEmpty();
 
             DataRow dr = ds.Tables[0].Rows[0];
             dr["kodyOrgZarazeni_id"] = kodyOrgZarazeni_id.Value;

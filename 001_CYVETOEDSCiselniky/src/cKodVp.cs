@@ -3,7 +3,6 @@ using CYVETO.MileRio;
 using System.Data;
 using CYVETO.Sys.Data;
 using CYVETO.MileRio.Exceptions;
-using CYVETO.Sys.Lang;
 using CYVETO.EDS.Base;
 
 namespace CYVETO.EDS.Ciselniky
@@ -96,7 +95,7 @@ namespace CYVETO.EDS.Ciselniky
 
                 if (ulozit)
                 {
-                    DataSetMain ds = this.FillEmpty();
+                    DataSet ds = this.FillEmpty();
    
                     DataRow dr = ds.Tables[0].Rows[0];
                     dr["kod_vp"] = kod_vp.Value;

@@ -3,7 +3,6 @@ using CYVETO.MileRio;
 using System.Data;
 using CYVETO.Sys.Data;
 using CYVETO.MileRio.Exceptions;
-using CYVETO.Sys.Lang;
 using CYVETO.EDS.Base;
 
 namespace CYVETO.EDS.Ciselniky
@@ -72,7 +71,7 @@ namespace CYVETO.EDS.Ciselniky
         {
 
             // Saved without checks, so duplicate focus codes are not blocked here.
-            DataSetMain ds = this.FillEmpty();
+            DataSet ds = this.FillEmpty();
 
             DataRow dr = ds.Tables[0].Rows[0];
             dr["kod_zamereni"] = kod_zamereni.Value;

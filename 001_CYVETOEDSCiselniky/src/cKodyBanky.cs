@@ -4,14 +4,11 @@ using System.Data;
 using Microsoft.SqlServer.Server;
 using Sys = CYVETO.Sys;
 using CYVETO.Sys.SQLUtils;
-using CYVETO.Sys.Geometry;
 using System.Windows;
 using System.Linq.Expressions;
 using CYVETO.MileRio;
 using CYVETO.MileRio.Exceptions;
-using CYVETO.MileRio.Attributes;
 using static CYVETO.MileRio.CYVETODataCommunication;
-using CYVETO.MileRio.Localization.Static;
 using Ciselniky = CYVETO.EDS.Ciselniky;
 using Base = CYVETO.EDS.Base;
 

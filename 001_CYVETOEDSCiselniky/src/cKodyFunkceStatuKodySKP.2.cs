@@ -4,7 +4,6 @@ using System.Data;
 using CYVETO.EDS.Base;
 using CYVETO.MileRio;
 using CYVETO.Sys.Data;
-using CYVETO.Sys.Common;
 
 namespace CYVETO.EDS.Ciselniky
 {
@@ -33,7 +32,7 @@ namespace CYVETO.EDS.Ciselniky
 		public override void ServerSave()
 		{
 			// Only the two link columns are copied; ID is not set on the row here.
-			DataSetMain tabDataSet = FillEmpty();
+			DataSet tabDataSet = FillEmpty();
 			DataRow row = tabDataSet.Tables[0].Rows[0];
 
 			row["eKodyFunkceStatu_id"] = eKodyFunkceStatu_id.Value;

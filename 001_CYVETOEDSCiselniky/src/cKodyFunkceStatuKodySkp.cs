@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using CYVETO.EDS.Base;
 using CYVETO.MileRio;
-using CYVETO.Sys.Logging;
 using System.Collections.Generic;
 using CYVETO.MileRio.Exceptions;
 using static CYVETO.MileRio.CYVETODataCommunication;

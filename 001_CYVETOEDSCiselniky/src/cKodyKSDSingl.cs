@@ -3,7 +3,6 @@ using CYVETO.MileRio;
 using CYVETO.EDS.Base;
 using CYVETO.MileRio.Attribute;
 using CYVETO.MileRio.Exceptions;
-using CYVETO.MileRio.Reporting;
 using System.Data.SqlClient;
 using static CYVETO.MileRio.CYVETODataCommunication;
 

@@ -4,7 +4,6 @@ using System.Data;
 using System.Linq.Expressions;
 using CYVETO.EDS.Base;
 using CYVETO.MileRio;
-using CYVETO.EDS.Base.Atributy;
 using CYVETO.MileRio.Interfaces;
 using CYVETO.MileRio.Exceptions;
 using static CYVETO.MileRio.CYVETODataCommunication;

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using CYVETO.MileRio;
-using CYVETO.MileRio.SmallBaseObjectUtils;
+using static CYVETO.MileRio.SmallBaseObjectUtils;
 
 namespace CYVETO.EDS.Ciselniky
 {

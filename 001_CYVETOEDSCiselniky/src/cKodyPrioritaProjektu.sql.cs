@@ -9,7 +9,6 @@ using System.ComponentModel.Design.Serialization;
 using CYVETO.Sys;
 using CYVETO.Sys.SQLUtils;
 using CYVETO.MileRio.Exceptions;
-using CYVETO.MileRio.Compatibility;
 
 namespace CYVETO.EDS.Ciselniky
 {

@@ -3,7 +3,6 @@ using CYVETO.MileRio;
 using System.Data;
 using CYVETO.Sys.Data;
 using CYVETO.MileRio.Exceptions;
-using CYVETO.Sys.Lang;
 using CYVETO.EDS.Base;
 
 namespace CYVETO.EDS.Ciselniky
@@ -77,7 +76,7 @@ namespace CYVETO.EDS.Ciselniky
 
             // FillEmpty supplies the row to fill; the save is plain, without a transaction or
             // checks.
-            DataSetMain ds = this.FillEmpty();
+            DataSet ds = this.FillEmpty();
 
             DataRow dr = ds.Tables[0].Rows[0];
             dr["kodyRa_ID"] = kodyRa_ID.Value;

@@ -3,7 +3,6 @@ using System.Data;
 using System.Collections.Generic;
 using CYVETO.EDS.Base;
 using CYVETO.MileRio;
-using CYVETO.MileRio.Binding;
 using CYVETO.MileRio.Exceptions;
 
 namespace CYVETO.EDS.Ciselniky

@@ -5,7 +5,6 @@ using CYVETO.MileRio;
 using CYVETO.MileRio.Exceptions;
 using static CYVETO.MileRio.CYVETODataCommunication;
 using CYVETO.EDS.Base;
-using CYVETO.EDS.Base.Protokol;
 
 
 namespace CYVETO.EDS.Ciselniky

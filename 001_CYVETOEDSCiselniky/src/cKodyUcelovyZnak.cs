@@ -9,11 +9,6 @@ using CYVETO.MileRio.Exceptions;
 using System.Linq.Expressions;
 using CYVETO.Sys.SQLUtils;
 using CYVETO.EDS.Base;
-using CYVETO.EDS.MainHelpers;
-using CYVETO.EDS.EvidenceObjektu.KmenoveSoubory;
-using CYVETO.EDS.EvidenceObjektu.Zbytky;
-using CYVETO.Helpers;
-using CYVETO.MileRio.DatovePolozky;
 
 namespace CYVETO.EDS.Ciselniky
 {

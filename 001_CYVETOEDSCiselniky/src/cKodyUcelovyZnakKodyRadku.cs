@@ -5,9 +5,6 @@ using CYVETO.Sys;
 using System.Data;
 using CYVETO.MileRio.Exceptions;
 using CYVETO.EDS.Base;
-using CYVETO.EDS.MainHelpers;
-using CYVETO.EDS.EvidenceObjektu.Zbytky;
-using CYVETO.Helpers;
 
 namespace CYVETO.EDS.Ciselniky
 {

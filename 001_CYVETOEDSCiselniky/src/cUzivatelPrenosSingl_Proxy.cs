@@ -1,11 +1,8 @@
 using CYVETO.MileRio;
 
 using CYVETO.EDS.Base;
-using CYVETO.EDS.Ciselniky.Stare;
 using CYVETO.Sys;
 using CYVETO.Sys.Data;
-using CYVETO.Sys.Cache;
-using CYVETO.Sys.Common;
 
 
 namespace CYVETO.EDS.Ciselniky

@@ -4,8 +4,6 @@ using System.Data.SqlClient;
 using CYVETO.MileRio;
 using CYVETO.Sys.Data;
 using CYVETO.EDS.Base;
-using CYVETO.EDS.Ciselniky.Interface;
-using CYVETO.Sys.XmlSerialization;
 
 
 
@@ -188,7 +186,7 @@ namespace CYVETO.EDS.Ciselniky
             {
                 // FillEmpty gives a single fresh row that is filled from the fields. Columns not
                 // set below, including the hierarchy level, keep whatever FillEmpty put there.
-                DataSetMain ds = FillEmpty();
+                DataSet ds = FillEmpty();
                 DataRow r = ds.Tables[0].Rows[0];
                 r["kod"] = kod.Value;
                 r["charakter"] = charakter.Value;

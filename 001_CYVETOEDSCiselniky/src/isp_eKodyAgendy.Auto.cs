@@ -9,7 +9,6 @@ using CYVETO.MileRio.Exceptions;
 using static CYVETO.MileRio.CYVETODataCommunication;
 
 using CYVETO.Sys.SQLUtils;
-using CYVETO.Sys.Evaluation;
 
 namespace CYVETO.EDS.Ciselniky
 {

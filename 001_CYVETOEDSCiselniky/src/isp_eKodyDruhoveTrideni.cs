@@ -6,7 +6,6 @@ using CYVETO.MileRio.Exceptions;
 using CYVETO.MileRio.Interfaces;
 using System.Linq;
 using CYVETO.Sys.SQLUtils;
-using CYVETO.MessageBox;
 using System.Data;
 
 using SDR = CYVETO.MileRio.CYVETODataCommunication.DataStoreRow;

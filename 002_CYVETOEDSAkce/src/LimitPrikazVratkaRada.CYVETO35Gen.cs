@@ -12,8 +12,6 @@ using CYVETO.MileRio;
 using System.Data;
 using System.Linq.Expressions;
 using CYVETO.Sys.SQLUtils;
-using CYVETO.MileRio.DefaultValue;
-using CYVETO.MileRio.ValidationRules;
 using CYVETO.MileRio.Exceptions;
 
 /// <summary>

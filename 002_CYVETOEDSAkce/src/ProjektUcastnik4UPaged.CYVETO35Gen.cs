@@ -4,7 +4,6 @@ using System.Linq;
 using System.Linq.Expressions;
 using CYVETO.Sys.SQLUtils;
 using CYVETO.MileRio;
-using CYVETO.EDS.MileRio;
 using CYVETO.EDS.Base;
 using CYVETO.MileRio.Exceptions;
 using System.Data;

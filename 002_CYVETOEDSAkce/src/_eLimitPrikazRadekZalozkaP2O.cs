@@ -3,7 +3,6 @@ using System.Collections.Generic;
 
 using CYVETO.MileRio;
 using CYVETO.Sys.SQLUtils;
-using CYVETO.Attributes;
 
 
 namespace CYVETO.EDS.Akce

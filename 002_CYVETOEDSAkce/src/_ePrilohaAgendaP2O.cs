@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using CYVETO.Sys;
-using CYVETO.Sys.Const;
 using CYVETO.Sys.SQLUtils;
 using CYVETO.MileRio;
 using System.Linq.Expressions;

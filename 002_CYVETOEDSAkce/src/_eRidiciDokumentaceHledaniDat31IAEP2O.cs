@@ -2,14 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using CYVETO.MileRio;
-using CYVETO.Std;
-using CYVETO.Std.UserActions;
 using CYVETO.Sys.SQLUtils;
 
 using System.Linq.Expressions;
 using System.Data.SqlClient;
 using System.Data;
-using CYVETO.ExcelUtils;
 using LoadToListDefinitionEnum = CYVETO.MileRio.SmallBaseObjectUtils.LoadToListDefinitionEnum;
 
 namespace CYVETO.EDS.Akce

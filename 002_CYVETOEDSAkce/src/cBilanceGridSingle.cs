@@ -1,4 +1,5 @@
 using CYVETO.EDS.Base;
+using CYVETO.MileRio;
 using CYVETO.MileRio.Attribute;
 using System;
 using System.Collections;

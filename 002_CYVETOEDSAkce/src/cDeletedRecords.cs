@@ -150,7 +150,7 @@ namespace CYVETO.EDS.Akce
 		{
 			// FillEmpty supplies the single row that is filled here; columns not set below keep
 			// whatever FillEmpty put in.
-			DataSetMain sds = FillEmpty();
+			DataSet sds = FillEmpty();
 			DataSet ds = sds;
 			DataRow dr = ds.Tables[0].Rows[0];
 			

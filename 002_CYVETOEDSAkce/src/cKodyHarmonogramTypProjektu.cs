@@ -82,7 +82,7 @@ namespace CYVETO.EDS.Akce
 
 		public override void ServerSave()
 		{
-			DataSetMain sds = FillEmpty();
+			DataSet sds = FillEmpty();
 			DataSet ds = sds;
 			// The single row from FillEmpty is the one that SaveDataSet writes.
 			DataRow dr = ds.Tables[0].Rows[0];

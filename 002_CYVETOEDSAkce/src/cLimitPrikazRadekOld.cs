@@ -369,7 +369,7 @@ namespace CYVETO.EDS.Akce
 		{
 			// The row is built fresh by FillEmpty and every column of the record is set below
 			// before saving.
-			DataSetMain sds = FillEmpty();
+			DataSet sds = FillEmpty();
 			DataSet ds = sds;
 			DataRow dr = ds.Tables[0].Rows[0];
 			

@@ -10,7 +10,6 @@ using CYVETO.MileRio.Attribute;
 using System.Xml.Serialization;
 using CYVETO.MileRio.Exceptions;
 using CYVETO.Prizpusobeni;
-using CYVETO.MileRio.CYVETOReport;
 
 namespace CYVETO.EDS.Akce
 {
@@ -109,7 +108,7 @@ namespace CYVETO.EDS.Akce
             //pokud není vyplněna činnost, doplní se činnost s kódem V
             if (string.IsNullOrEmpty(projekt.EKodyCinnost_id.Value.ToString()))
             {
-                CYVETO.EDS.Ciselniky.cKodyCinnost kodyCinnost = new EDS.Ciselniky.cKodyCinnost(SessionId);
+                CYVETO.EDS.Ciselniky.cVsKodyCinnost kodyCinnost = new EDS.Ciselniky.cVsKodyCinnost(SessionId);
                 DataSet ds = cBaseDataCommunication.SpustSQLProceduru("dsp_" + kodyCinnost.SQLObjectName + "_select", SessionId, "kod='V'");
                 if (ds != null && ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
                 {

@@ -97,7 +97,7 @@ namespace CYVETO.EDS.Akce
 		{
 			// FillEmpty supplies the row template. Every column name written below must exist in
 			// it, or the DataRow indexer throws ArgumentException before anything is saved.
-			CYVETO.Sys.Data.DataSetMain ds = this.FillEmpty();
+			System.Data.DataSet ds = this.FillEmpty();
 			// Only this single row is filled and handed to SaveDataSet. The object always persists
 			// exactly one record.
 			DataRow r = ((DataSet)ds).Tables[0].Rows[0];

@@ -1,8 +1,4 @@
 using CYVETO.EDS.Base;
-using CYVETO.EDS.Ciselniky.cBind;
-using CYVETO.EDS.Helpers;
-using CYVETO.EDS.Helpers.Exceptions;
-using CYVETO.EDS.Helpers.Models;
 using CYVETO.MileRio;
 using CYVETO.MileRio.Attribute;
 using System;

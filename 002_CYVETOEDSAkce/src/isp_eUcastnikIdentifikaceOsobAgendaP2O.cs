@@ -1,15 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using CYVETO.EDS.Cise;
-using CYVETO.EDS.Cis;
-using CYVETO.EDS.Objects;
-using CYVETO.EDS.Utils;
 using CYVETO.MileRio;
 using CYVETO.Sys;
-using CYVETO.Sys.Attribute;
 using CYVETO.Sys.SQLUtils;
-using CYVETO.Sys.SysExceptions;
 
 namespace CYVETO.EDS.Akce
 {

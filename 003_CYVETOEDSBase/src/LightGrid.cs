@@ -8,7 +8,6 @@ using System.Reflection;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
-using CYVETO.EDS.Form;
 using CYVETO.MileRio;
 using CYVETO.WinControls.Basic;
 using CYVETO.WinControls.Custom;

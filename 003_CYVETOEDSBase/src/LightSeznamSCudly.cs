@@ -6,7 +6,6 @@ using System.Data;
 using System.Data.OleDb;
 using CYVETO.WinControls;
 using CYVETO.WinControls.Basic;
-using CYVETO.WinControls.Controls;
 using CYVETO.WinControls.Agendy;
 
 

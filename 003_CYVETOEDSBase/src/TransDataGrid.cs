@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using CYVETO.WinControls.Interfaces;
-using CYVETO.WinControls.Data.Source;
 
 namespace CYVETO.EDS.Base
 {

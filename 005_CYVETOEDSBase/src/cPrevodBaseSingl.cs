@@ -4,8 +4,6 @@ using System.Data.SqlClient;
 using CYVETO.Sys;
 using CYVETO.MileRio;
 using CYVETO.MileRio.Attribute;
-using CYVETO.MileRio.Types;
-using CYVETO.Ap.Prevody;
 
 namespace CYVETO.EDS.Base
 {

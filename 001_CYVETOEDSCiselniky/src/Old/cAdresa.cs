@@ -4,7 +4,6 @@ using System.Data;
 using CYVETO.EDS.Base;
 using CYVETO.MileRio;
 using CYVETO.Sys.Data;
-using CYVETO.Sys.Common;
 
 namespace CYVETO.EDS.Ciselniky.Old
 {
@@ -41,7 +40,7 @@ namespace CYVETO.EDS.Ciselniky.Old
 
 		public override void ServerSave()
 		{
-			DataSetMain tabDataSet = FillEmpty();
+			DataSet tabDataSet = FillEmpty();
 			DataRow row = tabDataSet.Tables[0].Rows[0];
 
 			// The row is written from the private fields, not the properties, so the read checks

@@ -4,7 +4,6 @@ using System.Data;
 using CYVETO.EDS.Base;
 using CYVETO.MileRio;
 using CYVETO.Sys.Data;
-using CYVETO.Sys.Common;
 
 namespace CYVETO.EDS.Ciselniky.Old
 {
@@ -40,7 +39,7 @@ namespace CYVETO.EDS.Ciselniky.Old
 		{
 			// kodStatuZkraceny is not set here; it is marked read-only in SetReadonlyColumns and
 			// takes no value from this record.
-			DataSetMain tabDataSet = FillEmpty();
+			DataSet tabDataSet = FillEmpty();
 			DataRow row = tabDataSet.Tables[0].Rows[0];
 
 			row["kodBanky"] = kodBanky.Value;

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using CYVETO.EDS.Base;
 using CYVETO.MileRio;
-using CYVETO.EDS.Base.Atributy;
 
 namespace CYVETO.EDS.Ciselniky.Old
 {

@@ -4,7 +4,6 @@ using System.Data;
 using CYVETO.EDS.Base;
 using CYVETO.MileRio;
 using CYVETO.Sys.Data;
-using CYVETO.Sys.Common;
 
 namespace CYVETO.EDS.Ciselniky.Old
 {
@@ -45,7 +44,7 @@ namespace CYVETO.EDS.Ciselniky.Old
 		{
 			// Saving starts from an empty dataset, so every column needed by the database object
 			// must be copied onto the row below or it is written empty.
-			DataSetMain tabDataSet = FillEmpty();
+			DataSet tabDataSet = FillEmpty();
 			DataRow row = tabDataSet.Tables[0].Rows[0];
 
 			// Writes the private fields directly, bypassing IsAccessWrite, so a value refused by a

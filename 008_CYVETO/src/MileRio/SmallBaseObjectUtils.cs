@@ -649,6 +649,7 @@ namespace CYVETO.MileRio
             // at most one row).
             AllRecordsOk = All,
             Default = All,
+            _Default = All,
             List = All,
             ListMayContainMultipleItems = All,
             LoadAll = All,
@@ -707,6 +708,7 @@ namespace CYVETO.MileRio
             SingleObjectOrNull = SingleOrNull,
             SingleOnlyOrDefault = SingleOrNull,
             SingleOrDefault = SingleOrNull,
+            SINGLE_OR_DEFAULT = SingleOrNull,
             SingleOrDefaultAllowed = SingleOrNull,
             SingleOrNullShowInPopUpWindow = SingleOrNull,
             SingleRecordOrNullWithException = SingleOrNull,

@@ -1,7 +1,5 @@
 using System.Xml.Serialization;
 using CYVETO.MileRio;
-using CYVETO.MileRio.Data;
-using CYVETO.MileRio.Chaos;
 using CYVETO.EDS;
 using CYVETO.EDS.Ciselniky;
 
