@@ -1,47 +1,52 @@
 using System.Collections;
 using System.Data;
+
 using CYVETO.MileRio;
 
 namespace CYVETO.EDS.Base
 {
     /// <summary>
-    /// Čtení dat EDS ze SQL objektů (procedur dsp_&lt;objekt&gt;_select) přes cBaseDataCommunication: podmínka
-    /// where a parametry jako dvojice {název, hodnota}.
+    /// Čtení dat EDS (ISPROFIN) z datového úložiště: tabulka nebo dataset podle názvu SQL objektu,
+    /// podmínky where a dvojic { název parametru, hodnota }, které jdou do procedury jako další parametry.
     /// </summary>
-    public static class IsDataComunication
+    public class IsDataComunication : cBaseDataCommunication
     {
-        public static DataTable GetTable(string sqlObjekt, DBGuid sessionId)
+        public static DataTable GetTable(string nazev, DBGuid sessionId)
         {
-            return GetTable(sqlObjekt, sessionId, null, null);
+            return VratTabulkuZSQL(nazev, sessionId);
         }
 
-        public static DataTable GetTable(string sqlObjekt, DBGuid sessionId, string where)
+        public static DataTable GetTable(string nazev, DBGuid sessionId, string where)
         {
-            return GetTable(sqlObjekt, sessionId, where, null);
+            return VratTabulkuZSQL(nazev, sessionId, where);
         }
 
-        public static DataTable GetTable(string sqlObjekt, DBGuid sessionId, object[,] parametry)
+        public static DataTable GetTable(string nazev, DBGuid sessionId, string where, object[,] parametry)
         {
-            return GetTable(sqlObjekt, sessionId, null, parametry);
+            return VratTabulkuZSQL(nazev, sessionId, where, VratParametry(parametry));
         }
 
-        public static DataTable GetTable(string sqlObjekt, DBGuid sessionId, string where, object[,] parametry)
+        public static DataTable GetTable(string nazev, DBGuid sessionId, string[,] parametry)
         {
-            return cBaseDataCommunication.VratTabulkuZSQL(sqlObjekt, sessionId, where, vratParametry(parametry));
+            return VratTabulkuZSQL(nazev, sessionId, null, VratParametry(parametry));
         }
 
-        public static DataSet GetDataSet(string sqlObjekt, DBGuid sessionId, object[,] parametry)
+        public static DataSet GetDataSet(string nazev, DBGuid sessionId, string[,] parametry)
         {
-            return cBaseDataCommunication.VratDataSetZSQL(sqlObjekt, sessionId, null, vratParametry(parametry));
+            return VratDataSetZSQL(nazev, sessionId, null, VratParametry(parametry));
         }
 
-        private static Hashtable vratParametry(object[,] parametry)
+        /// <summary>
+        /// Dvojice { název, hodnota } jako Hashtable parametrů procedury; bez dvojic null.
+        /// </summary>
+        private static Hashtable VratParametry(System.Array parametry)
         {
-            Hashtable vysledek = new Hashtable();
-            if (parametry != null)
-                for (int i = 0; i < parametry.GetLength(0); i++)
-                    vysledek[parametry[i, 0]] = parametry[i, 1];
-            return vysledek;
+            if (parametry == null || parametry.GetLength(0) == 0)
+                return null;
+            Hashtable ht = new Hashtable();
+            for (int i = 0; i < parametry.GetLength(0); i++)
+                ht[parametry.GetValue(i, 0)] = parametry.GetValue(i, 1);
+            return ht;
         }
     }
 }
