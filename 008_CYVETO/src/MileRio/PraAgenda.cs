@@ -251,7 +251,7 @@ namespace CYVETO.MileRio
         }
 
         /// <summary>A WPF window of the agenda that is still open, else null.</summary>
-        public virtual object ExistDependencyXaml()
+        public virtual System.Windows.Window ExistDependencyXaml()
         {
             return null;
         }

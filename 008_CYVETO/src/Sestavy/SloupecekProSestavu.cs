@@ -1,29 +1,34 @@
+using System;
+
 namespace CYVETO.Sestavy
 {
     /// <summary>
-    /// Parametr (sloupec) obecné sestavy z definice v databázi. Nejmenší verze: drží, co dává konstruktor.
+    /// Sloupec (parametr) definice sestavy: jméno v databázi, jméno pro uživatele, číselník (sestava a třída),
+    /// povinnost, zda jde do dalších parametrů, jeho parametry a další podmínka where.
     /// </summary>
+    [Serializable()]
     public class SloupecekProSestavu
     {
-        public readonly string JmenoVDatabazi;
-        public readonly string UzivatelskeJmeno;
-        public readonly string AssemblyName;
-        public readonly string ClassName;
-        public readonly bool Povinne;
-        public readonly bool Skryty;
-        public readonly string[] Parametry;
-        public readonly string Hodnota;
-
-        public SloupecekProSestavu(string jmenoVDatabazi, string uzivatelskeJmeno, string assemblyName, string className, bool povinne, bool skryty, string[] parametry, string hodnota)
+        public SloupecekProSestavu(string jmenoVDatabazi, string uzivatelskeJmeno, string assemblyName, string className, bool povinne,
+            bool doAdditionalParams, string[] parameters, string dalsiWhere)
         {
-            JmenoVDatabazi = jmenoVDatabazi;
-            UzivatelskeJmeno = uzivatelskeJmeno;
-            AssemblyName = assemblyName;
-            ClassName = className;
-            Povinne = povinne;
-            Skryty = skryty;
-            Parametry = parametry;
-            Hodnota = hodnota;
+            this.JmenoVDatabazi = jmenoVDatabazi;
+            this.UzivatelskeJmeno = uzivatelskeJmeno;
+            this.AssemblyName = assemblyName;
+            this.ClassName = className;
+            this.Povinne = povinne;
+            this.DoAdditionalParams = doAdditionalParams;
+            this.Parameters = parameters;
+            this.DalsiWhere = dalsiWhere;
         }
+
+        public string JmenoVDatabazi { get; private set; }
+        public string UzivatelskeJmeno { get; private set; }
+        public string AssemblyName { get; private set; }
+        public string ClassName { get; private set; }
+        public bool Povinne { get; private set; }
+        public bool DoAdditionalParams { get; private set; }
+        public string[] Parameters { get; private set; }
+        public string DalsiWhere { get; private set; }
     }
 }

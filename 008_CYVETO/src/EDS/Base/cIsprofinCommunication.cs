@@ -195,7 +195,7 @@ namespace CYVETO.EDS.Base
 
         public void CopyProperties(cIsprofinCommunication zdroj)
         {
-            SetValuesFromImport(zdroj.GetValuesForExportImport(ExportImportEnums.TypKopietProperties.CopyAllProp));
+            SetValuesFromImport(zdroj.GetValuesForExportImport());
         }
 
         [ISPNeCopy]
