@@ -5,6 +5,8 @@ namespace CrystalDecisions.CrystalReports.Engine
     /// <summary>The data a field object shows, with its value type.</summary>
     public class FieldDefinition
     {
+        public string Name { get; set; }
+
         public CrystalDecisions.Shared.FieldValueType ValueType { get; set; }
     }
 }

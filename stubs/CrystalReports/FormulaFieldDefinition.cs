@@ -6,5 +6,8 @@ namespace CrystalDecisions.CrystalReports.Engine
     {
         public string Name { get; set; }
         public string Text { get; set; }
+
+        /// <summary>The name as formulas write it: {@Name}.</summary>
+        public string FormulaName { get { return "{@" + Name + "}"; } }
     }
 }

@@ -6,5 +6,17 @@ namespace CrystalDecisions.CrystalReports.Engine
     {
         private readonly Sections sections = new Sections();
         public Sections Sections { get { return sections; } }
+
+        /// <summary>The objects of all sections, section by section.</summary>
+        public ReportObjects ReportObjects
+        {
+            get
+            {
+                var rtn = new ReportObjects();
+                foreach (Section section in sections)
+                    rtn.AddRange(section.ReportObjects);
+                return rtn;
+            }
+        }
     }
 }
