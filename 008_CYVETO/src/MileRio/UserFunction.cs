@@ -56,7 +56,7 @@ namespace CYVETO.MileRio
         }
 
         /// <summary>1/true/ano/a/yes (case ignored) is true; anything else, null included, is false.</summary>
-        public static bool GetBoolFromString(string hodnota)
+        public static bool GetBoolFromString(this string hodnota)
         {
             if (hodnota == null)
                 return false;
