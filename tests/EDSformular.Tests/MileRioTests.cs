@@ -1,5 +1,6 @@
 using System;
 using CYVETO.MileRio.CYVETODataProviders.Utils;
+using CYVETO.MileRio.Security;
 using Xunit;
 
 namespace EDSformular.Tests
@@ -48,6 +49,28 @@ namespace EDSformular.Tests
             Assert.Equal(guid, zpet["id"]);
             Assert.Equal("a<b & \"c\"", zpet["text"]);
             Assert.Null(zpet["nic"]);
+        }
+
+        [Fact]
+        public void StoredConnectionPasswordIsEncryptedAndReadBack()
+        {
+            // A database connection keeps its password encrypted (CryptedPassword) and reads it back through Password.
+            var spojeni = new CYVETODataProviderConnectionParams { Password = "tajné heslo" };
+            Assert.NotEqual("tajné heslo", spojeni.CryptedPassword);
+            Assert.Equal("tajné heslo", spojeni.Password);
+            var cipher = new Cipher();
+            string userName = cipher.Encrypt("novak", Cipher.DeCryptQueryTypeEnum.UserName);
+            Assert.NotEqual(userName, cipher.Encrypt("novak", Cipher.DeCryptQueryTypeEnum.DMS));
+            Assert.Equal("novak", cipher.Decrypt(userName, Cipher.DeCryptQueryTypeEnum.UserName));
+        }
+
+        [Fact]
+        public void PasswordHashBelongsToTheLogin()
+        {
+            var tools = new PasswordTools();
+            Assert.Equal(tools.GetHash("heslo", "Novak"), tools.GetHash("heslo", "novak"));
+            Assert.NotEqual(tools.GetHash("heslo", "novak"), tools.GetHash("heslo", "svoboda"));
+            Assert.NotEqual("heslo", tools.GetHash("heslo", "novak"));
         }
     }
 }

@@ -1,4 +1,3 @@
-using CYVETO.MileRio.FundamentalTypes;
 
 namespace CYVETO.MileRio.CYVETODataProviders.Utils
 {
