@@ -141,6 +141,8 @@ namespace CYVETO.MileRio.CYVETODataProviders.Utils
             MSSQLServer = 1,
             Oracle = 2,
             XMLFile = 4,
+            // The type the old configuration files give a connection (.NET provider of SQL Server).
+            dotNet = MSSQLServer,
         }
     }
 }
