@@ -4,7 +4,7 @@ using System.Data;
 
 using CYVETO.MileRio;
 using CYVETO.MileRio.Attribute;
-using CYVETO.MileRio.Enviroment;
+using static CYVETO.MileRio.Enviroment;
 using System.Linq;
 
 namespace CYVETO.Servis

@@ -1,10 +1,6 @@
 using System;
 using System.Security.Cryptography;
 using System.Xml.Serialization;
-using CYVETO.Tools;
-using CYVETO.Interfaces;
-using CYVETO.Enumerators;
-using CYVETO.Interfaces.Jmena;
 
 namespace CYVETO.Servis
 {

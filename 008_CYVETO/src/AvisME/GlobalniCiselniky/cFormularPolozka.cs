@@ -4,7 +4,7 @@ using System.Data;
 
 using CYVETO.MileRio;
 using static CYVETO.MileRio.CYVETODataCommunication;
-using CYVETO.MileRio.Enviroment;
+using static CYVETO.MileRio.Enviroment;
 using CYVETO.MileRio.Logging;
 using CYVETO.MileRio.Exceptions;
 

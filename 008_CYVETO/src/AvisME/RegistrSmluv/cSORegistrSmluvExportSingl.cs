@@ -12,7 +12,7 @@ using SecurityTypes;
 using CYVETO.MileRio.Exceptions;
 using CYVETO.Sys.FileManagementSystem;
 using CYVETO.MileRio.ISDS;
-using CYVETO.MileRio.Enviroment;
+using static CYVETO.MileRio.Enviroment;
 using System.Linq;
 using System.IO;
 using System.Text.RegularExpressions;

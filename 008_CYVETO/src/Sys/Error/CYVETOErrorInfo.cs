@@ -847,7 +847,7 @@ namespace CYVETO.Sys.Error
                     string sLokalniGuidPrimo = Guid.NewGuid().ToString();
                     try
                     {
-                        sLokalniGuidPrimo = ((CYVETO.MileRio.Session)(CYVETO.MileRio.Session.Current)).ServerID.ToString();
+                        sLokalniGuidPrimo = CYVETO.MileRio.Session.Current.ServerID.ToString();
                     }
                     catch { }
 
@@ -944,7 +944,7 @@ namespace CYVETO.Sys.Error
                 errorFile.WriteLine(oddelovac + "Exception type: " + this.TypeOfException);
 
                 string sGuidPrijmaText = CYVETO.MileRio.cServerGuid_Proxy.GetCurrentID();
-                string sLokalniGuidPrimo = ((CYVETO.MileRio.Session)(CYVETO.MileRio.Session.Current)).ServerID.ToString();
+                string sLokalniGuidPrimo = CYVETO.MileRio.Session.Current.ServerID.ToString();
                 string exceptionBody = "";
 
                 if (this.Exception is System.Data.SqlClient.SqlException)
