@@ -313,7 +313,7 @@ public void SetPropertiesFromDataRow (DataRow dr, params Properties[] properties
     String where = CYVETOExpressionVisitorForLoadToList.GetSQLWhere(expression, sId);
     
     // Named arguments keep the optional texts bound to the right parameters of the base method.
-    return new cPerfDashQuery(sId).GetSingleOrNull<cPerfDashQuery>( _where: where, parameters: parameters, textProViceZaznamuOnlyMessageBoxException: textProViceZaznamuOnlyMessageBoxException);
+    return new cPerfDashQuery(sId).GetSingleOrNull<cPerfDashQuery>( _where: where, _addp: parameters, textProViceZaznamuOnlyMessageBoxException: textProViceZaznamuOnlyMessageBoxException);
   }
 
 /// <summary> Factory metoda vracejici jeden objekt.
@@ -330,7 +330,7 @@ public void SetPropertiesFromDataRow (DataRow dr, params Properties[] properties
     String where = CYVETOExpressionVisitorForLoadToList.GetSQLWhere(expression, sId);
 
     // Named arguments keep the two message texts from being swapped.
-    return new cPerfDashQuery(sId).GetSingle<cPerfDashQuery>( _where: where, parameters: parameters, textProViceZaznamuOnlyMessageBoxException: textProViceZaznamuOnlyMessageBoxException, textProNullOnlyMessageBoxException: textProNullOnlyMessageBoxException);
+    return new cPerfDashQuery(sId).GetSingle<cPerfDashQuery>( _where: where, _addp: parameters, textProViceZaznamuOnlyMessageBoxException: textProViceZaznamuOnlyMessageBoxException, textProNullOnlyMessageBoxException: textProNullOnlyMessageBoxException);
   }
 
 
