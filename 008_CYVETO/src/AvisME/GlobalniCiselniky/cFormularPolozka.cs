@@ -4,14 +4,11 @@ using System.Data;
 
 using CYVETO.MileRio;
 using static CYVETO.MileRio.CYVETODataCommunication;
-using CYVETO.MileRio.Enviroment;
-using CYVETO.MileRio.Logging;
+using static CYVETO.MileRio.Enviroment;
 using CYVETO.MileRio.Exceptions;
 
 using CYVETO.Sys.SQLUtils;
-using CYVETO.Sys.Syncing;
 using CYVETO.Sys;
-using CYVETO.Sys.DataProviders;
 
 using System.Linq.Expressions;
 
