@@ -7,14 +7,10 @@ namespace CYVETO.SpolCiselniky.RZ
 
 	using CYVETO.MileRio;
 	using CYVETO.WinControls;
-	using CYVETO.SpolCiselniky.PR;
 	using CYVETO.XAMLControls.Custom;
 	
-	using GlobConst = CYVETO.MileRio.cGlobConst;
 	using CYVETO.WinControls.Ciselniky;
-	using CYVETO.SpolCiselniky.IC;
 	using CYVETO.SpolCiselniky.EM;
-	using CYVETO.SpolCiselniky.TD;
 	using static CYVETO.XAMLControls.Custom.CYVETOCiselnik;
 	using CYVETO.XAMLControls.Basic;
 	using CYVETO.MileRio.Interfaces;

@@ -1,7 +1,6 @@
 using System;
 using CYVETO.WinControls;
 using CYVETO.WinControls.Custom;
-using CYVETO.WinControls.Common;
 using CYVETO.WinControls.Interfaces;
 
 namespace CYVETO.SpolCiselniky.UT
