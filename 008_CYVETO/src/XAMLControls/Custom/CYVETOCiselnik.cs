@@ -21,7 +21,8 @@ namespace CYVETO.XAMLControls.Custom
     /// IDProCache in InitializeFromMDA and then calls Init with the SQL object; AdjustControls follows.
     /// Key is the KeyField value of the chosen row. Rows come from the data store (DataProSeznam) with
     /// Where and AdditionalParms, loaded on the first need or by NactiRucneData, and the rows shown are
-    /// those passing VratRowFilter.
+    /// those passing VratRowFilter. The tree kinds of ZpusobZobrazeni (IDParentTreeView,
+    /// DisplayFieldTreeView, ImageIndexField and the AddImage icons) are shown as the same flat list.
     /// </summary>
     public class CYVETOCiselnik : CYVETOTextBox
     {
@@ -113,7 +114,7 @@ namespace CYVETO.XAMLControls.Custom
         /// </summary>
         public CYVETOCiselnik(string _povoleneOperatory, string _prednastavitOperator, string _hodnotaKPredvyplnen) : this()
         {
-            PovoleneOperatory = string.IsNullOrEmpty(_povoleneOperatory) ? new string[0] : _povoleneOperatory.Split(';');
+            PovoleneOperatory = _povoleneOperatory;
             PrednastavitOperator = _prednastavitOperator;
             HodnotaKPredvyplneni = _hodnotaKPredvyplnen;
         }
@@ -207,7 +208,10 @@ namespace CYVETO.XAMLControls.Custom
 
         public string Where { get; set; }
 
-        public string[] PovoleneOperatory { get; private set; }
+        /// <summary>
+        /// The filter settings given to the constructor, as given.
+        /// </summary>
+        public string PovoleneOperatory { get; private set; }
 
         public string PrednastavitOperator { get; private set; }
 
