@@ -213,7 +213,7 @@ namespace CYVETO.MileRio
           {
             // The parameter must hold a parseable boolean; otherwise Parse throws and the error
             // handler catches it.
-            if (bool.Parse(cParametry.DejHodnotu("logMemoryDispose", MileRio.CYVETODataCommunication.Session.Current.ID, "")))
+            if (bool.Parse(cParametry.DejHodnotu("logMemoryDispose", MileRio.Session.Current.ID, "")))
             {
               if (timePoint == TimeLinePointEnum.None)
                 throw new Exception("Nebyl zadán žádný timePoint.");
@@ -283,7 +283,7 @@ namespace CYVETO.MileRio
     public static string GetProtocol()
     {
       StringBuilder sb = new StringBuilder(measuredData.Count * 50);
-      if (bool.Parse(cParametry.DejHodnotu("logMemoryDispose", MileRio.CYVETODataCommunication.Session.Current.ID, "")))
+      if (bool.Parse(cParametry.DejHodnotu("logMemoryDispose", MileRio.Session.Current.ID, "")))
       {
         // Napřed errory
 
