@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq.Expressions;
 using CYVETO.MileRio;
-using CommonCL;
 using CYVETO.MileRio.Exceptions;
 using CYVETO.EDS.Cisleniky;
 using CYVETO.EDS;

@@ -105,7 +105,7 @@ namespace CYVETO.EDS.Ciselniky
 
             // Counts via the data store with the same translated where; parameter keys are turned
             // into their enum names, and null parameters stay null.
-            return CYVETO.MileRio.CYVETODataCommunication.GetResultRowCountFromDataStoreViaSelectCountParametr(procedureName: "_eHodnoticiKriteriumInTitul", sId: sId, sqlOrderByWhere: whereString, parameters: CYVETO.MileRio.CYVETODataCommunication.GetCYVETODataProviderParametersFromDictionary(parameters == null ? null : parameters.ToDictionary(k => k.Key.ToString(), v => v.Value)));
+            return CYVETO.MileRio.CYVETODataCommunication.GetResultRowCountFromDataStoreViaSelectCountParametr(procedureName: "_eHodnoticiKriteriumInTitul", sessionId: sId, where: whereString, parameters: CYVETO.MileRio.CYVETODataCommunication.GetCYVETODataProviderParametersFromDictionary(parameters == null ? null : parameters.ToDictionary(k => k.Key.ToString(), v => v.Value)));
         }
 
         public static bool ExistsRecords(DBGuid sId, Expression<Func<_eHodnoticiKriteriumInTitulP2O, bool>> expression, Dictionary<_eHodnoticiKriteriumInTitulP2O.AdditionalParamsEnum, object> parameters = null)

@@ -7,7 +7,6 @@ namespace CYVETO.EDS.Ciselniky
     using System.Data;
     using System.Linq;
     using System.Linq.Expressions;
-    using Ad;
     using System.Data.SqlClient;
 
     /// <summary>

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Linq.Expressions;
 using CYVETO.MileRio;
-using CommonCL;
 using CYVETO.MileRio.Exceptions;
 using CYVETO.EDS.Cisleniky;
 using CYVETO.EDS;

@@ -200,8 +200,8 @@ namespace CYVETO.EDS.Ciselniky
             String _where = CYVETOExpressionVisitorForLoadToList.GetSQLWhere(expression, sId, _mapping);
             // The count goes through the same procedure name and mapped WHERE text as the list
             // load, so a count and a load with the same expression select the same rows.
-            return CYVETODataCommunication.GetResultRowCountFromDataStoreViaSelectCountParametr(procedureName: "_eKodyTypuProjektuAgenda", sessionId: sId, whereCondition: _where,
-                dataProviderParametrs: CYVETODataCommunication.GetCYVETODataProviderParametersFromDictionary(parameters == null ? null : parameters.ToDictionary(k => k.Key.ToString(), v => v.Value)));
+            return CYVETODataCommunication.GetResultRowCountFromDataStoreViaSelectCountParametr(procedureName: "_eKodyTypuProjektuAgenda", sessionId: sId, where: _where,
+                parameters: CYVETODataCommunication.GetCYVETODataProviderParametersFromDictionary(parameters == null ? null : parameters.ToDictionary(k => k.Key.ToString(), v => v.Value)));
         }
 
         public static bool ExistsRecords(DBGuid sId, System.Linq.Expressions.Expression<Func<_eKodyTypuProjektuAgendaP2O, bool>> expression, Dictionary<AdditionalParamsEnum, object> parameters = null)

@@ -122,7 +122,7 @@ namespace CYVETO.EDS.Ciselniky
 
                 //Kontrola případných shodných kombinací
 
-                if (CYVETODataCommunication.GetResultRowCountFromDataStore(SQLObjectName, this.SessionId, " kodyStavAkce_pred_ID='" + pred_id.Replace("'", "''") + "' AND kodyStavAkce_post_ID='" + kodyStavAkce_post_ID.Value.ToString().Replace("'", "''") + "'") != 0)
+                if (CYVETODataCommunication.GetResultRowCountFromDataStore(SQLObjectName, this.SessionId, where: " kodyStavAkce_pred_ID='" + pred_id.Replace("'", "''") + "' AND kodyStavAkce_post_ID='" + kodyStavAkce_post_ID.Value.ToString().Replace("'", "''") + "'") != 0)
                 {
                     throw new OnlyMessageBoxException("Kombinace kódů musí být unikátní.");
                 }
@@ -130,7 +130,7 @@ namespace CYVETO.EDS.Ciselniky
 
                 if (def_empty)
                 {
-                    num_of_rows = CYVETODataCommunication.GetResultRowCountFromDataStore(SQLObjectName, this.SessionId, " kodyStavAkce_pred_ID is null AND kodyStavAkce_post_ID='" + kodyStavAkce_post_ID.Value.ToString().Replace("'", "''") + "'");
+                    num_of_rows = CYVETODataCommunication.GetResultRowCountFromDataStore(SQLObjectName, this.SessionId, where: " kodyStavAkce_pred_ID is null AND kodyStavAkce_post_ID='" + kodyStavAkce_post_ID.Value.ToString().Replace("'", "''") + "'");
                 }
 
                 if (num_of_rows != 0)
@@ -139,7 +139,7 @@ namespace CYVETO.EDS.Ciselniky
                 }
 
                 //Kontrola, zda to není cyklicka reference!
-                if (CYVETODataCommunication.GetResultRowCountFromDataStore(SQLObjectName, this.SessionId, " kodyStavAkce_pred_ID='" + kodyStavAkce_post_ID.Value.ToString().Replace("'", "''") + "' AND kodyStavAkce_post_ID='" + pred_id.Replace("'", "''") + "'") != 0)
+                if (CYVETODataCommunication.GetResultRowCountFromDataStore(SQLObjectName, this.SessionId, where: " kodyStavAkce_pred_ID='" + kodyStavAkce_post_ID.Value.ToString().Replace("'", "''") + "' AND kodyStavAkce_post_ID='" + pred_id.Replace("'", "''") + "'") != 0)
                 {
                     throw new OnlyMessageBoxException("Cyklická reference není přípustná.");
                 }

@@ -86,7 +86,7 @@ namespace CYVETO.EDS.Ciselniky
                 //Kontrola, zda je v databázi 1-místný kód, pokud jse vkládán kód 4-místný. Jinak se kód neuloží.
                 if (kod_vp.Length == 4)
                 {
-                    int num_of_cols = CYVETODataCommunication.GetResultRowCountFromDataStore(SQLObjectName, this.SessionId, " kod_vp='" + ((string)kod_vp.Value)[0].ToString().Replace("'", "''") + "' ");
+                    int num_of_cols = CYVETODataCommunication.GetResultRowCountFromDataStore(SQLObjectName, this.SessionId, where: " kod_vp='" + ((string)kod_vp.Value)[0].ToString().Replace("'", "''") + "' ");
                     if (num_of_cols == 0)
                     {
                         ulozit = false;
@@ -142,7 +142,7 @@ namespace CYVETO.EDS.Ciselniky
                 {
                     // Counts 4-character codes whose first character matches this parent; any
                     // match blocks the delete.
-                    int num_of_cols = CYVETODataCommunication.GetResultRowCountFromDataStore(SQLObjectName, this.SessionId, " len(kod_vp) = 4 and left(kod_vp, 1) = '" + ((string)kod_vp.Value).ToString().Trim().Replace("'", "''") + "' ");
+                    int num_of_cols = CYVETODataCommunication.GetResultRowCountFromDataStore(SQLObjectName, this.SessionId, where: " len(kod_vp) = 4 and left(kod_vp, 1) = '" + ((string)kod_vp.Value).ToString().Trim().Replace("'", "''") + "' ");
                     if (num_of_cols != 0)
                     {
                         smaz = false;

@@ -96,7 +96,7 @@ namespace CYVETO.EDS.Ciselniky
             string _tableName = new cKodyBankyEAdresa(sId).SQLObjectName;
             // Counts in the database instead of loading rows, so the answer costs one query
             // whatever the number of matches.
-            return MileRio.CYVETODataCommunication.GetResultRowCountFromDataStoreViaSelectCountParametr(_tableName: _tableName, _sId: sId, _where: _where, _parameters: parameters);
+            return MileRio.CYVETODataCommunication.GetResultRowCountFromDataStoreViaSelectCountParametr(procedureName: _tableName, sessionId: sId, where: _where, parameters: parameters);
         }
 
         /// <summary>
@@ -127,7 +127,7 @@ namespace CYVETO.EDS.Ciselniky
             // Returns null when nothing matches. More than one match raises
             // OnlyMessageBoxException with the given text, or a general text when the text is
             // null.
-            return new Ciselniky.cKodyBankyEAdresa(sId).GetSingleOrNull<Ciselniky.cKodyBankyEAdresa>(_where: _where, _parameters: parameters, _textProViceZaznamuOnlyMessageBoxException: textProViceZaznamuOnlyMessageBoxException);
+            return new Ciselniky.cKodyBankyEAdresa(sId).GetSingleOrNull<Ciselniky.cKodyBankyEAdresa>(_where: _where, _addp: parameters, textProViceZaznamuOnlyMessageBoxException: textProViceZaznamuOnlyMessageBoxException);
         }
 
         /// <summary>
@@ -143,7 +143,7 @@ namespace CYVETO.EDS.Ciselniky
             string _where = CYVETO.Sys.SQLUtils.CYVETOExpressionVisitorForLoadToList.GetSQLWhere(expression, sId);
             // Unlike GetSingleOrNull, a missing record also raises OnlyMessageBoxException, so the
             // result is never null when the call returns normally.
-            return new Ciselniky.cKodyBankyEAdresa(sId).GetSingle<Ciselniky.cKodyBankyEAdresa>(_where: _where, _parameters: parameters, _textProViceZaznamuOnlyMessageBoxException: textProViceZaznamuOnlyMessageBoxException, _textProNullOnlyMessageBoxException: textProNullOnlyMessageBoxException);
+            return new Ciselniky.cKodyBankyEAdresa(sId).GetSingle<Ciselniky.cKodyBankyEAdresa>(_where: _where, _addp: parameters, textProViceZaznamuOnlyMessageBoxException: textProViceZaznamuOnlyMessageBoxException, textProNullOnlyMessageBoxException: textProNullOnlyMessageBoxException);
         }
         #endregion
         #endregion

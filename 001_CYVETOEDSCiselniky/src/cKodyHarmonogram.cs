@@ -138,7 +138,7 @@ namespace CYVETO.EDS.Ciselniky
         {
             string sqlWhere = CYVETO.Sys.SQLUtils.CYVETOExpressionVisitorForLoadToList.GetSQLWhere(expression, sId);
             var jm = new cKodyHarmonogram(sId);
-            return cBaseDataCommunication.GetResultRowCountFromDataStoreViaSelectCountParametr(jm.SQLObjectName, sId, sqlWhere, parameters);
+            return CYVETODataCommunication.GetResultRowCountFromDataStoreViaSelectCountParametr(jm.SQLObjectName, sId, sqlWhere, parameters);
         }
 
         /// <summary>

@@ -324,7 +324,7 @@ namespace CYVETO.EDS.Ciselniky
 		public static cKodyTypuProjektu GetSingleOrNull(DBGuid sId, System.Linq.Expressions.Expression<Func<cKodyTypuProjektu, bool>> expression, CYVETODataProviderParameters parameters = null, string textProViceZaznamuOnlyMessageBoxException = null)
 		{
 			var where = Sys.SQLUtils.CYVETOExpressionVisitorForLoadToList.GetSQLWhere(expression, sId);
-			return new cKodyTypuProjektu(sId).GetSingleOrNull(where, parameters, textProViceZaznamuOnlyMessageBoxException);
+			return new cKodyTypuProjektu(sId).GetSingleOrNull<cKodyTypuProjektu>(where, parameters, textProViceZaznamuOnlyMessageBoxException);
 		}
 
 		/// <summary>
@@ -333,7 +333,7 @@ namespace CYVETO.EDS.Ciselniky
 		public static cKodyTypuProjektu GetSingle(DBGuid sId, System.Linq.Expressions.Expression<Func<cKodyTypuProjektu, bool>> expression, CYVETODataProviderParameters parameters = null, string textProViceZaznamuOnlyMessageBoxException = null, string textProNullOnlyMessageBoxException = null)
 		{
 			var where = Sys.SQLUtils.CYVETOExpressionVisitorForLoadToList.GetSQLWhere(expression, sId);
-			return new cKodyTypuProjektu(sId).GetSingle(where, parameters, textProViceZaznamuOnlyMessageBoxException, textProNullOnlyMessageBoxException);
+			return new cKodyTypuProjektu(sId).GetSingle<cKodyTypuProjektu>(where, parameters, textProViceZaznamuOnlyMessageBoxException, textProNullOnlyMessageBoxException);
 		}
 		#endregion
 

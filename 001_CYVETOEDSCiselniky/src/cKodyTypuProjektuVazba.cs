@@ -160,14 +160,14 @@ namespace CYVETO.EDS.Ciselniky
 			var where = Sys.SQLUtils.CYVETOExpressionVisitorForLoadToList.GetSQLWhere(expression, sId);
 			// This returns null when nothing matches. The text is the message used when several
 			// rows match.
-			return new cKodyTypuProjektuVazba(sId).GetSingleOrNull(where, parameters, textProViceZaznamuOnlyMessageBoxException);
+			return new cKodyTypuProjektuVazba(sId).GetSingleOrNull<cKodyTypuProjektuVazba>(where, parameters, textProViceZaznamuOnlyMessageBoxException);
 		}
 
 		public static cKodyTypuProjektuVazba GetSingle(DBGuid sId, System.Linq.Expressions.Expression<Func<cKodyTypuProjektuVazba, bool>> expression, CYVETODataProviderParameters parameters = null, string textProViceZaznamuOnlyMessageBoxException = null, string textProNullOnlyMessageBoxException = null)
 		{
 			var where = Sys.SQLUtils.CYVETOExpressionVisitorForLoadToList.GetSQLWhere(expression, sId);
 			// This also takes a message for the case where no row matches, unlike GetSingleOrNull.
-			return new cKodyTypuProjektuVazba(sId).GetSingle(where, parameters, textProViceZaznamuOnlyMessageBoxException, textProNullOnlyMessageBoxException);
+			return new cKodyTypuProjektuVazba(sId).GetSingle<cKodyTypuProjektuVazba>(where, parameters, textProViceZaznamuOnlyMessageBoxException, textProNullOnlyMessageBoxException);
 		}
 		#endregion
 	}

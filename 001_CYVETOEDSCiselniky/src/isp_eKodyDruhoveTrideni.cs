@@ -8,7 +8,6 @@ using System.Linq;
 using CYVETO.Sys.SQLUtils;
 using System.Data;
 
-using SDR = CYVETO.MileRio.CYVETODataCommunication.DataStoreRow;
 using CYVETODataProviderParameters = CYVETO.MileRio.CYVETODataCommunication.CYVETODataProviderParameters;
 using System.Runtime.Serialization.Formatters.Binary;
 

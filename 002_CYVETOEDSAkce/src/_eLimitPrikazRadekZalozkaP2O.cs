@@ -481,7 +481,7 @@ namespace CYVETO.EDS.Akce
 			// order-by string was built.
 			if (orderBy != null || join != null)
 			{
-				raiseCYVETOOrderByChanged(null, join);
+				raiseCYVETOOrderByChanged(null, (string)join);
 			}
 
 			return orderBy;

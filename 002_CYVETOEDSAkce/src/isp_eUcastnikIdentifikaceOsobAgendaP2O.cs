@@ -1515,7 +1515,7 @@ namespace CYVETO.EDS.Akce
             // therefore needs such an attribute. KodVztahuOsobaUcastnikLong, StatutarniOrganLong
             // and PravnickaOsobaLong have none, so they have no entry in the map. The resulting
             // string then goes through the same path as the string-based overload.
-            string _where = SQLUtils.CYVETOExpressionVisitorForLoadToList.GetSQLWhere(expression, sId, dic);
+            string _where = Sys.SQLUtils.CYVETOExpressionVisitorForLoadToList.GetSQLWhere(expression, sId, dic);
 
             return getListFromDBStore(sId, _addParams, _where, loadToListDefinition, textProViceZaznamuOnlyMessageBoxException, textProNullOnlyMessageBoxException);
         }
@@ -1564,7 +1564,7 @@ namespace CYVETO.EDS.Akce
         {
             // rozparsování expression tree
             Dictionary<string, string> dic = GetMDASQLSelectColumnMapping(typeof(isp_eUcastnikIdentifikaceOsobAgendaP2O));
-            string _where = SQLUtils.CYVETOExpressionVisitorForLoadToList.GetSQLWhere(expression, sId, dic);
+            string _where = Sys.SQLUtils.CYVETOExpressionVisitorForLoadToList.GetSQLWhere(expression, sId, dic);
 
             // The count is run against the same procedure name that ProcedureName returns. It uses
             // the WHERE string built from the expression. When the expression is null, the string
@@ -1725,7 +1725,7 @@ namespace CYVETO.EDS.Akce
         {
             Dictionary<string, string> dic = GetMDASQLSelectColumnMapping(typeof(isp_eUcastnikIdentifikaceOsobAgendaP2O));
             // The result is stored in whereFromExpression and also returned.
-            whereFromExpression = SQLUtils.CYVETOExpressionVisitorForLoadToList.GetSQLWhere(expression, sessionId, dic);
+            whereFromExpression = Sys.SQLUtils.CYVETOExpressionVisitorForLoadToList.GetSQLWhere(expression, sessionId, dic);
             return whereFromExpression;
         }
 

@@ -47,6 +47,16 @@ namespace CYVETO.MileRio
         #endregion
 
         /// <summary>
+        /// Parametr není zadán (null); podmínka pro něj se do where nepřidává.
+        /// </summary>
+        protected static bool IsNull(DBGuid hodnota) { return hodnota.IsNull; }
+        protected static bool IsNull(DBBool hodnota) { return hodnota.IsNull; }
+        /// <summary>
+        /// Zadané false (null není false).
+        /// </summary>
+        protected static bool IsFalse(DBBool hodnota) { return !hodnota.IsNull && !hodnota; }
+
+        /// <summary>
         /// Each call appends one condition, joined with " and " and wrapped in parentheses, so an
         /// "or" inside the expression cannot bind to the other conditions.
         /// </summary>
