@@ -52,7 +52,7 @@ namespace EDSformular.Tests
                 text = okno.Text;
                 velikost = okno.Size;
                 sirkaIkony = okno.Icon.Width;
-                menu = okno.MainMenuStrip.Visible;
+                menu = okno.Menu != null;
                 splash = SplashScreen.IsShowed;
                 postfix = HlavniTrida.Instance.PostfixProUlozeniNastaveniDoRegistru;
                 seznam = Agendy.GetAgendyXMLFileZCache(Session.Current.ID);

@@ -1,84 +1,65 @@
-using System;
-using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
+using CYVETO.WinControls.Prizpusobeni;
 
 namespace CYVETO.MileRio
 {
     /// <summary>
-    /// Menu (lišta tlačítek) agendy: položky Item s ID; klik na položku volá její OnItemClick s ID položky.
-    /// Prázdná místa (null) v SetItems se vynechají.
+    /// The menu of an agenda: its items (add, edit, delete, print, ...) as a tool strip the frame of the agenda
+    /// shows over its list (AvFramesSeznamDetail.AddToGridMenu). Items of the Toolbar group get a button, a
+    /// SEPARATOR item a separator before it; clicking a button raises the item's OnItemClick.
     /// </summary>
     public class AvSeznamMenu : UserControl
     {
         public delegate void ClickDelegate(string uid);
 
-        /// <summary>
-        /// Položka menu agendy.
-        /// </summary>
+        /// <summary>One item of the menu.</summary>
         public class Item
         {
-            [Flags]
-            public enum ItemLocation
-            {
-                Toolbar = 1,
-                Popup = 2,
-                SEPARATOR = 4
-            }
-
-            private string id;
-            private string label;
-            private string description;
-            private string icoFile;
-            private string icoFileNad;
-            private string pravo;
-            private Shortcut shortcut = Shortcut.None;
-            private ItemLocation group = ItemLocation.Toolbar | ItemLocation.Popup;
-            private bool itemForDoubleClick;
-
-            public event ClickDelegate OnItemClick;
+            [System.Flags]
+            public enum ItemLocation { Toolbar = 1, Popup = 2, SEPARATOR = 4 }
 
             public Item(string id, string label, string description, ClickDelegate onItemClick)
             {
-                this.id = id;
-                this.label = label;
-                this.description = description;
+                ID = id;
+                Label = label;
+                Description = description;
+                Group = ItemLocation.Toolbar;
+                Enabled = true;
                 if (onItemClick != null)
                     OnItemClick += onItemClick;
             }
 
-            public string ID { get { return id; } set { id = value; } }
-            public string Label { get { return label; } set { label = value; } }
-            public string Description { get { return description; } set { description = value; } }
-            public string IcoFile { get { return icoFile; } set { icoFile = value; } }
-            public string IcoFileNad { get { return icoFileNad; } set { icoFileNad = value; } }
-            public string Pravo { get { return pravo; } set { pravo = value; } }
-            public Shortcut Shortcut { get { return shortcut; } set { shortcut = value; } }
-            public ItemLocation Group { get { return group; } set { group = value; } }
+            public string ID { get; set; }
+            public string Label { get; set; }
+            public string Description { get; set; }
+            public string IcoFile { get; set; }
+            /// <summary>The icon shown above the text.</summary>
+            public string IcoFileNad { get; set; }
+            /// <summary>The right the user needs for the item (e.g. "faktura_delete").</summary>
+            public string Pravo { get; set; }
+            public Shortcut Shortcut { get; set; }
+            public ItemLocation Group { get; set; }
+            /// <summary>The item a double click on a row of the list runs.</summary>
+            public bool ItemForDoubleClick { get; set; }
+            public bool Enabled { get; set; }
 
-            /// <summary>
-            /// Položka, kterou spustí dvojklik v seznamu agendy.
-            /// </summary>
-            public bool ItemForDoubleClick { get { return itemForDoubleClick; } set { itemForDoubleClick = value; } }
+            /// <summary>Raised when the item is clicked, with its ID.</summary>
+            public event ClickDelegate OnItemClick;
 
-            /// <summary>
-            /// Provede položku (jako klik).
-            /// </summary>
             public void Click()
             {
-                if (OnItemClick != null)
-                    OnItemClick(id);
+                if (Enabled && OnItemClick != null)
+                    OnItemClick(ID);
             }
         }
 
-        private readonly PraAgenda agenda;
+        private readonly ToolStrip lista = new ToolStrip();
         private Item[] items = new Item[0];
-        private readonly ToolStrip lista;
-        private string caption = "";
 
         public AvSeznamMenu(PraAgenda agenda)
         {
-            this.agenda = agenda;
-            lista = new ToolStrip();
+            Agenda = agenda;
             lista.Dock = DockStyle.Top;
             lista.GripStyle = ToolStripGripStyle.Hidden;
             Controls.Add(lista);
@@ -86,32 +67,18 @@ namespace CYVETO.MileRio
             Dock = DockStyle.Top;
         }
 
-        public PraAgenda Agenda
-        {
-            get { return agenda; }
-        }
+        public PraAgenda Agenda { get; private set; }
+        public string Caption { get; set; }
 
         public Item[] Items
         {
             get { return items; }
         }
 
-        public string Caption
-        {
-            get { return caption; }
-            set { caption = value; }
-        }
-
-        /// <summary>
-        /// Nastaví položky menu a postaví z nich tlačítka lišty (Toolbar) a oddělovače (SEPARATOR).
-        /// </summary>
+        /// <summary>The items of the menu in order; a null item (one the agenda does not have) is left out.</summary>
         public virtual void SetItems(Item[] items)
         {
-            List<Item> seznam = new List<Item>();
-            foreach (Item i in items)
-                if (i != null)
-                    seznam.Add(i);
-            this.items = seznam.ToArray();
+            this.items = items == null ? new Item[0] : items.Where(i => i != null).ToArray();
             lista.Items.Clear();
             foreach (Item i in this.items)
             {
@@ -119,31 +86,37 @@ namespace CYVETO.MileRio
                     lista.Items.Add(new ToolStripSeparator());
                 if ((i.Group & Item.ItemLocation.Toolbar) == 0)
                     continue;
-                ToolStripButton b = new ToolStripButton(i.Label);
-                b.Name = i.ID;
-                b.ToolTipText = i.Description;
+                ToolStripButton b = new ToolStripButton(i.Label) { Name = i.ID, ToolTipText = i.Description, Enabled = i.Enabled };
                 Item polozka = i;
                 b.Click += delegate { polozka.Click(); };
                 lista.Items.Add(b);
             }
         }
 
-        /// <summary>
-        /// Zapne nebo vypne tlačítko položky s daným ID.
-        /// </summary>
+        /// <summary>Enables or disables the item of that ID (and its button).</summary>
         public void SetEnableOnMenuItem(string id, bool enable)
         {
-            ToolStripItem[] nalezene = lista.Items.Find(id, false);
-            foreach (ToolStripItem t in nalezene)
+            foreach (Item item in items.Where(i => i.ID == id))
+                item.Enabled = enable;
+            foreach (ToolStripItem t in lista.Items.Find(id, false))
                 t.Enabled = enable;
         }
 
+        /// <summary>The same for the agenda of that ID; also in its list when the list shows the menu items.</summary>
+        public void SetEnableOnMenuItem(string agendaId, string itemId, bool enable)
+        {
+            SetEnableOnMenuItem(itemId, enable);
+            if (Agenda != null && Agenda.ID == agendaId && Agenda.Seznam is ISeznamSCudlySeVsemaVlastnostma)
+                ((ISeznamSCudlySeVsemaVlastnostma)Agenda.Seznam).SetEnableOnMenuItem(itemId, enable);
+        }
+
         /// <summary>
-        /// Položka tisku historie, která v menu stojí hned za tiskem.
+        /// The item for printing the history of a record; the history report needs the unique columns of the
+        /// agenda (IUniqueColumns), so for another agenda it is null and the menu leaves it out.
         /// </summary>
         public Item GetItemPrintHistory(Item itemPrint, Item itemPrintHistory)
         {
-            return itemPrint == null ? null : itemPrintHistory;
+            return Agenda is CYVETO.XAMLControls.Agendy.IUniqueColumns ? itemPrintHistory : null;
         }
     }
 }

@@ -8,6 +8,7 @@ using CYVETO.MileRio.CYVETODataProviders.Utils;
 using System.Xml.XPath;
 using System.IO.Compression;
 using CYVETO.MileRio.CYVETODataProviders;
+using CYVETO.Sys;
 
 namespace CYVETO.MileRio.CYVETODataProviders
 {
@@ -33,7 +34,7 @@ namespace CYVETO.MileRio.CYVETODataProviders
             CYVETODataProviderReturnValue val = c.GetData(parameters);
             // The binary remoting switch is applied only when a data set came back and the trace
             // setting asks for binary; otherwise the data set keeps its default format.
-            if (val.ResultDataset != null && AvTrace.DataSetRemotingFormat == SerializationFormat.Binary)
+            if (val.ResultDataset != null && CYVETO.Sys.AvTrace.DataSetRemotingFormat == SerializationFormat.Binary)
             {
                 val.ResultDataset.CYVETOSetDataSetRemotingFormatToBinary();
             }
@@ -54,7 +55,7 @@ namespace CYVETO.MileRio.CYVETODataProviders
         {
             CYVETODataProviderServerOnly c = new CYVETODataProviderServerOnly(sessionId);
             CYVETODataProviderReturnValue val = c.GetData(parameters);
-            if (val.ResultDataset != null && AvTrace.DataSetRemotingFormat == SerializationFormat.Binary)
+            if (val.ResultDataset != null && CYVETO.Sys.AvTrace.DataSetRemotingFormat == SerializationFormat.Binary)
             {
                 val.ResultDataset.CYVETOSetDataSetRemotingFormatToBinary();
             }
@@ -77,7 +78,7 @@ namespace CYVETO.MileRio.CYVETODataProviders
             CYVETODataProviderReturnValue val = c.GetData(parameters);
             // This check reads val.ResultDataset before the null test on val below, so a null val
             // fails here first.
-            if (val.ResultDataset != null && AvTrace.DataSetRemotingFormat == SerializationFormat.Binary)
+            if (val.ResultDataset != null && CYVETO.Sys.AvTrace.DataSetRemotingFormat == SerializationFormat.Binary)
             {
                 val.ResultDataset.CYVETOSetDataSetRemotingFormatToBinary();
             }
