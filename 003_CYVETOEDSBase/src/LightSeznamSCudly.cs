@@ -529,6 +529,13 @@ namespace CYVETO.EDS.Base
 			}
 		}
 		
+		/// <summary>
+		/// ISeznamSCudlySeVsemaVlastnostma: lehký seznam nemá uložené filtry, volby si jen pamatuje.
+		/// </summary>
+		bool nacitatImplicitniFiltr = true;
+		public bool NacitatImplicitniFiltr { set { nacitatImplicitniFiltr = value; } }
+		public bool ZobrazitFilterPriPrvnimNacteni { get; set; }
+
 		bool isSeachCriteria = false;
 
 		public bool IsSeachCriteria
