@@ -1,0 +1,10 @@
+namespace CYVETO.MileRio
+{
+    /// <summary>
+    /// Ovládací prvek, který při zavírání agendy uvolní objekty, které drží (data, styly, menu).
+    /// </summary>
+    public interface IOdstranSiObjekty
+    {
+        void OdstranSiObjekty();
+    }
+}
