@@ -94,8 +94,8 @@ namespace CYVETO.EDS.Base
 					// DbAlias so both belong to the new session.
 					_sso.ID = _sso.ClientSave();
                     Session.Current.NastavSiNoveSessionID(_sso.ID, "CYVETO.EDS.Base.cCallAppServer.LoginAppServer.try");
-                    Session.Current.LoginName = dbConnectionString;
-                    Session.Current.DbAlias = _alias;
+                    Session.Current.SetLoginName(dbConnectionString);
+                    Session.Current.SetDBAlias(_alias);
 				}
 				catch (Exception merr)
 				{
@@ -164,7 +164,7 @@ namespace CYVETO.EDS.Base
                     CYVETO.MileRio.cActiveUsersSingl_Proxy.DeleteUser(Session.Current.ID.ToString());
 
                     Session.Current.NastavSiNoveSessionID(null, "CYVETO.EDS.Base.cCallAppServer.OdhlasSe");
-                    Session.Current.DbAlias = null;
+                    Session.Current.SetDBAlias(null);
                     _cBaseLog = null;
                 }
             }
