@@ -1,0 +1,13 @@
+namespace CYVETO.EDS.Ciselniky
+{
+    /// <summary>
+    /// Číselník kódů území (okres), výběr ze seznamu.
+    /// </summary>
+    public class CiselnikKodyUzemi : CiselnikEDSFormular
+    {
+        public CiselnikKodyUzemi()
+            : base("_eKodyUzemi", "kod", "popis")
+        {
+        }
+    }
+}
