@@ -100,30 +100,6 @@ namespace CYVETO.MileRio
             return Convert.ChangeType(hodnota, cil, CultureInfo.CurrentCulture);
         }
 
-        /// <summary>
-        /// Fills an object from a row: each column goes to the object's field of that name (any case; the fields of
-        /// the base classes too), else to its writable property, converted by ConvertCustomDataTypes. Columns without
-        /// a field or property are skipped.
-        /// </summary>
-        public static void NactiZDataRow(DataRow dr, object objekt)
-        {
-            foreach (DataColumn sloupec in dr.Table.Columns)
-            {
-                object hodnota = dr[sloupec];
-                FieldInfo pole = null;
-                for (Type t = objekt.GetType(); t != null && pole == null; t = t.BaseType)
-                    pole = t.GetField(sloupec.ColumnName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.IgnoreCase | BindingFlags.DeclaredOnly);
-                if (pole != null)
-                {
-                    pole.SetValue(objekt, ConvertCustomDataTypes(hodnota, pole.FieldType));
-                    continue;
-                }
-                PropertyInfo vlastnost = objekt.GetType().GetProperty(sloupec.ColumnName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.IgnoreCase);
-                if (vlastnost != null && vlastnost.CanWrite && vlastnost.GetIndexParameters().Length == 0)
-                    vlastnost.SetValue(objekt, ConvertCustomDataTypes(hodnota, vlastnost.PropertyType), null);
-            }
-        }
-
         private static MethodInfo konverze(Type cil, Type z)
         {
             return cil.GetMethods(BindingFlags.Public | BindingFlags.Static).FirstOrDefault(m =>

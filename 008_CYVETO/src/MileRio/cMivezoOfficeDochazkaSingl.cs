@@ -48,7 +48,7 @@ namespace CYVETO.MileRio
         filterKontrola += string.Format(" and id <> '{0}'", idZaznamu); //pokud se jedná o editaci - vynechat aktualni ZaznamOfficeDochazka
       }
 
-      int pocetDatoveNekompatibilnichCasovychUsecekPrekryvajicichTryDatumOdaDo = CYVETODataCommunication.GetResultRowCountFromDataStore("cMivezoOfficeDochazka", sessionId, where: filterKontrola);
+      int pocetDatoveNekompatibilnichCasovychUsecekPrekryvajicichTryDatumOdaDo = CYVETODataCommunication.GetResultRowCountFromDataStore("cMivezoOfficeDochazka", sessionId, filterKontrola);
 
       if (pocetDatoveNekompatibilnichCasovychUsecekPrekryvajicichTryDatumOdaDo > 0)
       {
