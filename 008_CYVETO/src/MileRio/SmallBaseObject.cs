@@ -337,7 +337,7 @@ namespace CYVETO.MileRio
     /// Names of the table columns of the object: id and its properties of the DB value types declared
     /// below SmallBaseObject, each with a lower-case first letter (Login -> login, CUzivatel_id -> cUzivatel_id).
     /// </summary>
-    public List<string> GetPropertiesColumnNames()
+    public virtual List<string> GetPropertiesColumnNames()
     {
       List<string> names = new List<string> { "id" };
       foreach (PropertyInfo pi in GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance))
