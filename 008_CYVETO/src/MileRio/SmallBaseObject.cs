@@ -334,6 +334,14 @@ namespace CYVETO.MileRio
     }
 
     /// <summary>
+    /// The values named in an access-denied message (attribute name, value, ...), comma separated; null shows as null.
+    /// </summary>
+    protected static string ExceptionParamsToString(object[] parametry)
+    {
+      return string.Join(", ", parametry.Select(p => p == null ? "null" : p.ToString()));
+    }
+
+    /// <summary>
     /// Names of the table columns of the object: id and its properties of the DB value types declared
     /// below SmallBaseObject, each with a lower-case first letter (Login -> login, CUzivatel_id -> cUzivatel_id).
     /// </summary>
