@@ -2,7 +2,6 @@ using System;
 using CYVETO.SpolCiselniky.EDS;
 using CYVETO.WinControls.Prizpusobeni;
 using CYVETO.WinControls.Interfaces;
-using static CYVETO.Prizpusobeni.CYVETOAplication;
 using CYVETO.MileRio;
 using System.Data;
 using System.ServiceModel;

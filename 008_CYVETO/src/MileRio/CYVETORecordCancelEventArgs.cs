@@ -8,6 +8,16 @@ namespace CYVETO.MileRio
     [Serializable()]
     public class CYVETORecordCancelEventArgs : CancelEventArgs
     {
+        public CYVETORecordCancelEventArgs()
+        {
+        }
+
+        public CYVETORecordCancelEventArgs(bool cancel, DBGuid record_id)
+            : base(cancel)
+        {
+            _Record_id = record_id;
+        }
+
         #region III. PROPERTY
         /// <summary>
         /// Identifikátor záznamu.

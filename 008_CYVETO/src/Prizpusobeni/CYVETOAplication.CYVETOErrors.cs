@@ -1,24 +1,12 @@
-using System;
-using CYVETO.MileRio;
-
 namespace CYVETO.Prizpusobeni
 {
     public partial class CYVETOAplication
     {
         /// <summary>
-        /// Hlášení chyb uživateli (dřívější jméno CYVETO.MileRio.CYVETOError, na který předává).
+        /// Hlášení chyb uživateli rozhraní: CYVETO.MileRio.CYVETOError (jeho statické UserErrors pod tímto jménem).
         /// </summary>
-        public static class CYVETOErrors
+        public class CYVETOErrors : CYVETO.MileRio.CYVETOError
         {
-            public static void UserErrors(Exception ex)
-            {
-                CYVETOError.UserErrors(ex);
-            }
-
-            public static void UserErrors(Exception ex, DBGuid session, DBString loginName)
-            {
-                CYVETOError.UserErrors(ex, session, loginName);
-            }
         }
     }
 }

@@ -8,7 +8,6 @@ using CYVETO.WinControls.Basic;
 using System.Windows.Forms;
 using System.Runtime.Remoting;
 using CYVETO.Prizpusobeni;
-using static CYVETO.Prizpusobeni.CYVETOAplication;
 using CYVETO.AvisME.SpisovaSluzba;
 using CYVETO.AvisME.eDokladovyPriloh;
 using CYVETO.DMS;

@@ -2,7 +2,6 @@ using CYVETO.DMS.Templates;
 using CYVETO.DMS.UzivatelskaUcets;
 using CYVETO.DMSFramework.EloApp;
 using CYVETO.Prizpusobeni;
-using static CYVETO.Prizpusobeni.CYVETOAplication;
 using CYVETO.WinControls.Basic;
 using CYVETO.MileRio;
 using CYVETO.MileRio.Exceptions;

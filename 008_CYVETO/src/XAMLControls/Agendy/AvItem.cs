@@ -13,7 +13,6 @@ using CYVETO.Sys.XamlPrizpusobeni;
 using CYVETO.WinControls.Interfaces;
 using CYVETO.WinControls.Prizpusobeni;
 using CYVETO.Prizpusobeni;
-using static CYVETO.Prizpusobeni.CYVETOAplication;
 
 
 namespace CYVETO.XAMLControls.Agendy
