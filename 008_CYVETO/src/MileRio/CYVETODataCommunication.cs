@@ -413,7 +413,7 @@ namespace CYVETO.MileRio
         /// <param name="id">ID objektu, ktory nacitava(po ale uz zastaralo) </param>
         /// <param name="parameters">Dodatocne (volitelne) atributy pre zavolanie objektu v datovej vrstve</param>
         /// <returns>Pocet riadkov</returns>
-        public static int GetResultRowCountFromDataStore(string objectName, DBGuid sessionId, string id, string where = null, CYVETODataProviderParameters parameters = null)
+        public static int GetResultRowCountFromDataStore(string objectName, DBGuid sessionId, string id, string where, CYVETODataProviderParameters parameters = null)
         {
             var result = GetResultRowCountNullableFromDataStore(objectName, sessionId, id, where, parameters);
             // A count that the data layer has not yet computed (null) is reported as -1.

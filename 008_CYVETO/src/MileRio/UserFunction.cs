@@ -19,6 +19,17 @@ namespace CYVETO.MileRio
         /// <summary>How often (ms) a client tells the server that it is alive; the server marks inactive the users idle three times as long.</summary>
         public const int IntervalProClientRefreshEvent = 60000;
 
+        /// <summary>
+        /// Načte objekt z řádku dat tak jako jeho načtení z databáze (ServerLoadMDA): id a vlastnosti
+        /// přes FillPropertiesFromDataRowAfterLoadMDA objektu.
+        /// </summary>
+        public static void NactiZDataRow(DataRow dr, SmallBaseObject objekt)
+        {
+            if (dr.Table.Columns.Contains("id") && !dr.IsNull("id")) objekt.ID = dr["id"].ToString();
+            typeof(SmallBaseObject).GetMethod("FillPropertiesFromDataRowAfterLoadMDA", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(objekt, new object[] { dr });
+        }
+
         /// <summary>Replaces the whole-word occurrences of slovo (a word may begin with @, like a SQL parameter).</summary>
         public static string ReplaceWholeWord(string text, string slovo, string nahrada, RegexOptions volby)
         {

@@ -6,9 +6,6 @@ namespace CYVETO.MileRio {
     using CYVETO.MileRio.CInterfaces;
     using CYVETO.MileRio.Exceptions;
     using CYVETO.Sys.SQLUtils;
-    using CheckCodEnum = CYVETO.MileRio.CYVETODataCommunication.CheckCodEnum;
-    using PropertiesProperties = CYVETO.MileRio.CYVETOSharedClasses.CVlastnosti.Properties;
-    using TableOperationEnum = CYVETO.MileRio.CYVETODataCommunication.TableOperationEnum;
     
     
     /// <summary>

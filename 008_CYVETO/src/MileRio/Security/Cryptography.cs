@@ -13,6 +13,11 @@ using CYVETO.MileRio.Exceptions;
 using System.Data;
 using System.Net;
 using System.Security.Cryptography.Xml;
+using Org.BouncyCastle.Asn1;
+using Org.BouncyCastle.Cms;
+using Org.BouncyCastle.Math;
+using Org.BouncyCastle.Tsp;
+using iTextSharp.text.pdf;
 
 namespace CYVETO.MileRio.Security
 {
@@ -73,7 +78,7 @@ namespace CYVETO.MileRio.Security
                 {
                     foreach (X509Certificate2 x in certificates)
                     {
-                        DateTime now = ServerInfo.Now.Date;
+                        DateTime now = Enviroment.ServerInfo.Now.Date;
                         if (now >= x.NotBefore.Date && now <= x.NotAfter.Date)
                         {
                             certs = x;
@@ -432,7 +437,7 @@ namespace CYVETO.MileRio.Security
             // Gets Signatures from CMS.
             CmsSignedData cms = new CmsSignedData(cmsData);
 
-            ArrayList signerStore = new ArrayList();
+            var signerStore = new List<SignerInformation>();
             foreach (SignerInformation signerInformation in cms.GetSignerInfos().GetSigners())
             {
                 byte[] signature = signerInformation.GetSignature();
@@ -483,7 +488,7 @@ namespace CYVETO.MileRio.Security
                     // get timestamp
                     Org.BouncyCastle.Tsp.TimeStampToken tsToken = tsRes.TimeStampToken;
                     // prepare Attributes Hashtable
-                    Hashtable unsignedAttributes = new Hashtable();
+                    var unsignedAttributes = new Dictionary<DerObjectIdentifier, object>();
                     // Save timestamp token into Attributes Hashtable
                     Asn1InputStream asn1InputStreamT = new Asn1InputStream(tsToken.GetEncoded());
                     Asn1Object asn1ObjectT = asn1InputStreamT.ReadObject();
@@ -492,7 +497,7 @@ namespace CYVETO.MileRio.Security
                     StampedAt = tsToken.TimeStampInfo.GenTime;
                     //set parameters for attribut
                     Org.BouncyCastle.Asn1.Cms.Attribute attribute = new Org.BouncyCastle.Asn1.Cms.Attribute(new DerObjectIdentifier(ID_TIME_STAMP_TOKEN), derSetT);
-                    unsignedAttributes.Add(ID_TIME_STAMP_TOKEN, attribute);
+                    unsignedAttributes.Add(new DerObjectIdentifier(ID_TIME_STAMP_TOKEN), attribute);
                     // Create new AttributeTable from Hashtable with timestamp token
                     Org.BouncyCastle.Asn1.Cms.AttributeTable signedAttributesT = new Org.BouncyCastle.Asn1.Cms.AttributeTable(unsignedAttributes);
                     // Create new signer from old one, within new SignedAttributes - with TimeStamp
@@ -534,10 +539,10 @@ namespace CYVETO.MileRio.Security
                     PdfStamper pdfStamperT = PdfStamper.CreateSignature(pdfReaderT, outputStreamT, '4');
 
                     PdfSignatureAppearance pdfSignatureAppearanceT = pdfStamperT.SignatureAppearance;
-                    PdfSignature pdfSignatureT = new PdfSignature(PdfName.ADOBE_PPKMS, PdfName.ADBE_PKCS7_SHA1);
+                    PdfSignature pdfSignatureT = new PdfSignature(PdfName.AdobePpkms, PdfName.AdbePkcs7Sha1);
 
                     pdfSignatureT.Date = new PdfDate(pdfSignatureAppearanceT.SignDate);
-                    pdfSignatureT.Name = PdfPKCS7.GetSubjectFields(chain[0]).GetField("CN");
+                    pdfSignatureT.Name = PdfPkcs7.GetSubjectFields(chain[0]).GetField("CN");
 
                     pdfSignatureT.Reason = reason;
                     pdfSignatureT.Location = location;
@@ -554,8 +559,8 @@ namespace CYVETO.MileRio.Security
 
                     int contentEstimatedT = 6000;
 
-                    Dictionary<PdfName, int> exclusionsT = new Dictionary<PdfName, int>();
-                    exclusionsT[PdfName.CONTENTS] = (contentEstimatedT * 2) + 2;
+                    System.util.INullValueDictionary<PdfName, int> exclusionsT = new System.util.NullValueDictionary<PdfName, int>();
+                    exclusionsT[PdfName.Contents] = (contentEstimatedT * 2) + 2;
 
                     pdfSignatureAppearanceT.PreClose(exclusionsT);
 
@@ -576,7 +581,7 @@ namespace CYVETO.MileRio.Security
                     PdfDictionary dicT = new PdfDictionary();
 
                     Array.Copy(bytesT, 0, outC, 0, bytesT.Length);
-                    dicT.Put(PdfName.CONTENTS, new PdfString(outC).SetHexWriting(true));
+                    dicT.Put(PdfName.Contents, new PdfString(outC).SetHexWriting(true));
                     pdfSignatureAppearanceT.Close(dicT);
 
                     //write pdf close with signature and timestamp
@@ -593,10 +598,10 @@ namespace CYVETO.MileRio.Security
                     PdfStamper pdfStamper = PdfStamper.CreateSignature(pdfReader, outputStream, '4');
 
                     PdfSignatureAppearance pdfSignatureAppearance = pdfStamper.SignatureAppearance;
-                    PdfSignature pdfSignature = new PdfSignature(PdfName.ADOBE_PPKMS, PdfName.ADBE_PKCS7_SHA1);
+                    PdfSignature pdfSignature = new PdfSignature(PdfName.AdobePpkms, PdfName.AdbePkcs7Sha1);
 
                     pdfSignature.Date = new PdfDate(pdfSignatureAppearance.SignDate);
-                    pdfSignature.Name = PdfPKCS7.GetSubjectFields(chain[0]).GetField("CN");
+                    pdfSignature.Name = PdfPkcs7.GetSubjectFields(chain[0]).GetField("CN");
 
                     pdfSignature.Reason = reason;
                     pdfSignature.Location = location;
@@ -611,8 +616,8 @@ namespace CYVETO.MileRio.Security
                     pdfSignatureAppearance.Reason = reason;
                     pdfSignatureAppearance.Location = location;
 
-                    Dictionary<PdfName, int> exclusions = new Dictionary<PdfName, int>();
-                    exclusions[PdfName.CONTENTS] = (contentEstimated * 2) + 2;
+                    System.util.INullValueDictionary<PdfName, int> exclusions = new System.util.NullValueDictionary<PdfName, int>();
+                    exclusions[PdfName.Contents] = (contentEstimated * 2) + 2;
 
                     pdfSignatureAppearance.PreClose(exclusions);
 
@@ -637,7 +642,7 @@ namespace CYVETO.MileRio.Security
                     byte[] outC = new byte[contentEstimated];
                     PdfDictionary dic = new PdfDictionary();
                     Array.Copy(cmsData, 0, outC, 0, cmsData.Length);
-                    dic.Put(PdfName.CONTENTS, new PdfString(outC).SetHexWriting(true));
+                    dic.Put(PdfName.Contents, new PdfString(outC).SetHexWriting(true));
                     pdfSignatureAppearance.Close(dic);
 
                     //write pdf close with signature
@@ -926,7 +931,7 @@ namespace CYVETO.MileRio.Security
                     foreach (X509Certificate2 certificate in store.Certificates)
                     {
                         SSWX509Certificate cert = new SSWX509Certificate(certificate, sn, sl);
-                        cert.DatumVlozeni = ServerInfo.Now;
+                        cert.DatumVlozeni = Enviroment.ServerInfo.Now;
                         cert.DatumAktualizace = cert.DatumVlozeni;
                         certificates.Add(cert);
                     }

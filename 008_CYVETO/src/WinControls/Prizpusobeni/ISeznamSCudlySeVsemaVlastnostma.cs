@@ -127,6 +127,7 @@ namespace CYVETO.WinControls.Prizpusobeni
         /// thread, and BezCount skips the count.
         /// </summary>
         void Requery(int maxCount);
+        void RequeryVeVlakne();
         void RequeryVeVlakne(int maxCount);
         void RequeryVeVlakneBezCount();
         void SetAggregateColumns(string[] names, CYVETO.WinControls.Custom.SummaryType[] functions);

@@ -8,5 +8,14 @@ namespace CYVETO.WinControls.Prizpusobeni
         CYVETO.Prizpusobeni.ITreeView CYVETOTreeView { get; }
         void SelectRow(string id);
         void ExpandNode(string nodeID);
+        /// <summary>Sloupce s rodičem uzlu, textem uzlu a indexy obrázků (nastavuje je agenda před prvním načtením).</summary>
+        string IDParentIdentifier { set; }
+        string IDText { set; }
+        string ImageIndexField { set; }
+        string SelectedImageIndexField { set; }
+        /// <summary>Řazení podle sloupce: true vzestupně.</summary>
+        System.Collections.Generic.Dictionary<string, bool> Sorting { get; }
+        /// <summary>Načte data znovu ve vlákně.</summary>
+        void RequeryVeVlakne();
     }
 }

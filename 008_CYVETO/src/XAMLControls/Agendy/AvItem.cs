@@ -1153,7 +1153,7 @@ namespace CYVETO.XAMLControls.Agendy
                     if (errors.Count > 0)
                         if (CYVETODialogResult.Yes == Prizpusobeni.CYVETOAplication.MessageBox.Show("Během zpracování došlo k chybám. Přejete si zobrazit seznam chyb?", "Info", CYVETOMessageBoxButtons.YesNo, CYVETOMessageBoxIcon.Question))
                         {
-                            Prizpusobeni.CYVETOAplication.CYVETOErrors.UserErrors(errors, Session.Current.ID, Session.Current.LoginName);
+                            Prizpusobeni.CYVETOAplication.CYVETOErrors.UserErrors(errors, Session.Current.ID, Session.Current.LoginName, this.parentMenu.Agenda);
                         }
 
                     this.parentMenu.SeznamProMenu.RefreshDataset();
@@ -1295,7 +1295,7 @@ namespace CYVETO.XAMLControls.Agendy
                 // An empty list prints nothing and shows no message. The report receives a copy of
                 // the table.
                 if (this.parentMenu.SeznamProMenu.GetDataTable().Rows.Count > 0)
-                    Prizpusobeni.CYVETOAplication.ShowReport.ReportGrid(this.parentMenu.SeznamProMenu,
+                    Prizpusobeni.CYVETOAplication.ShowReport.ReportGrid((ISeznamSCudlySeVsemaVlastnostma)this.parentMenu.SeznamProMenu,
                                                                this.parentMenu.Agenda,
                                                                "General.rpt",
                                                                true,
@@ -1487,7 +1487,7 @@ namespace CYVETO.XAMLControls.Agendy
                             else
                             {
                                 //vyber a refresh seznamu
-                                gridAgenda.GridProZobrazeniDat.SelectRows(gridAgenda.GridProZobrazeniDat.GetDataTable().Rows.Count - 1);
+                                gridAgenda.GridProZobrazeniDat.SelectRows(new int[] { gridAgenda.GridProZobrazeniDat.GetDataTable().Rows.Count - 1 });
                             }
                         }
 

@@ -14,7 +14,8 @@ namespace CYVETO.XAMLControls.Agendy
         Reditelstvi = 2,
         MELDARA = 3,
         RENNONIX=4,
-        All=8
+        All=8,
+        GRC=16
     }
 
 }
