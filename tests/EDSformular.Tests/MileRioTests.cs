@@ -72,5 +72,15 @@ namespace EDSformular.Tests
             Assert.NotEqual(tools.GetHash("heslo", "novak"), tools.GetHash("heslo", "svoboda"));
             Assert.NotEqual("heslo", tools.GetHash("heslo", "novak"));
         }
+
+        [Fact]
+        public void WithoutRemotingAProxyRunsItsSinglInTheProcess()
+        {
+            // AvTrace.OnlyOneProxy false (no remoting): cServerInfo_Proxy creates cServerInfo here and asks it.
+            CYVETO.Sys.AvTrace.OnlyOneProxy = false;
+            Assert.Equal(CYVETO.MileRio.Enviroment.GetAppPath(), CYVETO.MileRio.cServerInfo_Proxy.GetServerPath());
+            DateTime pred = DateTime.Now;
+            Assert.InRange(CYVETO.MileRio.cServerInfo_Proxy.GetNow(), pred, DateTime.Now);
+        }
     }
 }

@@ -213,7 +213,7 @@ namespace CYVETO.Client
 							// MaxValue is passed as the last-update time, so the server always
 							// treats the cached period as stale.
 							DateTime casDocteniNablizsihoob = DateTime.MaxValue;
-							NH_String_DateTime obdobi = CYVETO.MileRio.cUcObdobiSingletOnSingl_Proxy.GetObdobi(
+							NH_String_DateTime obdobi = CYVETO.AvisME.PodvojneUcetnictvi.cUcObdobiSingletOnSingl_Proxy.GetObdobi(
 								Session.Current.CUcetniRok_id
 								, Session.Current.ID
 								, casDocteniNablizsihoob);  // posledni aktualizace
