@@ -539,7 +539,7 @@ namespace CYVETO.MileRio
                             break;
                     }
 
-                    if (Utils.JsemNaProseku())
+                    if (Sys.Data.Utils.JsemNaProseku())
                     {
                         if (!string.IsNullOrEmpty(sbufer) && sbufer.Length > fd.FieldLen)
                         {
