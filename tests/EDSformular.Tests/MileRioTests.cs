@@ -82,5 +82,18 @@ namespace EDSformular.Tests
             DateTime pred = DateTime.Now;
             Assert.InRange(CYVETO.MileRio.cServerInfo_Proxy.GetNow(), pred, DateTime.Now);
         }
+
+        [Fact]
+        public void MessageFlagOfAUserStaysUntilHeUnregisters()
+        {
+            CYVETO.Sys.AvTrace.OnlyOneProxy = false;
+            string uzivatel = Guid.NewGuid().ToString();
+            Assert.False(CYVETO.MileRio.cMsgHandler_Proxy.JeZpravaNonStatic(uzivatel));
+            CYVETO.MileRio.cMsgHandler_Proxy.PridejNovouZpravuNonStatic(uzivatel.ToUpperInvariant());
+            Assert.True(CYVETO.MileRio.cMsgHandler_Proxy.JeZpravaNonStatic(uzivatel));
+            Assert.False(CYVETO.MileRio.cMsgHandler_Proxy.JeZpravaNonStatic(Guid.NewGuid().ToString()));
+            CYVETO.MileRio.cMsgHandler_Proxy.OdregistrujNonStatic(uzivatel);
+            Assert.False(CYVETO.MileRio.cMsgHandler_Proxy.JeZpravaNonStatic(uzivatel));
+        }
     }
 }
