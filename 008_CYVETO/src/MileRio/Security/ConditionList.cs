@@ -11,6 +11,7 @@ namespace CYVETO.MileRio.Security
         /// <summary>
         /// Flags combine with bitwise OR, e.g. Reditelsky | Uradovy = 6.
         /// </summary>
+        None = 0,
         Test = 1,
         Reditelsky = 2,
         Uradovy = 4,

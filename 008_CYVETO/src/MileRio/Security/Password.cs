@@ -86,7 +86,7 @@ namespace CYVETO.MileRio.Security
         {
             get
             {
-                if (password.IsNull || (password == "").ToBoolean())
+                if (password.IsNull || password == "")
                     return null;
                 else
                     return MD5Hash(password.ToString());
