@@ -10,7 +10,7 @@ using CYVETO.Sys;
 using CYVETO.Sys.SQLUtils;
 using CYVETO.MileRio;
 using CYVETO.MileRio.Interfaces.Reports;
-using CYVETODataProviderParameters = CYVETODataCommunication.CYVETODataProviderParameters;
+using CYVETODataProviderParameters = CYVETO.MileRio.CYVETODataCommunication.CYVETODataProviderParameters;
 using CYVETO.MileRio.RDReports;
 
 namespace CYVETO.MileRio.RDReports

@@ -6,7 +6,7 @@ using System.Data;
 using CYVETO.Sys;
 using CYVETO.Sys.SQLUtils;
 using CYVETO.MileRio;
-using CYVETODataProviderParameters = CYVETODataCommunication.CYVETODataProviderParameters;
+using CYVETODataProviderParameters = CYVETO.MileRio.CYVETODataCommunication.CYVETODataProviderParameters;
 using CYVETO.MileRio.RDReports;
 
 namespace CYVETO.MileRio.RDReports
