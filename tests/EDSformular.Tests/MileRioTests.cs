@@ -72,5 +72,28 @@ namespace EDSformular.Tests
             Assert.NotEqual(tools.GetHash("heslo", "novak"), tools.GetHash("heslo", "svoboda"));
             Assert.NotEqual("heslo", tools.GetHash("heslo", "novak"));
         }
+
+        [Fact]
+        public void WithoutRemotingAProxyRunsItsSinglInTheProcess()
+        {
+            // AvTrace.OnlyOneProxy false (no remoting): cServerInfo_Proxy creates cServerInfo here and asks it.
+            CYVETO.Sys.AvTrace.OnlyOneProxy = false;
+            Assert.Equal(CYVETO.MileRio.Enviroment.GetAppPath(), CYVETO.MileRio.cServerInfo_Proxy.GetServerPath());
+            DateTime pred = DateTime.Now;
+            Assert.InRange(CYVETO.MileRio.cServerInfo_Proxy.GetNow(), pred, DateTime.Now);
+        }
+
+        [Fact]
+        public void MessageFlagOfAUserStaysUntilHeUnregisters()
+        {
+            CYVETO.Sys.AvTrace.OnlyOneProxy = false;
+            string uzivatel = Guid.NewGuid().ToString();
+            Assert.False(CYVETO.MileRio.cMsgHandler_Proxy.JeZpravaNonStatic(uzivatel));
+            CYVETO.MileRio.cMsgHandler_Proxy.PridejNovouZpravuNonStatic(uzivatel.ToUpperInvariant());
+            Assert.True(CYVETO.MileRio.cMsgHandler_Proxy.JeZpravaNonStatic(uzivatel));
+            Assert.False(CYVETO.MileRio.cMsgHandler_Proxy.JeZpravaNonStatic(Guid.NewGuid().ToString()));
+            CYVETO.MileRio.cMsgHandler_Proxy.OdregistrujNonStatic(uzivatel);
+            Assert.False(CYVETO.MileRio.cMsgHandler_Proxy.JeZpravaNonStatic(uzivatel));
+        }
     }
 }
