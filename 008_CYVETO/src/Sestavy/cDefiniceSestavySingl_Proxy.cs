@@ -1,9 +1,6 @@
 using System.Data.SqlClient;
 using CYVETO.MileRio;
 using CYVETO.Sys;
-using Services.Diagnostics;
-using CYVETO.SSWMS.Objects.Sys;
-using CYVETO.CYVETONineRays.Security;
 
 namespace CYVETO.Sestavy
 {

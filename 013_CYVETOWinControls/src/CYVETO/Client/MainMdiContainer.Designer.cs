@@ -20,10 +20,10 @@ namespace CYVETO.Client
 	public partial class MainMdiContainer
 	{
 		private System.ComponentModel.IContainer components = null;
-		private MenuStrip hlavniMenu;
-		private ToolStripMenuItem mnuAgenda;
-		private ToolStripMenuItem mnuZavritAgendu;
-		private ToolStripMenuItem mnuKonec;
+		private MainMenu hlavniMenu;
+		private MenuItem mnuAgenda;
+		private MenuItem mnuZavritAgendu;
+		private MenuItem mnuKonec;
 		private Panel panelProAgendy;
 		private PictureBox pictureDoPozadi;
 		private Label aClock;
@@ -65,10 +65,10 @@ namespace CYVETO.Client
 		private void InitializeComponent()
 		{
 			this.components = new System.ComponentModel.Container();
-			this.hlavniMenu = new MenuStrip();
-			this.mnuAgenda = new ToolStripMenuItem();
-			this.mnuZavritAgendu = new ToolStripMenuItem();
-			this.mnuKonec = new ToolStripMenuItem();
+			this.hlavniMenu = new MainMenu(this.components);
+			this.mnuAgenda = new MenuItem();
+			this.mnuZavritAgendu = new MenuItem();
+			this.mnuKonec = new MenuItem();
 			this.panelProAgendy = new Panel();
 			this.pictureDoPozadi = new PictureBox();
 			this.aClock = new Label();
@@ -76,18 +76,14 @@ namespace CYVETO.Client
 			this.ConnectionForStatusBar = new ToolStripStatusLabel();
 			this.SuspendLayout();
 
-			this.mnuZavritAgendu.Name = "mnuZavritAgendu";
 			this.mnuZavritAgendu.Text = "&Zavřít agendu";
 			this.mnuZavritAgendu.Enabled = false;
 			this.mnuZavritAgendu.Click += new EventHandler(mnuZavritAgendu_Click);
-			this.mnuKonec.Name = "mnuKonec";
 			this.mnuKonec.Text = "&Konec";
 			this.mnuKonec.Click += new EventHandler(mnuKonec_Click);
-			this.mnuAgenda.Name = "mnuAgenda";
 			this.mnuAgenda.Text = "&Agenda";
-			this.mnuAgenda.DropDownItems.AddRange(new ToolStripItem[] { this.mnuZavritAgendu, this.mnuKonec });
-			this.hlavniMenu.Name = "hlavniMenu";
-			this.hlavniMenu.Items.Add(this.mnuAgenda);
+			this.mnuAgenda.MenuItems.AddRange(new MenuItem[] { this.mnuZavritAgendu, this.mnuKonec });
+			this.hlavniMenu.MenuItems.Add(this.mnuAgenda);
 
 			this.aClock.Name = "aClock";
 			this.aClock.BackColor = Color.Transparent;
@@ -111,8 +107,7 @@ namespace CYVETO.Client
 			this.ClientSize = new Size(1016, 734);
 			this.Controls.Add(this.panelProAgendy);
 			this.Controls.Add(this.statusBar);
-			this.Controls.Add(this.hlavniMenu);
-			this.MainMenuStrip = this.hlavniMenu;
+			this.Menu = this.hlavniMenu;
 			this.Name = "MainMdiContainer";
 			this.StartPosition = FormStartPosition.CenterScreen;
 			this.Text = JmenoAplikace;
@@ -152,7 +147,7 @@ namespace CYVETO.Client
 		/// </summary>
 		public void SkryjCeleMenu()
 		{
-			this.hlavniMenu.Visible = false;
+			this.Menu = null;
 		}
 
 		public void UpdateStatusBar()
@@ -163,7 +158,7 @@ namespace CYVETO.Client
 			}));
 		}
 
-		private void nastavMenuItemEnabled(ToolStripMenuItem mi, bool enabled)
+		private void nastavMenuItemEnabled(MenuItem mi, bool enabled)
 		{
 			AvInvoke(new Action(delegate()
 			{
@@ -233,12 +228,12 @@ namespace CYVETO.Client
 
 		public void PrihodItemDoMenu(object mi)
 		{
-			this.hlavniMenu.Items.Add((ToolStripItem)mi);
+			this.hlavniMenu.MenuItems.Add((MenuItem)mi);
 		}
 
 		public void OdeberItemZMenu(object mi)
 		{
-			this.hlavniMenu.Items.Remove((ToolStripItem)mi);
+			this.hlavniMenu.MenuItems.Remove((MenuItem)mi);
 		}
 
 		/// <summary>
