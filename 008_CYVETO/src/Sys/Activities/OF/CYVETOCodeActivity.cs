@@ -1,5 +1,6 @@
 using CYVETO.MileRio;
 using CYVETO.WF4;
+using Utils = CYVETO.WF4.Utils;
 using System;
 using System.Activities;
 using System.Activities.Validation;

@@ -7,6 +7,7 @@ using System.Linq.Expressions;
 using CYVETO.MileRio;
 using static CYVETO.MileRio.CYVETODataCommunication;
 using CYVETO.WF4;
+using Utils = CYVETO.WF4.Utils;
 using CYVETO.WF4.PropertyValueEditors;
 
 namespace CYVETO.Sys.Activities.OF
