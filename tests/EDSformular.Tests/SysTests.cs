@@ -1,4 +1,5 @@
 using System.IO;
+using CYVETO.Sys.FileManagementSystem;
 using CYVETO.Sys.Pdf;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
@@ -56,6 +57,21 @@ namespace EDSformular.Tests
             Assert.False(PdfWorker.HasPdfHeader(bezHlavicky));
             Assert.False(PdfWorker.IsInOutputFormat(bezHlavicky));
             Assert.False(PdfWorker.IsInOutputFormat(Path.Combine(Path.GetTempPath(), "neexistuje.pdf")));
+        }
+
+        [Fact]
+        public void FmsFileTakesItsSignedCompanionOnlyWithTheOriginalAndTheDetachedSignatureFlag()
+        {
+            string original = soubor(".docx", new byte[] { 1, 2 });
+            string podpis = soubor(".P7S", new byte[] { 3 });
+            OneFile f = OneFile.ParseFile(original, podpis, null, true);
+            Assert.Equal(Path.GetFileName(original), f.FileName);
+            Assert.Equal("p7s", f.TypSouboruKonverzePodepsany);
+            Assert.True(f.SamostatnyPodpis.Value && f.Buffer.Length == 2 && f.BufferKonverzePodepsany.Length == 1);
+            Assert.Throws<System.Exception>(() => OneFile.ParseFile(original, podpis));
+            Assert.Throws<System.Exception>(() => OneFile.ParseFile(original + ".chybi", podpis, null, false));
+            Assert.Null(OneFile.ParseFile(original + ".chybi"));
+            Assert.Equal("pdf", OneFile.ParseBytes(@"C:\x\Smlouva.PDF", new byte[0], new byte[] { 9 }, null, false).TypSouboruKonverzePodepsany);
         }
     }
 }
