@@ -183,6 +183,21 @@ namespace EDSformular.Tests
         }
 
         [Fact]
+        public void KontrolaCislaPopisnehoARadkuBilanceBezKodu()
+        {
+            AgendaEDS agenda;
+            frmEDS frm = otevri(zapisSoubor(), out agenda);
+            prvek<TextBox>(frm, "txtCisloPopisne").Text = "";
+            Assert.Contains("Číslo popisné", frm.VratProtokolKontroly());
+            // Liniová stavba ani stavba s číslem evidenčním číslo popisné nepotřebuje.
+            prvek<CheckBox>(frm, "chbLiniovaStavba").Checked = true;
+            Assert.DoesNotContain("Číslo popisné", frm.VratProtokolKontroly());
+
+            frm.ObjDataZalozek.bilance.NeinvestPanel.Pridej();
+            Assert.Contains("Neinvestiční bilance: na řádku 3 není zadán Kód řádku.", frm.VratProtokolKontroly());
+        }
+
+        [Fact]
         public void ZavreniSNeulozenouZmenouSeZepta()
         {
             AgendaEDS agenda;
