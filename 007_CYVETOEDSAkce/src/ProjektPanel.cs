@@ -11,6 +11,7 @@ using CYVETO.WinControls.Custom;
 using CYVETO.Prizpusobeni;
 using CYVETO.EDS.Ciselniky;
 using System.ServiceModel;
+using CYVETO.XAMLControls.Custom;
 
 namespace CYVETO.EDS.Akce
 {
