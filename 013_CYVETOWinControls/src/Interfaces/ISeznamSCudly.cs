@@ -9,6 +9,9 @@ namespace CYVETO.WinControls.Interfaces
 
         System.Data.DataRow CurrentDataRow { get; }
 
+        /// <summary>True while the list is loading its data (the running-agenda list marks the agenda so).</summary>
+        bool ProbihaNacitaniDat { get; }
+
         void Requery();
 
         void RefreshDataset();
