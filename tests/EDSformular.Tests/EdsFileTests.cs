@@ -10,7 +10,7 @@ using Xunit;
 
 namespace EDSformular.Tests
 {
-    public class EdsFileTests
+    public partial class EdsFileTests
     {
         private static string novySoubor(string nazev)
         {
