@@ -1,68 +1,6 @@
 namespace CYVETO.MileRio.ISDS
 {
-    /// <summary>
-    /// Stavy datových schránek
-    /// </summary>
-    public enum SSWISDSDataBoxStateEnum
-    {
-        /// <summary>
-        /// Datová schránka nalezena, plně funkční
-        /// </summary>
-        ActiveOK = 3,
-        /// <summary>
-        /// Neexistující DS
-        /// </summary>
-        NotFound = 4,
-        /// <summary>
-        /// Datová schránka není funkční
-        /// </summary>
-        NotActivate = 5,
-        /// <summary>
-        /// Nemáte oprávnění k příslušné operaci
-        /// </summary>
-        AccessDenied = 6,
-        /// <summary>
-        /// Datová zpráva smazána
-        /// </summary>
-        Deleted = 7,
-        /// <summary>
-        /// Datová schránka není funkční (např. je zrušena)
-        /// </summary>
-        NotExist = 8,
-        /// <summary>
-        /// neznamý stav datové schránky, nebezpečí při předání takové datové schránky na server do metody GetDataBoxInfo()
-        /// (nelze rozpoznat zda-li nemáte dostatečná práva k DS a nebo dovolené práva uživatele potřebujete převést do DS)
-        /// </summary>
-        unknow = -1
-    }
-
-
-    /// <summary>
-    /// Typy vlastníka DS
-    /// </summary>
-    public enum SSWISDSDataBoxOwnerTypeEnum
-    {
-        /// <summary>
-        /// Neznámého typu
-        /// </summary>
-        unknow,
-        /// <summary>
-        /// Orgán veřejné moci
-        /// </summary>
-        OVM,
-        /// <summary>
-        /// Právnická osoba
-        /// </summary>
-        PO,
-        /// <summary>
-        /// Fyzická osoba podnikající
-        /// </summary>
-        PFO,
-        /// <summary>
-        /// Fyzická osoba
-        /// </summary>
-        FO
-    }
+    // SSWISDSDataBoxStateEnum and SSWISDSDataBoxOwnerTypeEnum: the copies in ISDS.cs are built (their values are the ISDS dbState codes 1..5, and the registry export switches on their names).
 
 
 

@@ -1,0 +1,13 @@
+namespace CYVETO.MileRio.ISDS {
+
+
+    /// <remarks>Completion of the asynchronous ISDS operation ChangeISDSPassword (wsdl.exe form); only the constructor is used.</remarks>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class ChangeISDSPasswordCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        internal ChangeISDSPasswordCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+        }
+    }
+}

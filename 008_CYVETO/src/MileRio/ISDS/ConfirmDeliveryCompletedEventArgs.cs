@@ -1,0 +1,13 @@
+namespace CYVETO.MileRio.ISDS {
+
+
+    /// <remarks>Completion of the asynchronous ISDS operation ConfirmDelivery (wsdl.exe form); only the constructor is used.</remarks>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class ConfirmDeliveryCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        internal ConfirmDeliveryCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+        }
+    }
+}
