@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.ServiceModel;
 using System.ServiceModel.Configuration;
 using System.Configuration;
+using ServerClassWcf;
 
 namespace CYVETO.MileRio
 {

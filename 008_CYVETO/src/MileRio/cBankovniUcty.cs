@@ -114,7 +114,7 @@ namespace CYVETO.MileRio
         /// </summary>
         public override void ServerSave() 
         {
-            DataSetMain ObjDataSet = FillEmpty();
+            DataSet ObjDataSet = FillEmpty();
 
 
 

@@ -127,7 +127,7 @@ namespace CYVETO.MileRio
         public override void ServerSave()
         {
 
-            DataSetMain ObjDataSet = FillEmpty();
+            DataSet ObjDataSet = FillEmpty();
 
             DataRow rr = ObjDataSet.Tables[0].Rows[0];
 

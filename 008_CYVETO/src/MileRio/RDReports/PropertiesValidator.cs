@@ -258,7 +258,7 @@ namespace CYVETO.MileRio.RDReports
     /// Use reflexion to call nested objects in to validation
     /// </summary>
     [AttributeUsage(AttributeTargets.Property, Inherited = true)]
-    public class ValidateCollectionAttribute : Attribute
+    public class ValidateCollectionAttribute : System.Attribute
     {
 
         #region fields

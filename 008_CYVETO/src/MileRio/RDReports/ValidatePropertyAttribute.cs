@@ -7,7 +7,7 @@ namespace CYVETO.MileRio.RDReports
     /// Use it for validation of all properties in report definition.
     /// </summary>
     [AttributeUsage(AttributeTargets.Property, Inherited = true, AllowMultiple = true)]
-    public class ValidatePropertyAttribute : Attribute
+    public class ValidatePropertyAttribute : System.Attribute
     {
         #region Declared things
 
