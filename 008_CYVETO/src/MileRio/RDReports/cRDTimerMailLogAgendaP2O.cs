@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Linq.Expressions;
 using System.Linq;
 using CYVETO.Sys;
+using SQLUtils = CYVETO.Sys.SQLUtils;
 namespace CYVETO.MileRio.RDReports
 { 
 		[Serializable]
