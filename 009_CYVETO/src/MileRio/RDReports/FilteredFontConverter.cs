@@ -17,7 +17,7 @@ namespace CYVETO.MileRio.RDReports
     {
 
         // Filter GDI-specific Font properties.
-        public override PropertyDescriptorCollection GetProperties(ITypeDescriptorContext context, object value, Attribute[] attributes)
+        public override PropertyDescriptorCollection GetProperties(ITypeDescriptorContext context, object value, System.Attribute[] attributes)
         {
 
             // The base collection is edited in place and returned, so removals and renames affect

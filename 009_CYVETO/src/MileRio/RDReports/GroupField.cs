@@ -1,4 +1,4 @@
-using CYVETO.Sestavy.GeneralReportRdlc;
+using static CYVETO.Sestavy.GeneralReportRdlc;
 using System.ComponentModel;
 using System.Drawing.Design;
 using System.Drawing;

@@ -79,8 +79,8 @@ namespace CYVETO.Text.UI
                     // The attribute value must be a SET, so the single decoded token is wrapped in
                     // a one-element set.
                     Org.BouncyCastle.Asn1.DerSet tokenObjectSet = new Org.BouncyCastle.Asn1.DerSet(tokenObject);
-                    Org.BouncyCastle.Asn1.Cms.Attribute timestampAttr = new Org.BouncyCastle.Asn1.Cms.Attribute(new Org.BouncyCastle.Asn1.DerObjectIdentifier(Org.BouncyCastle.Asn1.Cms.CmsAttributes.TimeStampToken.Id), tokenObjectSet);
-                    hashTable.Add(Org.BouncyCastle.Asn1.Cms.CmsAttributes.TimeStampToken.Id, timestampAttr);
+                    Org.BouncyCastle.Asn1.Cms.Attribute timestampAttr = new Org.BouncyCastle.Asn1.Cms.Attribute(new Org.BouncyCastle.Asn1.DerObjectIdentifier(Org.BouncyCastle.Asn1.Pkcs.PkcsObjectIdentifiers.IdAASignatureTimeStampToken.Id), tokenObjectSet);
+                    hashTable.Add(Org.BouncyCastle.Asn1.Pkcs.PkcsObjectIdentifiers.IdAASignatureTimeStampToken.Id, timestampAttr);
 
                     Org.BouncyCastle.Asn1.Cms.AttributeTable timestampTable = new Org.BouncyCastle.Asn1.Cms.AttributeTable(hashTable);
                     // Replaces, not merges, the unsigned attributes: any existing unsigned

@@ -62,10 +62,10 @@ namespace CYVETO.Text.UI
 
                     // Verification recomputes the digest over the signed byte range of that
                     // revision.
-                    iTextSharp.text.pdf.PdfPKCS7 crypto = acroFields.VerifySignature(sigNames[i]);
+                    iTextSharp.text.pdf.PdfPkcs7 crypto = acroFields.VerifySignature(sigNames[i]);
                     DateTime signDate = crypto.SignDate;
                     Org.BouncyCastle.X509.X509Certificate[] certificates = crypto.Certificates;
-                    struc.Subject = iTextSharp.text.pdf.PdfPKCS7.GetSubjectFields(crypto.SigningCertificate).GetField("CN");
+                    struc.Subject = iTextSharp.text.pdf.PdfPkcs7.GetSubjectFields(crypto.SigningCertificate).GetField("CN");
                     // Holds true when the signature checks out, i.e. the signed bytes are
                     // unchanged, despite the field name.
                     struc.DocumentChanged = crypto.Verify();
