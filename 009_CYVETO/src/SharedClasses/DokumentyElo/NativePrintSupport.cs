@@ -6,6 +6,8 @@ using System.IO;
 using System.Security.Principal;
 using CYVETO.WinControls.Tisk;
 using CYVETO.AvisME.SpisovaSluzba;
+using CYVETO.Text.PrinterSupport;
+using CYVETO.MileRio;
 
 namespace SharedClasses.DokumentyElo
 {

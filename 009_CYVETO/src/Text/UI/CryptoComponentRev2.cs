@@ -35,7 +35,7 @@ namespace CYVETO.Text.UI
 
             CmsSignedData signedCms = new CmsSignedData(SignedData);
 
-            ArrayList timestampedSigners = new ArrayList();
+            System.Collections.Generic.List<Org.BouncyCastle.Cms.SignerInformation> timestampedSigners = new System.Collections.Generic.List<Org.BouncyCastle.Cms.SignerInformation>();
 
             foreach (Org.BouncyCastle.Cms.SignerInformation signer in signedCms.GetSignerInfos().GetSigners())
             {
@@ -73,14 +73,14 @@ namespace CYVETO.Text.UI
 
                 if (timeStampToken != null)
                 {
-                    Hashtable hashTable = new Hashtable();
+                    System.Collections.Generic.Dictionary<Org.BouncyCastle.Asn1.DerObjectIdentifier, object> hashTable = new System.Collections.Generic.Dictionary<Org.BouncyCastle.Asn1.DerObjectIdentifier, object>();
 
                     Org.BouncyCastle.Asn1.Asn1Object tokenObject = new Org.BouncyCastle.Asn1.Asn1InputStream(timeStampToken.GetEncoded()).ReadObject();
                     // The attribute value must be a SET, so the single decoded token is wrapped in
                     // a one-element set.
                     Org.BouncyCastle.Asn1.DerSet tokenObjectSet = new Org.BouncyCastle.Asn1.DerSet(tokenObject);
                     Org.BouncyCastle.Asn1.Cms.Attribute timestampAttr = new Org.BouncyCastle.Asn1.Cms.Attribute(new Org.BouncyCastle.Asn1.DerObjectIdentifier(Org.BouncyCastle.Asn1.Pkcs.PkcsObjectIdentifiers.IdAASignatureTimeStampToken.Id), tokenObjectSet);
-                    hashTable.Add(Org.BouncyCastle.Asn1.Pkcs.PkcsObjectIdentifiers.IdAASignatureTimeStampToken.Id, timestampAttr);
+                    hashTable.Add(Org.BouncyCastle.Asn1.Pkcs.PkcsObjectIdentifiers.IdAASignatureTimeStampToken, timestampAttr);
 
                     Org.BouncyCastle.Asn1.Cms.AttributeTable timestampTable = new Org.BouncyCastle.Asn1.Cms.AttributeTable(hashTable);
                     // Replaces, not merges, the unsigned attributes: any existing unsigned
