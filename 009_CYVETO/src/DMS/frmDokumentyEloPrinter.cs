@@ -1,5 +1,4 @@
 using System;
-using CYVETO.DMS.Templates;
 using CYVETO.MileRio;
 using System.Windows.Forms;
 using CYVETO.WinControls.Basic;
