@@ -849,6 +849,13 @@ namespace CYVETO.MileRio
       return loadToList<T>(_where, _addp, loadToListDefinitions);
     }
 
+    public List<T> LoadToList<T>(string _where, CYVETODataCommunication.CYVETODataProviderParameters _addp, int? top)
+      where T : SmallBaseObject
+    {
+      List<T> lstT = LoadToList<T>(_where, _addp);
+      return top.HasValue ? lstT.Take(top.Value).ToList() : lstT;
+    }
+
     public List<T> LoadToList<T>(DataTable dataTable)
       where T : SmallBaseObject
     {

@@ -32,9 +32,9 @@ namespace CYVETO.Sys.SQLUtils
 		/// This overload may create whereParameters and add the tab_xml entries to it, so the
 		/// caller must pass the collection on to the data provider together with the returned text.
 		/// </summary>
-		public static string GetSQLWhere(System.Linq.Expressions.Expression expression, DBGuid sId, ref CYVETODataCommunication.CYVETODataProviderParameters whereParameters, Dictionary<string, string> _propertyTrans = null)
+		public static string GetSQLWhere(System.Linq.Expressions.Expression expression, DBGuid sId, ref CYVETODataCommunication.CYVETODataProviderParameters whereParameters, Dictionary<string, string> _propertyTrans = null, bool canUseXMLParameterInsteadOfCTemp = true)
 		{
-			string whereVystup = CYVETOExpressionVisitorForLoadToList.toMSSqlString(expression, _propertyTrans, sId, ref whereParameters, canUseXMLParameterInsteadOfCTemp: true);
+			string whereVystup = CYVETOExpressionVisitorForLoadToList.toMSSqlString(expression, _propertyTrans, sId, ref whereParameters, canUseXMLParameterInsteadOfCTemp);
 			return whereVystup;
 		}
 
