@@ -344,6 +344,51 @@ namespace CYVETO.MileRio
         }
 
         /// <summary>
+        /// Hodnoty jednoho sloupce objektu v datove vrstve (LoadToListColumn). distinct vynecha opakovane hodnoty,
+        /// top omezi pocet.
+        /// </summary>
+        public static List<T> GetListFromDataStore<T>(string objectName, DBGuid sessionId, string column, string where = null, CYVETODataProviderParameters parameters = null, bool distinct = false, int? top = null, CYVETODataProviderSingl differentSingl = null)
+        {
+            DataTable dt = GetDataTableFromDataStoreVS2010(objectName, sessionId, null, where, parameters, differentSingl);
+            IEnumerable<T> hodnoty = dt == null ? Enumerable.Empty<T>() : dt.Rows.Cast<DataRow>().Select(r => hodnotaSloupce<T>(r[column]));
+            if (distinct) hodnoty = hodnoty.Distinct();
+            if (top.HasValue) hodnoty = hodnoty.Take(top.Value);
+            return hodnoty.ToList();
+        }
+
+        /// <summary>
+        /// Jedna hodnota sloupce (LoadValue): musi byt jednoznacna vzhledem k where, jinak vyjimka.
+        /// </summary>
+        public static T GetValueFromDataStore<T>(string objectName, DBGuid sessionId, string column, string where = null, CYVETODataProviderParameters parameters = null, bool distinct = false, CYVETODataProviderSingl differentSingl = null)
+        {
+            List<T> hodnoty = GetListFromDataStore<T>(objectName, sessionId, column, where, parameters, distinct, null, differentSingl);
+            if (hodnoty.Count != 1) throw new Exception("Hodnota sloupce " + column + " objektu " + objectName + " neni jednoznacna (pocet " + hodnoty.Count + ").");
+            return hodnoty[0];
+        }
+
+        /// <summary>
+        /// Jako GetValueFromDataStore, ale kdyz zadny radek neodpovida, vrati default(T).
+        /// </summary>
+        public static T GetValueOrDefaultFromDataStore<T>(string objectName, DBGuid sessionId, string column, string where = null, CYVETODataProviderParameters parameters = null, bool distinct = false, CYVETODataProviderSingl differentSingl = null)
+        {
+            List<T> hodnoty = GetListFromDataStore<T>(objectName, sessionId, column, where, parameters, distinct, null, differentSingl);
+            if (hodnoty.Count == 0) return default(T);
+            if (hodnoty.Count != 1) throw new Exception("Hodnota sloupce " + column + " objektu " + objectName + " neni jednoznacna (pocet " + hodnoty.Count + ").");
+            return hodnoty[0];
+        }
+
+        static T hodnotaSloupce<T>(object hodnota)
+        {
+            if (hodnota == null || hodnota == DBNull.Value) return default(T);
+            if (hodnota is T) return (T)hodnota;
+            // DB typy (DBGuid, DBString, ...) maji implicitni prevod z hodnot sloupcu.
+            System.Reflection.MethodInfo prevod = typeof(T).GetMethods().FirstOrDefault(m => m.Name == "op_Implicit" && m.ReturnType == typeof(T) && m.GetParameters()[0].ParameterType == hodnota.GetType());
+            if (prevod != null) return (T)prevod.Invoke(null, new object[] { hodnota });
+            Type cil = Nullable.GetUnderlyingType(typeof(T)) ?? typeof(T);
+            return (T)Convert.ChangeType(hodnota, cil);
+        }
+
+        /// <summary>
         /// Vrati pocet riadkov ktore uzivatel dostane zo select prikazu v danom objekte v datovej vrstve
         /// </summary>
         /// <param name="objectName">Nazov objektu v datovej vrstve</param>

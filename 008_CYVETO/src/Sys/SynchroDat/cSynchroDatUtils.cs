@@ -107,7 +107,7 @@ namespace CYVETO.Sys.SynchroDat
         private static void ulozObjektyZExportu(DBGuid sId, StringBuilder logSB, cDefiniceSynchroDat defImport, Dictionary<string, Dictionary<string, object>> objektyAProperty, string skupina = null)
         {
             logSB.Append(DateTime.Now.ToString() + " ");
-            logSB.AppendLine("ulozObjektyZExportu " + defImport.ObjektProPrenos);
+            logSB.AppendLine("ulozObjektyZExportu " + defImport.ObjektProPrenos.ToString());
             logSB.AppendLine("-------------------------------");
 
             SmallBaseObject tempObjekt = vytvorObjektZDefinice(sId, defImport);
