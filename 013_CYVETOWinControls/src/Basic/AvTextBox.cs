@@ -24,7 +24,7 @@ namespace CYVETO.WinControls.Basic
         private ConditionList condList;
 
         public event EventHandler CYVETOLostFocus;
-        public event EventHandler CYVETOTextChanged;
+        public event CYVETO.MileRio.CYVETOTextChangedEventHandler CYVETOTextChanged;
 
         public bool Povinne
         {
@@ -123,7 +123,7 @@ namespace CYVETO.WinControls.Basic
             base.OnTextChanged(e);
             ZobrazPovinnost();
             if (CYVETOTextChanged != null)
-                CYVETOTextChanged(this, e);
+                CYVETOTextChanged(this, new CYVETO.MileRio.CYVETOTextChangedEventArgs(!Focused));
         }
 
         protected override void OnLostFocus(EventArgs e)

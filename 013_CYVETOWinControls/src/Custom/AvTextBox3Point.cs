@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using CYVETO.MileRio;
 using CYVETO.MileRio.Security;
+using CYVETO.WinControls.Basic;
 
 
 namespace CYVETO.WinControls.Custom

@@ -10,6 +10,8 @@ namespace CYVETO.MileRio.Security
         /// </summary>
         PristupOdmitnut = 0,
         PouzeCteni = 1,
-        PlnyPristup = 2
+        PlnyPristup = 2,
+        /// <summary>Pravo zapisu: plny pristup (AvTextBox3Point povoluje tlacitko jen pri nem).</summary>
+        Zapis = PlnyPristup
     }
 }
