@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using System.Windows.Controls;
 using CYVETO.MileRio;
-using MileRio.NineRays;
 
 namespace CYVETO.EDS.Akce
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Windows.Controls;
 using CYVETO.MileRio;
-using MileRio.NineRays;
 
 namespace CYVETO.EDS.Akce
 {
