@@ -15,6 +15,9 @@ namespace CYVETO.XAMLControls.Agendy
         Custom,
         CustomWrite,
         ItemSSWDMSAddDocument,
-        ItemSSWDMSPodagenda
+        ItemSSWDMSPodagenda,
+        Standard,
+        AddEditEvent,
+        Zalozka
     };
 }
