@@ -23,7 +23,7 @@ namespace CYVETO.EDS.Akce
         {
         }
 
-        protected override Hashtable GetAdditionalParams()
+        public override Hashtable GetAdditionalParams()
         {
             // Paired with "pouzeNeplatne" in SestavDetailX, so the two grids split the records
             // between them.

@@ -71,7 +71,7 @@ namespace CYVETO.EDS.Akce
         }
         // detail
         public override Type GetTypeOfEditForm() {
-            return typeof(PanelZakladniInfo);
+            return typeof(PanelZakladniInfoWPF);
         }
         public override IDetailForm GetEditForm()
         {
@@ -82,7 +82,7 @@ namespace CYVETO.EDS.Akce
             return detail;
         }
 
-        protected virtual frmGridSeznam getProjektDetailTabIdentifikatory() {
+        protected virtual CYVETO.XAMLControls.Agendy.frmGridSeznam getProjektDetailTabIdentifikatory() {
             string tabName = "_eIndikator";
             var headerMapping = new string[] {
                     "poradoveCislo",
@@ -110,9 +110,9 @@ namespace CYVETO.EDS.Akce
             // The two trailing names pair the child row key with the link column; indicators,
             // deadlines, parameters, goal and balance link through eProjekt_ID, while limits,
             // documents and bank rows link through idObjektu.
-            return new frmGridSeznam(tabName, headerMapping, headerTitle, false, "id", "eProjekt_ID");
+            return new CYVETO.XAMLControls.Agendy.frmGridSeznam(tabName, headerMapping, headerTitle, false, "id", "eProjekt_ID");
         }
-        protected virtual frmGridSeznam getProjektDetailTabTerminy() {
+        protected virtual CYVETO.XAMLControls.Agendy.frmGridSeznam getProjektDetailTabTerminy() {
             string tabName = "_eHarmonogramGrid";
             var headerMapping = new string[] {
                     "kodRadku",
@@ -131,9 +131,9 @@ namespace CYVETO.EDS.Akce
 					"Závaznost ukončení",
 				};
 
-            return new frmGridSeznam(tabName, headerMapping, headerTitle, false, "id", "eProjekt_ID");
+            return new CYVETO.XAMLControls.Agendy.frmGridSeznam(tabName, headerMapping, headerTitle, false, "id", "eProjekt_ID");
         }
-        protected virtual frmGridSeznam getProjektDetailTabParametry() {
+        protected virtual CYVETO.XAMLControls.Agendy.frmGridSeznam getProjektDetailTabParametry() {
             string tabName = "_eParametr";
             var headerMapping = new string[] {
                     "poradoveCislo",
@@ -154,9 +154,9 @@ namespace CYVETO.EDS.Akce
                     "Max",
 				};
 
-            return new frmGridSeznam(tabName, headerMapping, headerTitle, false, "id", "eProjekt_ID");
+            return new CYVETO.XAMLControls.Agendy.frmGridSeznam(tabName, headerMapping, headerTitle, false, "id", "eProjekt_ID");
         }
-        protected virtual frmGridSeznam getProjektDetailTabCil() {
+        protected virtual CYVETO.XAMLControls.Agendy.frmGridSeznam getProjektDetailTabCil() {
             string tabName = "_eCil";
             var headerMapping = new string[] {
                     "cil"
@@ -165,9 +165,9 @@ namespace CYVETO.EDS.Akce
 					"Cíl"
 				};
 
-            return new frmGridSeznam(tabName, headerMapping, headerTitle, false, "id", "eProjekt_ID");
+            return new CYVETO.XAMLControls.Agendy.frmGridSeznam(tabName, headerMapping, headerTitle, false, "id", "eProjekt_ID");
         }
-        protected virtual frmGridSeznam getProjektDetailTabLimity() {
+        protected virtual CYVETO.XAMLControls.Agendy.frmGridSeznam getProjektDetailTabLimity() {
             string tabName = "_eLimitPrikazGrid";
             // Position in this array must match the title array below; "limitLong" is shown under
             // "Typ dokumentu".
@@ -195,9 +195,9 @@ namespace CYVETO.EDS.Akce
 				};
 
             // Linked by idObjektu rather than eProjekt_ID, like the other limit and document tabs.
-            return new frmGridSeznam(tabName, headerMapping, headerTitle, false, "id", "idObjektu");
+            return new CYVETO.XAMLControls.Agendy.frmGridSeznam(tabName, headerMapping, headerTitle, false, "id", "idObjektu");
         }
-        protected virtual frmGridSeznam getProjektDetailTabRidiciDokumentace() {
+        protected virtual CYVETO.XAMLControls.Agendy.frmGridSeznam getProjektDetailTabRidiciDokumentace() {
             string tabName = "_eRidiciDokumentaceGrid";
             var headerMapping = new string[] {
 					"rok",
@@ -226,9 +226,9 @@ namespace CYVETO.EDS.Akce
 					"Datum schválení MF"
 				};
 
-            return new frmGridSeznam(tabName, headerMapping, headerTitle, false, "id", "idObjektu");
+            return new CYVETO.XAMLControls.Agendy.frmGridSeznam(tabName, headerMapping, headerTitle, false, "id", "idObjektu");
         }
-        protected virtual frmGridSeznam getProjektDetailTabBankaImportExport() {
+        protected virtual CYVETO.XAMLControls.Agendy.frmGridSeznam getProjektDetailTabBankaImportExport() {
             string tabName = "_eLimitPrikazPrehledBankyGrid";
             // Seventeen columns here match seventeen titles below by index; inserting a column in
             // one array only shifts every later header.
@@ -270,7 +270,7 @@ namespace CYVETO.EDS.Akce
 					"ID platby",
 					"Stav platby"
 				};
-            frmGridSeznam f= new frmGridSeznam(tabName, headerMapping, headerTitle, false, "id", "idObjektu");
+            CYVETO.XAMLControls.Agendy.frmGridSeznam f= new CYVETO.XAMLControls.Agendy.frmGridSeznam(tabName, headerMapping, headerTitle, false, "id", "idObjektu");
             // Summary row totals the amount and balance columns; the keys must equal the mapped
             // column names, including the capital Z in "Zustatek".
             f.CYVETOAggregateColumns = new Dictionary<string, SummaryType>
@@ -280,7 +280,7 @@ namespace CYVETO.EDS.Akce
             };
             return f;
         }
-        protected virtual frmGridSeznam getProjektDetailTabInvesticniBilance() {
+        protected virtual CYVETO.XAMLControls.Agendy.frmGridSeznam getProjektDetailTabInvesticniBilance() {
             string tabName = "_eBilanceGrid";
             // Thirty-three columns paired by index with thirty-three titles; several titles are
             // literal text and are shown exactly as written.
@@ -355,7 +355,7 @@ namespace CYVETO.EDS.Akce
                 "Min. hodnota",
                 "Max. hodnota"
             };
-            return new frmGridSeznam(tabName, headerMapping, headerTitle, false, "id", "eProjekt_ID");
+            return new CYVETO.XAMLControls.Agendy.frmGridSeznam(tabName, headerMapping, headerTitle, false, "id", "eProjekt_ID");
         }
 
         /// <summary>

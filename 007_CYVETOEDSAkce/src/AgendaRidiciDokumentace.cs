@@ -11,8 +11,6 @@ using CYVETO.WinControls.Interfaces;
 using CYVETO.WinControls.Report;
 using CYVETO.XAMLControls.BasicForms;
 using CYVETO.XAMLControls.Agendy;
-using CYVETO.XAMLControls.Common;
-using CYVETO.EDS.Common;
 using CYVETO.Prizpusobeni;
 using CYVETO.Sestavy;
 
@@ -76,7 +74,7 @@ namespace CYVETO.EDS.Akce
         /// Metoda, která je volána na začátku agendy, umožňuje přidat další filtrovací parametry.
         /// </summary>
         /// <returns>Filtrovací parametry</returns>
-        protected override Hashtable GetAdditionalParams()
+        public override Hashtable GetAdditionalParams()
         {
             Hashtable add_parametry = new Hashtable();
             string Projekt = "E";
@@ -539,7 +537,7 @@ namespace CYVETO.EDS.Akce
             def.HaveSort = false;
             def.HaveReport = true;
             def.GeneralTemplate = false;
-            def.ReportPaperOrientation = ReportUtility.ReportPaperOrientations.ReportLandscape;
+            def.ReportPaperOrientation = ReportUtility.ReportPaperOrientations.Landscape;
             def.PathRpt = vyhodnoceni ? @"EDS\Formulare\RD_Hodnoceni.rpt" : @"EDS\Formulare\RD_BezHodnoceni.rpt";
 
             Hashtable add = new Hashtable();

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using CYVETO.MileRio;
-using CYVETO.XAMLControls.CustomWf;
 using CYVETO.XAMLControls.Agendy;
 
 namespace CYVETO.EDS.Akce

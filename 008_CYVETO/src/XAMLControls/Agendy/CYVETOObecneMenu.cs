@@ -41,6 +41,12 @@ namespace CYVETO.XAMLControls.Agendy
             sdc = _sdc; 
         }
 
+        /// <summary>Menu bez vlastního typu formuláře a business objektu: oba dá agenda.</summary>
+        public CYVETOObecneMenu(PraAgenda ag)
+            : this(ag, null, null)
+        {
+        }
+
         public SmallBaseObject GetBusinessObject(GetTypeOfEditFormOrBusinessObjectParams param)
         {
             // A business object given to the constructor takes precedence over the agenda's. The
