@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using CYVETO.MileRio;
 
 namespace CYVETO.EDS.Akce
@@ -23,6 +24,17 @@ namespace CYVETO.EDS.Akce
             {
                 return "_eCil";
             }
+        }
+
+        #region vlastnosti (sloupce tabulky _eCil, první písmeno malé)
+        public DBGuid EProjekt_id { get; set; }
+        public DBInt PoradoveCislo { get; set; }
+        public DBString Cil { get; set; }
+        #endregion vlastnosti
+
+        public static List<cCil> LoadToList(DBGuid sId, string _where = null, CYVETODataCommunication.CYVETODataProviderParameters _addp = null)
+        {
+            return new cCil(sId).LoadToList<cCil>(_where, _addp);
         }
     }
 }

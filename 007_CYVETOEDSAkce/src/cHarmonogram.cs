@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using CYVETO.MileRio;
 
 namespace CYVETO.EDS.Akce
@@ -23,6 +24,21 @@ namespace CYVETO.EDS.Akce
             {
                 return "_eHarmonogram";
             }
+        }
+
+        #region vlastnosti (sloupce tabulky _eHarmonogram, první písmeno malé)
+        public DBGuid EProjekt_id { get; set; }
+        public DBGuid EKodyHarmonogram_id { get; set; }
+        public DBInt PoradoveCislo { get; set; }
+        public DBDateTime DatumZahajeni { get; set; }
+        public DBDateTime DatumUkonceni { get; set; }
+        public DBString ZavaznostDatumZahajeni { get; set; }
+        public DBString ZavaznostDatumUkonceni { get; set; }
+        #endregion vlastnosti
+
+        public static List<cHarmonogram> LoadToList(DBGuid sId, string _where = null, CYVETODataCommunication.CYVETODataProviderParameters _addp = null)
+        {
+            return new cHarmonogram(sId).LoadToList<cHarmonogram>(_where, _addp);
         }
     }
 }

@@ -24,5 +24,11 @@ namespace CYVETO.EDS.Akce
                 return "_ePoznamka";
             }
         }
+
+        #region vlastnosti (sloupce tabulky _ePoznamka, první písmeno malé)
+        public DBGuid EProjekt_id { get; set; }
+        public DBInt PoradoveCislo { get; set; }
+        public DBString Poznamka { get; set; }
+        #endregion vlastnosti
     }
 }

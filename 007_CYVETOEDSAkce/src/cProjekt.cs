@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using CYVETO.MileRio;
 
 namespace CYVETO.EDS.Akce
@@ -69,5 +70,38 @@ namespace CYVETO.EDS.Akce
         public DBDateTime DatumVypracovani { get; set; }
         public DBDateTime DatumZapisu { get; set; }
         #endregion vlastnosti projektu
+
+        /// <summary>
+        /// Pokud je true, uloží se všechny záznamy projektu, i ty které se nezměnily.
+        /// </summary>
+        public bool UlozVsechno { get; set; }
+
+        /// <summary>
+        /// Účastník projektu, který se ukládá spolu s projektem.
+        /// </summary>
+        public cProjektUcastnik Ucastnik { get; set; }
+
+        /// <summary>
+        /// Řádek projektu z databáze pro uložení do souboru formuláře.
+        /// </summary>
+        public DataTable GetDataProUlozeniDoSouboru()
+        {
+            return cBaseDataCommunication.VratTabulkuZSQL(ID.ToString(), SQLObjectName, SessionId);
+        }
+
+        /// <summary>
+        /// Uloží projekt, jeho účastníka a připravené řádky formuláře (smazané nesou Deleted); vrací ID projektu.
+        /// </summary>
+        public string ServerSave(cHarmonogram[] harmonogramy, cParametr[] parametry, cCil[] cile, cBilance[] bilance, cIndikator[] indikatory, cPoznamka[] poznamky)
+        {
+            ServerSave();
+            if (Ucastnik != null)
+                Ucastnik.ServerSave();
+            foreach (SmallBaseObject[] radky in new SmallBaseObject[][] { harmonogramy, parametry, cile, bilance, indikatory, poznamky })
+                if (radky != null)
+                    foreach (SmallBaseObject radek in radky)
+                        radek.ServerSave();
+            return ID.ToString();
+        }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using CYVETO.MileRio;
 
 namespace CYVETO.EDS.Akce
@@ -23,6 +24,14 @@ namespace CYVETO.EDS.Akce
             {
                 return "_eProjektUcastnik";
             }
+        }
+
+        /// <summary>
+        /// Řádek účastníka z databáze pro uložení do souboru formuláře.
+        /// </summary>
+        public DataTable GetDataProUlozeniDoSouboru()
+        {
+            return cBaseDataCommunication.VratTabulkuZSQL(ID.ToString(), SQLObjectName, SessionId);
         }
     }
 }

@@ -360,17 +360,9 @@ namespace CYVETO.Client
 			{
 				fsd.AddToSeznam((System.Windows.Forms.Control)agenda.Seznam, uid);
 			}
-			else if (agenda.Seznam is System.Windows.Controls.Control)
+			else if (jeWpfControl(agenda.Seznam))
 			{
-				// WPF control se vloží přes ElementHost do UserControlu
-				var elementHostContol = new CYVETOElementHost();
-				// The ElementHost is wrapped in a UserControl because the frame takes a WinForms
-				// control.
-				var userControlPastice = new System.Windows.Forms.UserControl();
-				elementHostContol.Dock = DockStyle.Fill;
-				elementHostContol.Child = (System.Windows.UIElement)agenda.Seznam;
-				userControlPastice.Controls.Add(elementHostContol);
-				fsd.AddToSeznam(userControlPastice, uid);
+				addWpfToSeznam(fsd, agenda, uid);
 
 			}
 			else if (agenda.Seznam is IUlozAPridejKompatibility)
@@ -381,6 +373,28 @@ namespace CYVETO.Client
 			fsd.EndButtonClick += new AvSeznamMenu.ClickDelegate(ZavriAgenduSeVsimVsudy);
 			// From here on the agenda writes status text into its own frame.
 			agenda.ConnectionForStatusBar = fsd.StatusBar;
+		}
+
+		// Own methods, not inlined: the JIT loads the WPF libraries (System.Windows.Controls, ElementHost)
+		// only when a list is not a WinForms control, so WinForms agendas open where they are missing (Mono).
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private static bool jeWpfControl(object seznam)
+		{
+			return seznam is System.Windows.Controls.Control;
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private void addWpfToSeznam(AvFramesSeznamDetail fsd, PraAgenda agenda, string uid)
+		{
+			// WPF control se vloží přes ElementHost do UserControlu
+			var elementHostContol = new CYVETOElementHost();
+			// The ElementHost is wrapped in a UserControl because the frame takes a WinForms
+			// control.
+			var userControlPastice = new System.Windows.Forms.UserControl();
+			elementHostContol.Dock = DockStyle.Fill;
+			elementHostContol.Child = (System.Windows.UIElement)agenda.Seznam;
+			userControlPastice.Controls.Add(elementHostContol);
+			fsd.AddToSeznam(userControlPastice, uid);
 		}
 
 		private void addToDetail(PraAgenda agenda)
