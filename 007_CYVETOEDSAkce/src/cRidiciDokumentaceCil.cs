@@ -1,5 +1,4 @@
 using System;
-using System.Data;
 using CYVETO.MileRio;
 
 namespace CYVETO.EDS.Akce
@@ -8,10 +7,8 @@ namespace CYVETO.EDS.Akce
     /// Cíl projektu v řídicí dokumentaci.
     /// </summary>
     [Serializable]
-    public class cRidiciDokumentaceCil : CYVETO.EDS.Base.cIsprofinCommunication
+    public class cRidiciDokumentaceCil : cRidiciDokumentacePolozka
     {
-        private DBGuid eRidiciDokumentace_id;
-
         public cRidiciDokumentaceCil(DBGuid sId)
             : base(sId)
         {
@@ -20,27 +17,6 @@ namespace CYVETO.EDS.Akce
         public override string SQLObjectName
         {
             get { return "_eRidiciDokumentaceCil"; }
-        }
-
-        public override bool JeToModelovanyObjekt
-        {
-            get { return true; }
-        }
-
-        protected override void FillPropertiesFromDataRowAfterLoadMDA(DataRow dr)
-        {
-            eRidiciDokumentace_id = dr["eRidiciDokumentace_id"].ToString();
-        }
-
-        protected override void FillDataRowFromPropertiesBeforeSaveMDA(DataRow dr)
-        {
-            dr["eRidiciDokumentace_id"] = eRidiciDokumentace_id.Value;
-        }
-
-        public DBGuid ERidiciDokumentace_id
-        {
-            set { if (IsAccessWrite("eRidiciDokumentace_id")) eRidiciDokumentace_id = value; }
-            get { return IsAccessRead("eRidiciDokumentace_id") ? eRidiciDokumentace_id : DBGuid.AccessDeny; }
         }
     }
 }
