@@ -26,7 +26,7 @@ namespace EDSformular.Tests
         }
 
         /// <summary>Soubor formuláře s projektem, cílem, harmonogramem a oběma bilancemi.</summary>
-        private static string zapisSoubor()
+        internal static string zapisSoubor()
         {
             string adresar = Path.Combine(Path.GetTempPath(), "formwin-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(adresar);

@@ -22,27 +22,28 @@ namespace EDSformular.Tests
     public class StartTests
     {
         /// <summary>
-        /// The start as a user runs it without a file: startClass.Main on an STA thread (as [STAThread] Main runs);
-        /// the main window is read and closed from here, and Main must then return.
+        /// The start as a user runs it on a form file: startClass.Main on an STA thread (as [STAThread] Main runs);
+        /// the main window opens the main agenda of the list with the file's form; it is read and closed from
+        /// here, and Main must then return.
         /// </summary>
         [Fact]
-        public void StartShowsTheEDSMainWindowWithTheAgendaListAndEndsWhenItIsClosed()
+        public void StartOnAFileShowsTheEDSMainWindowWithTheFormAndEndsWhenItIsClosed()
         {
+            string soubor = FormWindowTests.zapisSoubor();
             MethodInfo main = typeof(startClass).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static);
-            Thread start = new Thread(() => main.Invoke(null, new object[] { new string[0] }));
+            // Idle comes from the main window's message loop only once its Load (the agenda list, then the main
+            // agenda with the file's form) is over: DoEvents inside the Load does not raise it.
+            ManualResetEvent nacteno = new ManualResetEvent(false);
+            EventHandler idle = (o, e) => nacteno.Set();
+            Thread start = new Thread(() => { Application.Idle += idle; main.Invoke(null, new object[] { new string[] { soubor } }); });
             start.SetApartmentState(ApartmentState.STA);
             start.Start();
 
-            MainMdiContainer okno = null;
-            for (int i = 0; i < 600 && okno == null; i++)
-            {
-                Thread.Sleep(100);
-                okno = Application.OpenForms.OfType<MainMdiContainer>().FirstOrDefault(f => f.Visible);
-            }
-            Assert.NotNull(okno);
-            Thread.Sleep(1000); // the window's Load (reading the agenda list) runs on the start thread
-
-            string text = null, postfix = null;
+            bool bezi = nacteno.WaitOne(60000);
+            Application.Idle -= idle;
+            Assert.True(bezi, "the main window's message loop did not start");
+            MainMdiContainer okno = Application.OpenForms.OfType<MainMdiContainer>().First();
+            string text = null, postfix = null, nazevProjektu = null;
             System.Drawing.Size velikost = default(System.Drawing.Size);
             int sirkaIkony = 0;
             bool menu = true, splash = true;
@@ -50,6 +51,8 @@ namespace EDSformular.Tests
             okno.Invoke(new Action(() =>
             {
                 text = okno.Text;
+                Control[] nazev = okno.Controls.Find("txtNazev", true);
+                nazevProjektu = nazev.Length == 0 ? null : nazev[0].Text;
                 velikost = okno.Size;
                 sirkaIkony = okno.Icon.Width;
                 menu = okno.Menu != null;
@@ -60,7 +63,8 @@ namespace EDSformular.Tests
             okno.BeginInvoke(new Action(okno.Close));
             Assert.True(start.Join(30000), "Main did not return after the main window was closed");
 
-            Assert.Equal("EDS", text);
+            Assert.Contains("EDS - Evidenční Dotační Systém", text);
+            Assert.Equal("Oprava školy", nazevProjektu);
             Assert.Equal(new System.Drawing.Size(1024, 768), velikost);
             Assert.Equal(32, sirkaIkony); // EDS\EDS_form.ico from Images, not IcoManager's 16 px fallback
             Assert.False(menu);

@@ -250,8 +250,9 @@ namespace CYVETO.MileRio
             return null;
         }
 
-        /// <summary>A WPF window of the agenda that is still open, else null.</summary>
-        public virtual System.Windows.Window ExistDependencyXaml()
+        /// <summary>A WPF window of the agenda that is still open, else null (dynamic, so that closing an agenda does not
+        /// load WPF where there is none, as under Mono).</summary>
+        public virtual dynamic ExistDependencyXaml()
         {
             return null;
         }
