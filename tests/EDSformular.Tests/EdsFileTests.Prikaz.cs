@@ -45,13 +45,48 @@ namespace EDSformular.Tests
         }
 
         [Fact]
-        public void CommandLineExportDoXMLThroughStartClassThenHotovo()
+        public void CommandLineModesThroughStartClassThenHotovo()
         {
             string soubor = novySoubor("prikaz.EDS");
             zapisFormular(soubor, Guid.NewGuid());
-            Assert.Null(spustRezim(soubor, "exportDoXML",
-                () => Assert.Equal(2, XDocument.Load(Path.ChangeExtension(soubor, ".xml")).Root.Elements("_eCil").Count())));
+            string xml = Path.ChangeExtension(soubor, ".xml");
+            Assert.Null(spustRezim(soubor, "exportDoXML", () => Assert.Equal(2, XDocument.Load(xml).Root.Elements("_eCil").Count())));
+
+            File.Delete(soubor);
+            Assert.Null(spustRezim(soubor, "exportDoSouboru", () => { }));
+            cDataFormu data = new cDataFormu();
+            data.SouborPracovni = soubor;
+            cFileDataEDS.Nacti(data);
+            Assert.Equal(2, data.VratTabulku("_eCil").Rows.Count);
+
+            byte[] obsah = File.ReadAllBytes(soubor);
+            File.Delete(xml);
+            Assert.Null(spustRezim(soubor, "importZeSouboru", () => { }));
+            Assert.Equal(obsah, File.ReadAllBytes(soubor));
+            Assert.False(File.Exists(xml));
+
             Assert.IsType<OnlyMessageBoxException>(spustRezim(novySoubor("chybi.EDS"), "exportDoXML", () => { }));
+        }
+
+        /// <summary>moveEDSFileToDocuments moves the file to Documents/CYVETO/EDSForm, then the window opens on the moved file.</summary>
+        [Fact]
+        public void MoveEDSFileToDocumentsMovesTheFileThenOpensTheFormOnIt()
+        {
+            string soubor = FormWindowTests.zapisSoubor();
+            string presun = Path.Combine(Path.GetDirectoryName(soubor), "presun-" + Guid.NewGuid().ToString("N") + ".EDS");
+            File.Move(soubor, presun);
+            string cil = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "CYVETO", "EDSForm", Path.GetFileName(presun));
+            try
+            {
+                string[] okno = StartTests.spustOkno(presun, "moveEDSFileToDocuments");
+                Assert.False(File.Exists(presun));
+                Assert.Equal("Oprava školy", okno[1]);
+                Assert.Equal(cil, okno[9]);
+            }
+            finally
+            {
+                File.Delete(cil);
+            }
         }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -6,6 +7,7 @@ using System.Windows.Forms;
 using System.Xml;
 using CYVETO.Client;
 using CYVETO.EDS.Akce;
+using CYVETO.EDS.Base;
 using CYVETO.MileRio;
 using CYVETO.Prizpusobeni;
 using CYVETO.WinControls.BasicForms;
@@ -22,58 +24,76 @@ namespace EDSformular.Tests
     public class StartTests
     {
         /// <summary>
-        /// The start as a user runs it on a form file: startClass.Main on an STA thread (as [STAThread] Main runs);
-        /// the main window opens the main agenda of the list with the file's form; it is read and closed from
-        /// here, and Main must then return.
+        /// Runs startClass.Main with the given command line as a new run of the program: in an application domain of
+        /// its own (its own statics and WinForms state, as a process has), on an STA thread (as [STAThread] Main runs).
+        /// A timer of that thread waits until the main window shows the form outside the window's Load (the Load, which
+        /// reads the agenda list and starts the main agenda, pumps messages, so the timer can tick inside it), reads
+        /// the window (see prectiOkno) and closes it; Main must then return.
         /// </summary>
+        internal static string[] spustOkno(params string[] args)
+        {
+            AppDomain domena = AppDomain.CreateDomain("start", null, AppDomain.CurrentDomain.SetupInformation);
+            try
+            {
+                domena.SetData("args", args);
+                Thread start = new Thread(() => domena.DoCallBack(spustVDomene));
+                start.SetApartmentState(ApartmentState.STA);
+                start.Start();
+                Assert.True(start.Join(90000), "Main did not return: the form did not open, or the window did not close");
+                string[] precteno = (string[])domena.GetData("precteno");
+                Assert.NotNull(precteno);
+                return precteno;
+            }
+            finally
+            {
+                AppDomain.Unload(domena);
+            }
+        }
+
+        private static void spustVDomene()
+        {
+            System.Windows.Forms.Timer casovac = new System.Windows.Forms.Timer() { Interval = 200 };
+            casovac.Tick += (o, e) =>
+            {
+                MainMdiContainer okno = Application.OpenForms.OfType<MainMdiContainer>().FirstOrDefault(f => f.Visible);
+                if (okno == null || okno.Controls.Find("txtNazev", true).Length == 0 || new StackTrace().ToString().Contains("MainMdiContainer_Load"))
+                    return;
+                casovac.Stop();
+                AppDomain.CurrentDomain.SetData("precteno", prectiOkno(okno));
+                okno.Close();
+            };
+            casovac.Start();
+            typeof(startClass).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static)
+                              .Invoke(null, new object[] { AppDomain.CurrentDomain.GetData("args") });
+        }
+
+        /// <summary>The window's title, project name, size, icon width, menu, splash, registry postfix, the class and
+        /// assembly of the list's first agenda and the form's working file.</summary>
+        private static string[] prectiOkno(MainMdiContainer okno)
+        {
+            XmlElement agenda = (XmlElement)Agendy.GetAgendyXMLFileZCache(Session.Current.ID).SelectSingleNode("/ROOT/MODUL/AGENDA");
+            return new[] { okno.Text, okno.Controls.Find("txtNazev", true)[0].Text, okno.Size.ToString(), okno.Icon.Width.ToString(),
+                (okno.Menu != null).ToString(), SplashScreen.IsShowed.ToString(), HlavniTrida.Instance.PostfixProUlozeniNastaveniDoRegistru,
+                agenda.GetAttribute("ClassName"), agenda.GetAttribute("AssemblyName"), caMain.DataFormu.SouborPracovni };
+        }
+
+        /// <summary>The start as a user runs it on a form file: the main window opens the main agenda of the list with the file's form.</summary>
         [Fact]
         public void StartOnAFileShowsTheEDSMainWindowWithTheFormAndEndsWhenItIsClosed()
         {
             string soubor = FormWindowTests.zapisSoubor();
-            MethodInfo main = typeof(startClass).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static);
-            // Idle comes from the main window's message loop only once its Load (the agenda list, then the main
-            // agenda with the file's form) is over: DoEvents inside the Load does not raise it.
-            ManualResetEvent nacteno = new ManualResetEvent(false);
-            EventHandler idle = (o, e) => nacteno.Set();
-            Thread start = new Thread(() => { Application.Idle += idle; main.Invoke(null, new object[] { new string[] { soubor } }); });
-            start.SetApartmentState(ApartmentState.STA);
-            start.Start();
+            string[] okno = spustOkno(soubor);
 
-            bool bezi = nacteno.WaitOne(60000);
-            Application.Idle -= idle;
-            Assert.True(bezi, "the main window's message loop did not start");
-            MainMdiContainer okno = Application.OpenForms.OfType<MainMdiContainer>().First();
-            string text = null, postfix = null, nazevProjektu = null;
-            System.Drawing.Size velikost = default(System.Drawing.Size);
-            int sirkaIkony = 0;
-            bool menu = true, splash = true;
-            XmlDocument seznam = null;
-            okno.Invoke(new Action(() =>
-            {
-                text = okno.Text;
-                Control[] nazev = okno.Controls.Find("txtNazev", true);
-                nazevProjektu = nazev.Length == 0 ? null : nazev[0].Text;
-                velikost = okno.Size;
-                sirkaIkony = okno.Icon.Width;
-                menu = okno.Menu != null;
-                splash = SplashScreen.IsShowed;
-                postfix = HlavniTrida.Instance.PostfixProUlozeniNastaveniDoRegistru;
-                seznam = Agendy.GetAgendyXMLFileZCache(Session.Current.ID);
-            }));
-            okno.BeginInvoke(new Action(okno.Close));
-            Assert.True(start.Join(30000), "Main did not return after the main window was closed");
-
-            Assert.Contains("EDS - Evidenční Dotační Systém", text);
-            Assert.Equal("Oprava školy", nazevProjektu);
-            Assert.Equal(new System.Drawing.Size(1024, 768), velikost);
-            Assert.Equal(32, sirkaIkony); // EDS\EDS_form.ico from Images, not IcoManager's 16 px fallback
-            Assert.False(menu);
-            Assert.False(splash);
-            Assert.Equal("EDSF", postfix);
-            Assert.NotNull(seznam);
-            XmlElement agenda = (XmlElement)seznam.SelectSingleNode("/ROOT/MODUL/AGENDA");
-            Assert.Equal("CYVETO.EDS.Akce.AgendaEDS", agenda.GetAttribute("ClassName"));
-            Assert.Equal("EDSformular", agenda.GetAttribute("AssemblyName"));
+            Assert.Contains("EDS - Evidenční Dotační Systém", okno[0]);
+            Assert.Equal("Oprava školy", okno[1]);
+            Assert.Equal(new System.Drawing.Size(1024, 768).ToString(), okno[2]);
+            Assert.Equal("32", okno[3]); // EDS\EDS_form.ico from Images, not IcoManager's 16 px fallback
+            Assert.Equal("False", okno[4]);
+            Assert.Equal("False", okno[5]);
+            Assert.Equal("EDSF", okno[6]);
+            Assert.Equal("CYVETO.EDS.Akce.AgendaEDS", okno[7]);
+            Assert.Equal("EDSformular", okno[8]);
+            Assert.Equal(soubor, okno[9]);
         }
 
         /// <summary>
