@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.IO;
 using System.Windows.Forms;
+using CYVETO.DataSets;
 using CYVETO.EDS.Akce;
 using CYVETO.EDS.Base;
 using CYVETO.MileRio;
@@ -12,19 +13,6 @@ namespace EDSformular.Tests
 {
     public class FormWindowTests
     {
-        private class Definice : IDefiniceAgendy
-        {
-            public string ID { get; set; }
-            public string Label { get; set; }
-            public string Description { get; set; }
-            public string Picture { get; set; }
-            public string AssemblyName { get; set; }
-            public string ClassName { get; set; }
-            public string IDNadrizenaAgenda { get; set; }
-            public string GuidProFrmWorking { get; set; }
-            public ParametryProAgendu Parms { get; set; }
-        }
-
         /// <summary>Soubor formuláře s projektem, cílem, harmonogramem a oběma bilancemi.</summary>
         internal static string zapisSoubor()
         {
@@ -69,7 +57,7 @@ namespace EDSformular.Tests
             caMain.Rok = 2025;
             caMain.DataFormu = new cDataFormu();
             caMain.DataFormu.SouborPracovni = soubor;
-            agenda = new AgendaEDS(new Definice() { ID = "AgendaEDS", Label = "EDS" });
+            agenda = new AgendaEDS(new AgendaItem() { ID = "AgendaEDS", Label = "EDS" });
             frmEDS frm = (frmEDS)agenda.Seznam;
             Form okno = new Form();
             okno.Controls.Add(frm);
