@@ -287,7 +287,7 @@ namespace CYVETO.DMS
                     // access is missing, the value is not null, is not the AccessDeny marker, and
                     // differs from the current value. Assigning null, AccessDeny or an equal value
                     // without write access is ignored silently.
-                    if (((!IsAccessWrite("nazev")) & (value != null) & (value != DBString.AccessDeny) & (!nazev.Equals(value))).IsTrue) throw new Exceptions.OnlyInformationException("Systém se pokouší nastavit vlastnost, na kterou nemá právo zápisu. (cDMSDatovyFormat/nazev)");
+                    if (((!IsAccessWrite("nazev")) & (value != null) & (value != DBString.AccessDeny) & (!nazev.Equals(value)))) throw new Exceptions.OnlyInformationException("Systém se pokouší nastavit vlastnost, na kterou nemá právo zápisu. (cDMSDatovyFormat/nazev)");
                     // Without write access the field keeps its old value, so a rejected write
                     // never changes the record.
                     if (IsAccessWrite("nazev")) nazev = value;
@@ -302,7 +302,7 @@ namespace CYVETO.DMS
             {
                 set
                 {
-                    if (((!IsAccessWrite("pripony")) & (value != null) & (value != DBString.AccessDeny) & (!pripony.Equals(value))).IsTrue) throw new Exceptions.OnlyInformationException("Systém se pokouší nastavit vlastnost, na kterou nemá právo zápisu. (cDMSDatovyFormat/pripony)");
+                    if (((!IsAccessWrite("pripony")) & (value != null) & (value != DBString.AccessDeny) & (!pripony.Equals(value)))) throw new Exceptions.OnlyInformationException("Systém se pokouší nastavit vlastnost, na kterou nemá právo zápisu. (cDMSDatovyFormat/pripony)");
                     if (IsAccessWrite("pripony")) pripony = value;
                 }
                 get { return IsAccessRead("pripony") ? pripony : DBString.AccessDeny; }
@@ -312,7 +312,7 @@ namespace CYVETO.DMS
             {
                 set
                 {
-                    if (((!IsAccessWrite("popis")) & (value != null) & (value != DBString.AccessDeny) & (!popis.Equals(value))).IsTrue) throw new Exceptions.OnlyInformationException("Systém se pokouší nastavit vlastnost, na kterou nemá právo zápisu. (cDMSDatovyFormat/popis)");
+                    if (((!IsAccessWrite("popis")) & (value != null) & (value != DBString.AccessDeny) & (!popis.Equals(value)))) throw new Exceptions.OnlyInformationException("Systém se pokouší nastavit vlastnost, na kterou nemá právo zápisu. (cDMSDatovyFormat/popis)");
                     if (IsAccessWrite("popis")) popis = value;
                 }
                 get { return IsAccessRead("popis") ? popis : DBString.AccessDeny; }
@@ -322,7 +322,7 @@ namespace CYVETO.DMS
             {
                 set
                 {
-                    if (((!IsAccessWrite("norma")) & (value != null) & (value != DBString.AccessDeny) & (!norma.Equals(value))).IsTrue) throw new Exceptions.OnlyInformationException("Systém se pokouší nastavit vlastnost, na kterou nemá právo zápisu. (cDMSDatovyFormat/norma)");
+                    if (((!IsAccessWrite("norma")) & (value != null) & (value != DBString.AccessDeny) & (!norma.Equals(value)))) throw new Exceptions.OnlyInformationException("Systém se pokouší nastavit vlastnost, na kterou nemá právo zápisu. (cDMSDatovyFormat/norma)");
                     if (IsAccessWrite("norma")) norma = value;
                 }
                 get { return IsAccessRead("norma") ? norma : DBString.AccessDeny; }
@@ -334,7 +334,7 @@ namespace CYVETO.DMS
                 {
                     // The same access rule as for the string properties, using the DBBool
                     // AccessDeny marker.
-                    if (((!IsAccessWrite("povolenyVystupni")) & (value != null) & (value != DBBool.AccessDeny) & (!povolenyVystupni.Equals(value))).IsTrue) throw new Exceptions.OnlyInformationException("Systém se pokouší nastavit vlastnost, na kterou nemá právo zápisu. (cDMSDatovyFormat/povolenyVystupni)");
+                    if (((!IsAccessWrite("povolenyVystupni")) & (value != null) & (value != DBBool.AccessDeny) & (!povolenyVystupni.Equals(value)))) throw new Exceptions.OnlyInformationException("Systém se pokouší nastavit vlastnost, na kterou nemá právo zápisu. (cDMSDatovyFormat/povolenyVystupni)");
                     if (IsAccessWrite("povolenyVystupni")) povolenyVystupni = value;
                 }
                 get { return IsAccessRead("povolenyVystupni") ? povolenyVystupni : DBBool.AccessDeny; }
@@ -344,7 +344,7 @@ namespace CYVETO.DMS
             {
                 set
                 {
-                    if (((!IsAccessWrite("povolenyPrijem")) & (value != null) & (value != DBBool.AccessDeny) & (!povolenyPrijem.Equals(value))).IsTrue) throw new Exceptions.OnlyInformationException("Systém se pokouší nastavit vlastnost, na kterou nemá právo zápisu. (cDMSDatovyFormat/povolenyPrijem)");
+                    if (((!IsAccessWrite("povolenyPrijem")) & (value != null) & (value != DBBool.AccessDeny) & (!povolenyPrijem.Equals(value)))) throw new Exceptions.OnlyInformationException("Systém se pokouší nastavit vlastnost, na kterou nemá právo zápisu. (cDMSDatovyFormat/povolenyPrijem)");
                     if (IsAccessWrite("povolenyPrijem")) povolenyPrijem = value;
                 }
                 get { return IsAccessRead("povolenyPrijem") ? povolenyPrijem : DBBool.AccessDeny; }
@@ -354,7 +354,7 @@ namespace CYVETO.DMS
             {
                 set
                 {
-                    if (((!IsAccessWrite("povolenyDS")) & (value != null) & (value != DBBool.AccessDeny) & (!povolenyDS.Equals(value))).IsTrue) throw new Exceptions.OnlyInformationException("Systém se pokouší nastavit vlastnost, na kterou nemá právo zápisu. (cDMSDatovyFormat/povolenyDS)");
+                    if (((!IsAccessWrite("povolenyDS")) & (value != null) & (value != DBBool.AccessDeny) & (!povolenyDS.Equals(value)))) throw new Exceptions.OnlyInformationException("Systém se pokouší nastavit vlastnost, na kterou nemá právo zápisu. (cDMSDatovyFormat/povolenyDS)");
                     if (IsAccessWrite("povolenyDS")) povolenyDS = value;
                 }
                 get { return IsAccessRead("povolenyDS") ? povolenyDS : DBBool.AccessDeny; }
@@ -365,7 +365,7 @@ namespace CYVETO.DMS
                 set
                 {
                     // The same access rule, using the DBDateTime AccessDeny marker.
-                    if (((!IsAccessWrite("platnostOd")) & (value != null) & (value != DBDateTime.AccessDeny) & (!platnostOd.Equals(value))).IsTrue) throw new Exceptions.OnlyInformationException("Systém se pokouší nastavit vlastnost, na kterou nemá právo zápisu. (cDMSDatovyFormat/platnostOd)");
+                    if (((!IsAccessWrite("platnostOd")) & (value != null) & (value != DBDateTime.AccessDeny) & (!platnostOd.Equals(value)))) throw new Exceptions.OnlyInformationException("Systém se pokouší nastavit vlastnost, na kterou nemá právo zápisu. (cDMSDatovyFormat/platnostOd)");
                     if (IsAccessWrite("platnostOd")) platnostOd = value;
                 }
                 get { return IsAccessRead("platnostOd") ? platnostOd : DBDateTime.AccessDeny; }
@@ -375,7 +375,7 @@ namespace CYVETO.DMS
             {
                 set
                 {
-                    if (((!IsAccessWrite("platnostDo")) & (value != null) & (value != DBDateTime.AccessDeny) & (!platnostDo.Equals(value))).IsTrue) throw new Exceptions.OnlyInformationException("Systém se pokouší nastavit vlastnost, na kterou nemá právo zápisu. (cDMSDatovyFormat/platnostDo)");
+                    if (((!IsAccessWrite("platnostDo")) & (value != null) & (value != DBDateTime.AccessDeny) & (!platnostDo.Equals(value)))) throw new Exceptions.OnlyInformationException("Systém se pokouší nastavit vlastnost, na kterou nemá právo zápisu. (cDMSDatovyFormat/platnostDo)");
                     if (IsAccessWrite("platnostDo")) platnostDo = value;
                 }
                 get { return IsAccessRead("platnostDo") ? platnostDo : DBDateTime.AccessDeny; }

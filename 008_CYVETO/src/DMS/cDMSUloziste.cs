@@ -246,7 +246,7 @@ namespace CYVETO.DMS
 				if (throwExc.AsBool())
 					throwExc = throwExc && !adresaUloziste.Equals(value);
 
-				if (throwExc.IsTrue())
+				if (throwExc.IsTrue)
 					throw new OnlyInformationException("Systém se pokouší nastavit vlastnost, na kterou nemá právo zápisu. (cDMSUloziste/adresaUloziste)");
 
 
@@ -280,7 +280,7 @@ namespace CYVETO.DMS
 				if (throwExc.AsBool())
 					throwExc = throwExc && !hesloPristupovehoUctu.Equals(value);
 
-				if (throwExc.IsTrue())
+				if (throwExc.IsTrue)
 					throw new OnlyInformationException("Systém se pokouší nastavit vlastnost, na kterou nemá právo zápisu. (cDMSUloziste/hesloPristupovehoUctu)");
 
 
@@ -312,7 +312,7 @@ namespace CYVETO.DMS
 				if (throwExc.AsBool())
 					throwExc = throwExc && !nazev.Equals(value);
 
-				if (throwExc.IsTrue())
+				if (throwExc.IsTrue)
 					throw new OnlyInformationException("Systém se pokouší nastavit vlastnost, na kterou nemá právo zápisu. (cDMSUloziste/nazev)");
 
 
@@ -343,7 +343,7 @@ namespace CYVETO.DMS
 				if (throwExc.AsBool())
 					throwExc = throwExc && !platnostOd.Equals(value);
 
-				if (throwExc.IsTrue())
+				if (throwExc.IsTrue)
 					throw new OnlyInformationException("Systém se pokouší nastavit vlastnost, na kterou nemá právo zápisu. (cDMSUloziste/platnostOd)");
 
 
@@ -374,7 +374,7 @@ namespace CYVETO.DMS
 				if (throwExc.AsBool())
 					throwExc = throwExc && !popis.Equals(value);
 
-				if (throwExc.IsTrue())
+				if (throwExc.IsTrue)
 					throw new OnlyInformationException("Systém se pokouší nastavit vlastnost, na kterou nemá právo zápisu. (cDMSUloziste/popis)");
 
 
@@ -405,7 +405,7 @@ namespace CYVETO.DMS
 				if (throwExc.AsBool())
 					throwExc = throwExc && !pristupovyUcet.Equals(value);
 
-				if (throwExc.IsTrue())
+				if (throwExc.IsTrue)
 					throw new OnlyInformationException("Systém se pokouší nastavit vlastnost, na kterou nemá právo zápisu. (cDMSUloziste/pristupovyUcet)");
 
 
@@ -436,7 +436,7 @@ namespace CYVETO.DMS
 				if (throwExc.AsBool())
 					throwExc = throwExc && !platnostDo.Equals(value);
 
-				if (throwExc.IsTrue())
+				if (throwExc.IsTrue)
 					throw new OnlyInformationException("Systém se pokouší nastavit vlastnost, na kterou nemá právo zápisu. (cDMSUloziste/platnostDo)");
 
 
@@ -468,7 +468,7 @@ namespace CYVETO.DMS
 				if (throwExc.AsBool())
 					throwExc = throwExc && !cDMSTypUloziste_id.Equals(value);
 
-				if (throwExc.IsTrue())
+				if (throwExc.IsTrue)
 					throw new OnlyInformationException("Systém se pokouší nastavit vlastnost, na kterou nemá právo zápisu. (cDMSUloziste/cDMSTypUloziste_id)");
 
 

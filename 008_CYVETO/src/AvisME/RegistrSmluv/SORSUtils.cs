@@ -235,6 +235,7 @@ namespace CYVETO.AvisME.RegistrSmluv
             private string _deliveryReportDataMessageID;
             private DateTime? _receiveDate;
             private DateTime? _publicationDate;
+            private bool _wasEnteredIDPredSendToRS;
 
             /// <summary>
             /// Deserialization constructor; the keys read here must match those written in
@@ -248,6 +249,30 @@ namespace CYVETO.AvisME.RegistrSmluv
                 this._deliveryReportDataMessageID = info.GetString("DeliveryReportDataMessageID");
                 this._receiveDate = (DateTime?)info.GetValue("ReceiveDate", typeof(DateTime?));
                 this._publicationDate = (DateTime?)info.GetValue("PublicationDate", typeof(DateTime?));
+                this._wasEnteredIDPredSendToRS = info.GetBoolean("WasEnteredIDPredSendToRS");
+            }
+
+            /// <summary>
+            /// Chyba zpracování jedné doručenky: číslo dokladu, ID odeslané zprávy a doručenky, čas doručení,
+            /// datum zveřejnění, zda už bylo zapsáno ID z registru smluv, a původní výjimka.
+            /// </summary>
+            public ProcessDataBoxDeliveryReportException(
+                string documentNumber,
+                string primeSentDataMessageID,
+                string deliveryReportDataMessageID,
+                DateTime? receiveDate,
+                DateTime? publicationDate,
+                bool wasEnteredIDPredSendToRS,
+                Exception mainException)
+                : base(mainException != null ? mainException.Message : null, mainException)
+            {
+                this._documentNumber = documentNumber;
+                this._primeSentDataMessageID = primeSentDataMessageID;
+                this._deliveryReportDataMessageID = deliveryReportDataMessageID;
+                this._receiveDate = receiveDate;
+                this._publicationDate = publicationDate;
+                this._wasEnteredIDPredSendToRS = wasEnteredIDPredSendToRS;
+                this._mainException = mainException;
             }
 
             //vyplnění dat ve vnitřní proměnné exception pro serializaci
@@ -260,6 +285,7 @@ namespace CYVETO.AvisME.RegistrSmluv
                 info.AddValue("DeliveryReportDataMessageID", this._deliveryReportDataMessageID);
                 info.AddValue("ReceiveDate", this._receiveDate);
                 info.AddValue("PublicationDate", this._publicationDate);
+                info.AddValue("WasEnteredIDPredSendToRS", this._wasEnteredIDPredSendToRS);
             }
 
 
@@ -300,6 +326,15 @@ namespace CYVETO.AvisME.RegistrSmluv
             {
                 get { return this._publicationDate; }
                 set { this._publicationDate = value; }
+            }
+
+            /// <summary>
+            /// Zda bylo ID z registru smluv zapsáno k exportu dřív, než zpracování selhalo.
+            /// </summary>
+            public bool WasEnteredIDPredSendToRS
+            {
+                get { return this._wasEnteredIDPredSendToRS; }
+                set { this._wasEnteredIDPredSendToRS = value; }
             }
         }
 

@@ -492,7 +492,7 @@ namespace CYVETO.AvisME.RegistrSmluv
                         #region Získání to idTabS
                         string idTabS = null;
                         cSORegistrSmluv.VazebniSloupec_id sloupec = exports[0].GetVazebniSloupec();
-                        Int32 data = exports[0].IdDokladu;
+                        Int32 data = Int32.Parse((string)exports[0].IdDokladu);
 
                         idTabS = cSORegistrSmluv.GetIdSORegistrSmluvZalozka(sloupec, data.ToString(), sessionId);
                         cSORegistrSmluv registrSmluvZalozka
@@ -811,7 +811,7 @@ namespace CYVETO.AvisME.RegistrSmluv
                                     #region Získání to idTabS
                                     string idTabS = null;
                                     cSORegistrSmluv.VazebniSloupec_id sloupec = exports[0].GetVazebniSloupec();
-                                    Int32 data = exports[0].IdDokladu;
+                                    Int32 data = Int32.Parse((string)exports[0].IdDokladu);
 
                                     sesId = sessionId;
                                     idTabS = cSORegistrSmluv.GetIdSORegistrSmluvZalozka(sloupec, data.ToString(), sesId);
