@@ -12,5 +12,7 @@ namespace CYVETO.EDS.Ciselniky
             get { return this.Text; }
             set { this.Text = value; }
         }
+
+        public string GuidProPravo { get; set; }
     }
 }

@@ -138,8 +138,8 @@ namespace CYVETO.EDS.Akce
         /// </summary>
         public override Type GetTypeOfEditForm()
         {
-            // Rows of this grid are edited in PanelProjektUcastnik.
-            return typeof(PanelProjektUcastnik);
+            // Rows of this grid are edited in PanelProjektUcastnikWPF.
+            return typeof(PanelProjektUcastnikWPF);
         }
 
         /// <summary>

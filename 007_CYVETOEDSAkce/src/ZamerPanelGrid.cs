@@ -5,7 +5,6 @@ using System;
 using System.Data;
 using CYVETO.EDS.Base;
 using System.Text;
-using CYVETO.WinControls.Delegates;
 
 
 namespace CYVETO.EDS.Akce
