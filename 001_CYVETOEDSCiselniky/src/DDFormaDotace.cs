@@ -12,7 +12,5 @@ namespace CYVETO.EDS.Ciselniky
             get { return this.Text; }
             set { this.Text = value; }
         }
-
-        public string GuidProPravo { get; set; }
     }
 }
