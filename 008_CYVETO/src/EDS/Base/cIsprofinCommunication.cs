@@ -53,6 +53,15 @@ namespace CYVETO.EDS.Base
             
         }
 
+        /// <summary>
+        /// Setter kódových tabulek (cKodyKapitola, cKodyKapitolaVazbaStredisko): převezme hodnotu
+        /// a přiřadí ji akcí setteru.
+        /// </summary>
+        protected void InvokeGet<T>(T value, Action prirazeni)
+        {
+            prirazeni();
+        }
+
         public bool ObnovitPoRollback
         {
             get
