@@ -3,6 +3,7 @@ namespace CYVETO.MileRio.Compression
 {
     public enum CompressionLevelEnum
     {
-        Level9
+        Level9,
+        Maximum
     }
 }

@@ -245,7 +245,7 @@ namespace CYVETO.MileRio
 
             Directory.CreateDirectory(insId);
 
-            Compression.ZipDecompress(zipSourceFile, insId );
+            Compression.Zip.ZipDecompress(zipSourceFile, insId );
             DataTable dt = null;
 
             if (File.Exists(insId + @"\CRCCompressor\fileDateTable.xml"))
@@ -268,7 +268,7 @@ namespace CYVETO.MileRio
             if (withDecrypt)
                 cph.DecryptFile(zipFile, zipFile);
 
-            Compression.ZipDecompress(zipFile ,destDir );
+            Compression.Zip.ZipDecompress(zipFile ,destDir );
 
             if (dt != null)
                 setFilesDate(destDir, dt);

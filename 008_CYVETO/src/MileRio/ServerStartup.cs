@@ -56,7 +56,7 @@ namespace CYVETO.MileRio
             }
             catch (Exception ex)
             {
-                CYVETOError.ZalogujExceptionANikdyNespadni(ex, "CYVETOError", "ZalogujExceptionANikdyNespadni");
+                CYVETOError.ZalogujExceptionANikdyNespadni(ex);
             }
         }
 

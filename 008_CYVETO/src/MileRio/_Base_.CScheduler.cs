@@ -43,7 +43,7 @@ namespace CYVETO.MileRio
                     // rethrown, so the job ends quietly.
                     if (!e2.Message.Contains("Uživatelský profil"))
                     {
-                        CYVETOError.ErrorLog(e2, null, Enviroment.ServerInfo.Now, metodyScheduleruProSpusteni.Target.GetType().Name, "", "", e2.GetType().ToString(), e2.ToString(), (string)null, "-", "", sessionId);
+                        CYVETOError.ErrorLog(e2, null, Enviroment.ServerInfo.Now, metodyScheduleruProSpusteni.Target.GetType().Name, "", "", e2.GetType().ToString(), e2.ToString(), (string)null, "-", "", sessionId, loginName, "-");
                         throw e2;
                     }
                 }

@@ -422,6 +422,37 @@ namespace CYVETO.MileRio
             }
         }
         /// <summary>
+        /// Stavová část Initialize pro start serveru (ServerStartup): tabulka aktivních uživatelů, objekt
+        /// stavového serveru a synchronizační časovač. Čítače a časované šablony spouští ServerStartup sám.
+        /// Sdílí příznaky s Initialize, takže proběhne nejvýš jednou.
+        /// </summary>
+        public static void InitializeStateServer()
+        {
+            if (Enviroment.BezimBezDatabaze)
+                return;
+            lock (typeof(CYVETO.MileRio.cActiveUsersStack))
+            {
+                if (probehlaInicializaceBezSessionID_begin)
+                    return;
+                probehlaInicializaceBezSessionID_begin = true;
+                try
+                {
+                    CYVETO.Sys.StateServer.InitializeTable(JmenoStateTabulky);
+                    CYVETO.Prizpusobeni.CYVETOAplication.Instance.SetStateServerObject(new CYVETO.Sys.StateServer());
+
+                    syncTimer.Elapsed += new ElapsedEventHandler(synchronize_timer);
+                    syncTimer.Interval = 180000; //3 minuty
+                    syncTimer.Enabled = true;
+                    syncTimer.Start();
+                }
+                finally
+                {
+                    probehlaInicializaceBezSessionID_finally = true;
+                }
+            }
+        }
+
+        /// <summary>
         /// init is cleared before avStartUp runs, so the startup step runs only for the first
         /// NewUser call after the process starts, even if it fails.
         /// </summary>

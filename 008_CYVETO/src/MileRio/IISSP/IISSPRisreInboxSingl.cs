@@ -15,14 +15,6 @@ namespace CYVETO.MileRio.IISSP
             DataTable resultDataTable = CYVETODataCommunication.GetDataTableFromDataStoreVS2010
                 ("cRSPInboxDavkaNoveId"
                 , sId
-                , null
-                , null
-                , null
-                , null
-                , false
-                , null
-                , null
-                , null
                 );
 
             // A null or empty result means no batch identifier could be produced, so the user gets

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using CYVETO.MileRio.Interfaces.Reports;
+using CYVETO.CYVETODiagramFramework.Primitives;
 
 namespace CYVETO.MileRio.RD
 {

@@ -4,6 +4,8 @@ using System.Diagnostics.CodeAnalysis;
 using System.Linq;
 using System.Xml.Serialization;
 using CYVETO.MileRio.Interfaces.Reports;
+using CYVETO.CYVETODiagramFramework.Interfaces;
+using CYVETO.CYVETODiagramFramework.Primitives;
 
 namespace CYVETO.MileRio.RD
 {
@@ -24,7 +26,7 @@ namespace CYVETO.MileRio.RD
 		public string TableName { get; set; }
 		public string TableAlias { get; set; }
 
-        [PropertiesCopier.PropertiesCopierItems(typeof(List<IRDDataSourceColumn>), typeof(IRDDataSourceColumn), typeof(RDDataSourceColumnBusiness))]
+        [PropertiesCopierItems(typeof(List<IRDDataSourceColumn>), typeof(IRDDataSourceColumn), typeof(RDDataSourceColumnBusiness))]
 		[XmlIgnore]
 	    public IList<IRDDataSourceColumn> ColumnsToSelect { get; set; }
 

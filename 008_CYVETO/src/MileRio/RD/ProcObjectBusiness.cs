@@ -7,7 +7,7 @@ using System.Text;
 using System.Xml;
 using System.Xml.Serialization;
 using CYVETO.MileRio.Interfaces.Reports;
-using PropertiesCopier = CYVETO.MileRio.Collections.PropertiesCopier;
+using PropertiesCopier = CYVETO.MileRio.PropertiesCopier;
 
 namespace CYVETO.MileRio.RD
 {
@@ -27,7 +27,7 @@ namespace CYVETO.MileRio.RD
 		public string SqlName { get; set; }
 		public string SourceTableAlias { get; set; }
 
-        [PropertiesCopier.PropertiesCopierItems(typeof(List<IJoinObjectBusiness>), typeof(IJoinObjectBusiness), typeof(JoinObjectBusiness))]
+        [PropertiesCopierItems(typeof(List<IJoinObjectBusiness>), typeof(IJoinObjectBusiness), typeof(JoinObjectBusiness))]
 		[XmlIgnore]
 		public IList<IJoinObjectBusiness> JoinedTables { get; set; }
 		/// <summary>
@@ -40,7 +40,7 @@ namespace CYVETO.MileRio.RD
             set { JoinedTables = new ObservableCollection<IJoinObjectBusiness>(value.Cast<IJoinObjectBusiness>()); }
 		}
 
-        [PropertiesCopier.PropertiesCopierItems(typeof(List<IRDDataSourceColumn>), typeof(IRDDataSourceColumn), typeof(RDDataSourceColumnBusiness))]
+        [PropertiesCopierItems(typeof(List<IRDDataSourceColumn>), typeof(IRDDataSourceColumn), typeof(RDDataSourceColumnBusiness))]
 		[XmlIgnore]
 	    public IList<IRDDataSourceColumn> CustomSelectColumns { get; set; }
 

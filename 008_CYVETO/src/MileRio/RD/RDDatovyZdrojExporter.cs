@@ -12,6 +12,7 @@ namespace CYVETO.MileRio.RD
     {
         internal static string CryptKey = "YOUR_CRYPT_KEY";
         public const string XsdFileName = "RDDatovyZdroj.xsd";
+        public const string XmlSchemaNamespace = "http://xml.vendor.example/schemas/RDDatovyZdroj.xsd";
         private DBGuid sessionId;
         private cRDDatovyZdrojPuvod[] allDatovyZdrojPuvods;
         public static string Export(DBGuid sessionId, Guid[] cRDDatovyZdrojIDs)
@@ -49,7 +50,7 @@ namespace CYVETO.MileRio.RD
                                                         }).ToArray();
 
 
-            XNamespace ns = "http://xml.vendor.example/schemas/RDDatovyZdroj.xsd";
+            XNamespace ns = XmlSchemaNamespace;
             String rootElementName = "RDDatovyZdrojs";
             // Tables are added after initialization under the root element, in the order they are
             // written into the document.

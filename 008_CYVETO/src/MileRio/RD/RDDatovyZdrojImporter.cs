@@ -22,8 +22,8 @@ namespace CYVETO.MileRio.RD
             sessionId,
             data,
             RDDatovyZdrojExporter.XmlSchemaNamespace,
-            RDBaseExporter.GetFullXsdResourcePath(RDDatovyZdrojExporter.XsdFilename),
-            RDDatovyZdrojExporter.XsdFilename,
+            RDBaseExporter.GetFullXsdResourcePath(RDDatovyZdrojExporter.XsdFileName),
+            RDDatovyZdrojExporter.XsdFileName,
             RDDatovyZdrojExporter.CryptKey,
             "Protokol o průběhu importu datových zdrojů.", "RDDatovyZdrojs");
         }
@@ -57,7 +57,7 @@ namespace CYVETO.MileRio.RD
             // A stored column is obsolete when no imported column has the same SQL name on the
             // same data source. If the import has no user columns, nothing is loaded here, so no
             // column is deleted.
-            cRDDatovyZdrojSloupec[] dbDatovyZdrojSloupecsToDelete = dbDatovyZdrojSloupec.Where(dbS => !datovyZdrojSloupecs.Any(s => (s.NazevSql == dbS.NazevSql && s.CRDDatovyZdroj_id == dbS.CRDDatovyZdroj_id).ToBoolean())).ToArray();
+            cRDDatovyZdrojSloupec[] dbDatovyZdrojSloupecsToDelete = dbDatovyZdrojSloupec.Where(dbS => !datovyZdrojSloupecs.Any(s => (s.NazevSql == dbS.NazevSql && s.CRDDatovyZdroj_id == dbS.CRDDatovyZdroj_id))).ToArray();
 
             IEnumerable<cRDDatovyZdrojSloupecUzivatel> foreignReferencedSloupecUzivatel;
             if (dbDatovyZdrojSloupecsToDelete.Any())

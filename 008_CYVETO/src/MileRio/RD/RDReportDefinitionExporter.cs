@@ -25,7 +25,7 @@ namespace CYVETO.MileRio.RD
         {
             this.sessionId = sessionId;
 
-            XNamespace xmlns = RDReportDefinitions.Namespace;
+            XNamespace xmlns = "http://xml.reports.example/schemas/RDReportDefinition.xsd";
             const string rootName = "RDReportDefinitions";
 
             // Must run before any addTable call, since it creates the document root and loads the

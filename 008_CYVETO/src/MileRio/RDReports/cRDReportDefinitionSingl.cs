@@ -40,7 +40,7 @@ namespace CYVETO.MileRio.RDReports
             tmp.RDDatovyZdroj = source.RDDatovyZdroj;
             tmp.Groups = new List<IGroup>(source.RDGroupDefinitions);
             tmp.Columns = new List<IColumn>(source.RDColumnDefinitions);
-            source.RDReportDefinition.Copy(destination);
+            tmp.Copy(destination);
             return destination;
         }
 
@@ -307,7 +307,7 @@ namespace CYVETO.MileRio.RDReports
                             new CYVETO.Sestavy.GeneralReportRdlc.SectionGroupFooter(),
                             new CYVETO.Sestavy.GeneralReportRdlc.SectionGroupHeader(),
                             tmp.Aggregate,
-                            tmp.SortDirection));
+                            tmp.SortDirection, null, true));
             }
 
             if (_generalReportRdlc.HideDuplicate)

@@ -300,7 +300,7 @@ namespace CYVETO.MileRio.RDReports
             {
                 // The inner file keeps the original extension; only the outer attachment becomes
                 // .zip.
-                report.Attachment = Compression.CreateZipFromStream(new MemoryStream(report.Attachment), name + fileExtension, COMPRESSION_LEVEL);
+                report.Attachment = Compression.Zip.CreateZipFromStream(new MemoryStream(report.Attachment), name + fileExtension, COMPRESSION_LEVEL);
                 fileExtension = ".zip";
                 mediaType = "application/zip";
             }

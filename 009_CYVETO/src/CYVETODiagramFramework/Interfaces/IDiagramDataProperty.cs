@@ -1,0 +1,13 @@
+namespace CYVETO.CYVETODiagramFramework.Interfaces
+{
+    /// <summary>
+    /// Sloupec tabulky v diagramu datového zdroje.
+    /// </summary>
+    public interface IDiagramDataProperty
+    {
+        string Name { get; set; }
+        string Caption { get; set; }
+        string DesignerCaption { get; }
+        string ColumnAlias { get; set; }
+    }
+}
