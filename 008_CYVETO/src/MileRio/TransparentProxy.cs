@@ -327,11 +327,11 @@ namespace CYVETO.MileRio {
         /// </summary>
         public static CYVETO.MileRio.Interfaces.Reports.IReportDesign NactiReportDesignZDb(CYVETO.MileRio.RDReports.cRDReportDefinition source, CYVETO.MileRio.Interfaces.Reports.IReportDesign destination) {
             if (CYVETO.Sys.AvTrace.OnlyOneProxy) {
-                return (CYVETO.MileRio.Interfaces.Reports.IReportDesign)CallProcedure.Invoke(typeof(CYVETO.MileRio.RDReports.cRDReportDefinitionSingl),"NactiReportDesignZDb",new object[] {source, destination});
+                return (CYVETO.MileRio.Interfaces.Reports.IReportDesign)CallProcedure.Invoke(typeof(CYVETO.MileRio.RDReports.cRDReportDefinitionSingl),"CopyReportDesign",new object[] {source, destination});
             }
             else {
                 CYVETO.MileRio.RDReports.cRDReportDefinitionSingl cRDReportDefinitionSingl_Const = new CYVETO.MileRio.RDReports.cRDReportDefinitionSingl();
-                return cRDReportDefinitionSingl_Const.NactiReportDesignZDb(source, destination);
+                return cRDReportDefinitionSingl_Const.CopyReportDesign(source, destination);
             }
         }
     }
@@ -441,11 +441,11 @@ namespace CYVETO.MileRio {
         }
         public static bool Authenticate(string identityEntry) {
             if (CYVETO.Sys.AvTrace.OnlyOneProxy) {
-                return (bool)CallProcedure.Invoke(typeof(CYVETO.Rights.cOverHesloSingl),"Authenticate",new object[] {identityEntry});
+                return (bool)CallProcedure.Invoke(typeof(CYVETO.Rights.cOverHesloSingl),"Authenticate",new object[] {identityEntry, null, null, false});
             }
             else {
                 CYVETO.Rights.cOverHesloSingl cOverHesloSingl_Const = new CYVETO.Rights.cOverHesloSingl();
-                return cOverHesloSingl_Const.Authenticate(identityEntry);
+                return cOverHesloSingl_Const.Authenticate(identityEntry, null, null, false);
             }
         }
         /// <summary>

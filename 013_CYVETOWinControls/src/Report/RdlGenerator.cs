@@ -7,7 +7,8 @@ using System.Xml.Serialization;
 
 
 
-using CYVETO.WinControls.Report.Rdl2008;
+using Rdl2008;
+using CYVETO.MileRio.RDReports;
 using CYVETO.MileRio.Interfaces.Reports;
 
 namespace CYVETO.WinControls.Report

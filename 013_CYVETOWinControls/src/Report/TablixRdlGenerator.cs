@@ -3,7 +3,8 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Linq;
-using CYVETO.WinControls.Report.Rdl2008;
+using Rdl2008;
+using CYVETO.MileRio.RDReports;
 using CYVETO.Sestavy;
 
 namespace CYVETO.WinControls.Report
@@ -1016,11 +1017,11 @@ namespace CYVETO.WinControls.Report
             }
             else
             {
-                if (groupDefinition.SortDirection.Equals(Sestavy.GeneralReportRdlc.SortDirection.Asc))
+                if (groupDefinition.SortDirection.Equals(Sestavy.GeneralReportRdlc.SortDirection.Ascending))
                 {
                     sortExpressionType_Expression.Items = new object[] { "=Fields!" + keys[index] + ".Value", SortExpressionTypeDirection.Ascending };
                 }
-                else if (groupDefinition.SortDirection.Equals(Sestavy.GeneralReportRdlc.SortDirection.Desc))
+                else if (groupDefinition.SortDirection.Equals(Sestavy.GeneralReportRdlc.SortDirection.Descending))
                 {
                     sortExpressionType_Expression.Items = new object[] { "=Fields!" + keys[index] + ".Value", SortExpressionTypeDirection.Descending };
                 }
@@ -1118,11 +1119,11 @@ namespace CYVETO.WinControls.Report
                     {
                         SortExpressionType sortExpressionType = new SortExpressionType();
 
-                        if (sortDir.Equals(Sestavy.GeneralReportRdlc.SortDirection.Asc))
+                        if (sortDir.Equals(Sestavy.GeneralReportRdlc.SortDirection.Ascending))
                         {
                             sortExpressionType.Items = new object[] { "=Fields!" + columnName + ".Value", SortExpressionTypeDirection.Ascending };
                         }
-                        else if (sortDir.Equals(Sestavy.GeneralReportRdlc.SortDirection.Desc))
+                        else if (sortDir.Equals(Sestavy.GeneralReportRdlc.SortDirection.Descending))
                         {
                             sortExpressionType.Items = new object[] { "=Fields!" + columnName + ".Value", SortExpressionTypeDirection.Descending };
                         }

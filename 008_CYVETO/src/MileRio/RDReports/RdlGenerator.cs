@@ -7,6 +7,7 @@ using System.Linq;
 using System.Xml.Serialization;
 using CYVETO.Sestavy;
 using CYVETO.MileRio.Interfaces.Reports;
+using Rdl2008;
 
 namespace CYVETO.MileRio.RDReports
 {

@@ -141,7 +141,7 @@ namespace CYVETO.MileRio.RDReports
         /// <returns></returns>
         private IRdlGenerator getReportDesignFromWinControls()
         {
-            var assembly = System.Reflection.Assembly.Load("WinControls");
+            var assembly = typeof(IRdlGenerator).Assembly; // WinControls se překládá do téhož assembly
             Type generatorType = assembly.GetType("CYVETO.WinControls.Report.RdlGenerator");
 
             IRdlGenerator rdlGenerator = (IRdlGenerator)Activator.CreateInstance(generatorType);
