@@ -17,9 +17,23 @@ namespace CYVETO.MileRio.Excel
             Value = value;
         }
 
-        public string Value { get; set; }
+        /// <summary>
+        /// Hodnota buňky: text, číslo, datum nebo DB typ (do Excelu se zapíše jako text).
+        /// </summary>
+        public object Value { get; set; }
 
         public string Formula { get; set; }
+
+        public bool HasFormula
+        {
+            get { return !string.IsNullOrEmpty(Formula); }
+        }
+
+        private CYVETOFormat format = new CYVETOFormat();
+        public CYVETOFormat Format
+        {
+            get { return format; }
+        }
 
         private CYVETOFont font = new CYVETOFont();
         public CYVETOFont Font

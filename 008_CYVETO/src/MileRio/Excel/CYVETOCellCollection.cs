@@ -1,28 +1,38 @@
 using System;
-using System.Collections.Generic;
+using System.Collections;
 
 namespace CYVETO.MileRio.Excel
 {
     /// <summary>
-    /// The cells of a sheet or of a block of cells: by zero-based row and column, by Excel address ("AM1"), and a
-    /// block placed into a range ("A3", "AT3") from its top left cell.
+    /// The cells of a sheet or of a block of cells, as rows (CYVETORow) by zero-based row number: by zero-based row
+    /// and column, by Excel address ("AM1"), and a block placed into a range ("A3", "AT3") from its top left cell.
     /// </summary>
     [Serializable]
     public class CYVETOCellCollection
     {
-        private Dictionary<Tuple<int, int>, CYVETOCell> cells = new Dictionary<Tuple<int, int>, CYVETOCell>();
+        private SortedList rows = new SortedList();
+        public SortedList Rows
+        {
+            get { return rows; }
+        }
+
+        public IDictionaryEnumerator GetEnumerator()
+        {
+            return rows.GetEnumerator();
+        }
+
+        private CYVETORow row(int row)
+        {
+            CYVETORow r = (CYVETORow)rows[row];
+            if (r == null)
+                rows[row] = r = new CYVETORow();
+            return r;
+        }
 
         public CYVETOCell this[int row, int column]
         {
-            get
-            {
-                CYVETOCell cell;
-                var key = Tuple.Create(row, column);
-                if (!cells.TryGetValue(key, out cell))
-                    cells[key] = cell = new CYVETOCell();
-                return cell;
-            }
-            set { cells[Tuple.Create(row, column)] = value; }
+            get { return this.row(row)[column]; }
+            set { this.row(row)[column] = value; }
         }
 
         public CYVETOCell this[string address]
@@ -37,8 +47,9 @@ namespace CYVETO.MileRio.Excel
             {
                 int r, c;
                 CYVETOExcelTool.RowAndColumnFromPosition(from, out r, out c);
-                foreach (var cell in value.cells)
-                    this[r - 1 + cell.Key.Item1, c - 1 + cell.Key.Item2] = cell.Value;
+                foreach (DictionaryEntry radek in value.rows)
+                    foreach (DictionaryEntry bunka in ((CYVETORow)radek.Value).Cells)
+                        this[r - 1 + (int)radek.Key, c - 1 + (int)bunka.Key] = (CYVETOCell)bunka.Value;
             }
         }
     }

@@ -33,6 +33,22 @@ namespace CYVETO.MileRio.Excel
         }
 
         /// <summary>
+        /// Uvolní COM objekt Excelu, aby proces Excelu nezůstal viset.
+        /// </summary>
+        public static void ReleaseObject(object obj)
+        {
+            try
+            {
+                if (obj != null && System.Runtime.InteropServices.Marshal.IsComObject(obj))
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(obj);
+            }
+            finally
+            {
+                GC.Collect();
+            }
+        }
+
+        /// <summary>
         /// Data setu jako sešit Excelu ve formátu XML Spreadsheet 2003: každá tabulka jeden list, v prvním řádku
         /// názvy sloupců, čísla jako Number, data jako DateTime, ostatní jako String; NULL je prázdná buňka.
         /// </summary>
