@@ -33,7 +33,7 @@ namespace CYVETO.MileRio.RD
         {
             if (string.IsNullOrWhiteSpace(expression))
                 return true;
-            string bezRetezcu = retezce.Replace(expression, "''");
+            string bezRetezcu = retezce.Replace(expression, " 0 ");
             if (bezRetezcu.Contains("'") || bezRetezcu.Contains(";") || bezRetezcu.Contains("--") || bezRetezcu.Contains("/*"))
                 return false;
 
