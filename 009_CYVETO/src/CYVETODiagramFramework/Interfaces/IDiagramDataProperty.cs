@@ -3,11 +3,10 @@ namespace CYVETO.CYVETODiagramFramework.Interfaces
     /// <summary>
     /// Sloupec tabulky v diagramu datového zdroje.
     /// </summary>
-    public interface IDiagramDataProperty
+    public interface IDiagramDataProperty : IDiagramCustomDataProperty
     {
         string Name { get; set; }
         string Caption { get; set; }
         string DesignerCaption { get; }
-        string ColumnAlias { get; set; }
     }
 }

@@ -1,7 +1,6 @@
 using System;
 using System.Xml.Serialization;
 using CYVETO.CYVETODiagramFramework.Interfaces;
-using CYVETO.XAMLControls.Localization;
 using CYVETO.XAMLControls.Reports.Controls;
 
 namespace CYVETO.MileRio.RD.Data

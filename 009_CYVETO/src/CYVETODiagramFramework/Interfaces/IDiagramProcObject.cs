@@ -1,0 +1,9 @@
+namespace CYVETO.CYVETODiagramFramework.Interfaces
+{
+    /// <summary>
+    /// Hlavní (zdrojová) tabulka diagramu, ke které se připojují další tabulky.
+    /// </summary>
+    public interface IDiagramProcObject : IDiagramBaseObject
+    {
+    }
+}
