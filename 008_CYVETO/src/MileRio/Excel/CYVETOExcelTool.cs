@@ -59,6 +59,7 @@ namespace CYVETO.MileRio.Excel
             doc.AppendChild(doc.CreateXmlDeclaration("1.0", "utf-8", null));
             doc.AppendChild(doc.CreateProcessingInstruction("mso-application", "progid=\"Excel.Sheet\""));
             XmlElement workbook = doc.CreateElement("Workbook", ss);
+            workbook.SetAttribute("xmlns:ss", ss);
             doc.AppendChild(workbook);
             XmlElement styles = (XmlElement)workbook.AppendChild(doc.CreateElement("Styles", ss));
             XmlElement datum = (XmlElement)styles.AppendChild(doc.CreateElement("Style", ss));
