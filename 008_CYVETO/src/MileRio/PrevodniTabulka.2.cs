@@ -1237,6 +1237,32 @@ namespace CYVETO.MileRio
 		        }
 			}
         }
+        public class cESSSpis
+        {
+            public cESSSpis()
+            {
+            }
+
+            /// <summary>
+            /// Processing state of a file (spis); the picker offers the unresolved ones.
+            /// </summary>
+            public struct Stav
+            {
+               /// <summary>
+               /// N
+               /// </summary>
+               public static string Nevyrizeny { get { return "N"; } }
+
+               public static string VratNazev(string zkratka)
+                {
+                    switch (zkratka)
+                    {
+                        case "N": return "Nevyřízený";
+                        default: return "";
+                    }
+                }
+            }
+        }
         public class cFaCleneniDPH
         {
             public cFaCleneniDPH()

@@ -20,7 +20,11 @@ namespace CYVETO.XAMLControls.Custom
         public DropDownSeznam DDItems
         {
             get { return ddItems; }
-            set { ddItems = value; }
+            set
+            {
+                ddItems = value;
+                comboBox.ItemsSource = value == null ? null : value.Polozky;
+            }
         }
 
         public string Kod
