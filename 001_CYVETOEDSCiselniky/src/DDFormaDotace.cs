@@ -1,16 +1,11 @@
-using System.Windows.Forms;
+using CYVETO.WinControls.Custom;
 
 namespace CYVETO.EDS.Ciselniky
 {
     /// <summary>
     /// Výběr formy poskytnutí dotace; Kod je kód vybrané formy.
     /// </summary>
-    public class DDFormaDotace : ComboBox
+    public class DDFormaDotace : DropDownComboBox
     {
-        public string Kod
-        {
-            get { return this.Text; }
-            set { this.Text = value; }
-        }
     }
 }
