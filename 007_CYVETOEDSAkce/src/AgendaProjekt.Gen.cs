@@ -136,7 +136,7 @@ namespace CYVETO.EDS.Akce
         /// </summary>
         public override Type GetTypeOfEditForm()
         {
-            return typeof(PanelProjektTest);
+            return typeof(frmProjektTest);
         }
         /// <summary>
         /// Each call returns a new cProjekt tied to the current session ID.

@@ -23,7 +23,7 @@ namespace CYVETO.EDS.Akce
         #endregion
 
         /// <summary>
-        /// Opens records in frmProjekt rather than the generated PanelProjektTest.
+        /// Opens records in frmProjekt rather than the generated frmProjektTest.
         /// </summary>
         public override Type GetTypeOfEditForm()
         {

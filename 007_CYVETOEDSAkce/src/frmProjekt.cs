@@ -28,11 +28,11 @@ namespace CYVETO.EDS.Akce
         protected override void AdjustControls()
         {
             base.AdjustControls();
-            PanelProjektTest panel = new PanelProjektTest();
-            // Each content control gets its own PanelProjektTest instance, because a control can
+            frmProjektTest panel = new frmProjektTest(Agenda);
+            // Each content control gets its own frmProjektTest instance, because a control can
             // have only one parent.
             contentProjekt.CYVETOAddControl(panel);
-            contentHarmonogram.CYVETOAddControl(new PanelProjektTest());
+            contentHarmonogram.CYVETOAddControl(new frmProjektTest(Agenda));
 			
             ucProGrid grid = new ucProGrid();
             GridPredek panelBylo = new GridPredek();
