@@ -1,0 +1,13 @@
+namespace CYVETO.EDS.Ciselniky
+{
+    /// <summary>
+    /// Číselník kódů bank.
+    /// </summary>
+    public class ciselnikKodyBanky : CiselnikEDSFormular
+    {
+        public ciselnikKodyBanky()
+            : base("_eKodyBanky", "kodBanky", "nazev")
+        {
+        }
+    }
+}
