@@ -208,7 +208,7 @@ namespace CYVETO.EDS.Akce {
         
         protected override void AddEventsToControls() {
             base.AddEventsToControls();
-            this.txtKodyka_id.AfterKeyChangeEvent += new CYVETO.WinControls.Custom.AvCiselnik.KeyChangeEventHandler(this.txtKodyka_id_AfterKeyChangeEvent);
+            this.txtKodyka_id.AfterKeyChangeEvent += new CYVETO.WinControls.Custom.KeyChangeEventHandler(this.txtKodyka_id_AfterKeyChangeEvent);
         }
         
         protected override void AfterDataDoFormu(CYVETO.XAMLControls.BasicForms.DataDoFormuPoAkciEnum poAkci) {
