@@ -160,6 +160,7 @@ namespace CYVETO.EDS.Akce
  		/// Holds the paging settings for a load; PageNumber and RowsPerPage in the where parameters
  		/// are separate from it.
  		/// </summary>
+ 		DataPaging paging;
  		public DataPaging Paging { get { return paging; } set { paging = value; } }
       
 
