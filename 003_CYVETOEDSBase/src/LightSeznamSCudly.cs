@@ -505,9 +505,9 @@ namespace CYVETO.EDS.Base
 		/// The agenda menu is remembered so it can be restored after leaving search mode. Its item
 		/// with UID "OPRAV" becomes the grid's double-click action.
 		/// </summary>
-		public override ContextMenuStrip ContextMenuStrip
+		public override ContextMenu ContextMenu
 		{
-			get{return base.ContextMenuStrip;}
+			get{return base.ContextMenu;}
 			set
 			{
 				if(value is GridContextMenu)
@@ -525,7 +525,7 @@ namespace CYVETO.EDS.Base
 				}
 				// While in search mode, the visible menu stays the search menu. The agenda menu is
 				// only stored.
-				if(!isSeachCriteria) base.ContextMenuStrip = value;
+				if(!isSeachCriteria) base.ContextMenu = value;
 			}
 		}
 		
@@ -550,9 +550,9 @@ namespace CYVETO.EDS.Base
 				if(value) 
 				{
 					if(localMenuVyhledavani == null) createLocalMenu();
-					base.ContextMenuStrip = localMenuVyhledavani;
+					base.ContextMenu = localMenuVyhledavani;
 				}
-				else base.ContextMenuStrip = localMenuZAgendy;
+				else base.ContextMenu = localMenuZAgendy;
 			}
 		}
 		
