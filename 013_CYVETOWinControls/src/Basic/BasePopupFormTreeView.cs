@@ -3,11 +3,7 @@ using System.Windows.Forms;
 using CYVETO.WinControls.Custom;
 using System.Data;
 using CYVETO.MileRio.Security;
-using CYVETO.Doc.Sign;
-using CYVETO.Doc.Common;
 using System.Management;
-using CYVETO.CYVETOClasses;
-using CYVETO.Sys.Metric;
 using CYVETO.WinControls.Agendy;
 using System.Linq;
 
