@@ -5,9 +5,9 @@ namespace CYVETO.EDS.Ciselniky
     /// <summary>
     /// Výběr formy poskytnutí dotace; Kod je kód vybrané formy.
     /// </summary>
-    public class DDFormaDotace : ComboBox
+    public class DDFormaDotace : CYVETO.WinControls.Custom.DropDownComboBox
     {
-        public string Kod
+        public new string Kod
         {
             get { return this.Text; }
             set { this.Text = value; }
