@@ -244,7 +244,7 @@ namespace CYVETO.WinControls.Ciselniky
                     AddPopupColumn("cislo", "Číslo", 250);
                     AddPopupColumn("nazev", "Název", 200);
 
-                    AfterKeyChangeEvent += new AvCiselnik.KeyChangeEventHandler(CiselnikStredisko_AfterKeyChangeEvent);
+                    AfterKeyChangeEvent += new KeyChangeEventHandler(CiselnikStredisko_AfterKeyChangeEvent);
                     // Must run last, because it calls Init with the SQL object name after all
                     // parameters and columns are in place.
                     NastavSqlObjectName("cStredisko");
@@ -284,7 +284,7 @@ namespace CYVETO.WinControls.Ciselniky
                         IDProCache = "cStredisko";
                         AddPopupColumn("cislo", "Číslo", 250);
                         AddPopupColumn("nazev", "Název", 200);
-                        AfterKeyChangeEvent += new AvCiselnik.KeyChangeEventHandler(CiselnikStredisko_AfterKeyChangeEvent);
+                        AfterKeyChangeEvent += new KeyChangeEventHandler(CiselnikStredisko_AfterKeyChangeEvent);
                         NastavSqlObjectName("cStredisko");
                     }
                 }

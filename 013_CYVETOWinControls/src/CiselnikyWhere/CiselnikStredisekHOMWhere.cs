@@ -309,7 +309,7 @@ namespace CYVETO.WinControls.CiselnikyWhere
             this.txtOdHOM.TabIndex = 3;
             this.txtOdHOM.WHEre = null;
             this.txtOdHOM.AfterTextChanged += new System.EventHandler(this.txtOdStredisko_AfterTextChanged);
-            this.txtOdHOM.AfterKeyChangeEvent += new CYVETO.WinControls.Custom.AvCiselnik.KeyChangeEventHandler(this.txtOd_AfterKeyChangeEvent);
+            this.txtOdHOM.AfterKeyChangeEvent += new CYVETO.WinControls.Custom.KeyChangeEventHandler(this.txtOd_AfterKeyChangeEvent);
             // 
             // txtDoHOM
             // 
@@ -327,7 +327,7 @@ namespace CYVETO.WinControls.CiselnikyWhere
             this.txtDoHOM.TabIndex = 4;
             this.txtDoHOM.WHEre = null;
             this.txtDoHOM.AfterTextChanged += new System.EventHandler(this.txtOdStredisko_AfterTextChanged);
-            this.txtDoHOM.AfterKeyChangeEvent += new CYVETO.WinControls.Custom.AvCiselnik.KeyChangeEventHandler(this.txtOd_AfterKeyChangeEvent);
+            this.txtDoHOM.AfterKeyChangeEvent += new CYVETO.WinControls.Custom.KeyChangeEventHandler(this.txtOd_AfterKeyChangeEvent);
             // 
             // lblOdDoHOM
             // 
@@ -369,7 +369,7 @@ namespace CYVETO.WinControls.CiselnikyWhere
             this.txtDoStredisko.TabIndex = 1;
             this.txtDoStredisko.WHEre = null;
             this.txtDoStredisko.AfterTextChanged += new System.EventHandler(this.txtOdStredisko_AfterTextChanged);
-            this.txtDoStredisko.AfterKeyChangeEvent += new CYVETO.WinControls.Custom.AvCiselnik.KeyChangeEventHandler(this.txtOd_AfterKeyChangeEvent);
+            this.txtDoStredisko.AfterKeyChangeEvent += new CYVETO.WinControls.Custom.KeyChangeEventHandler(this.txtOd_AfterKeyChangeEvent);
             // 
             // txtOdStredisko
             // 
@@ -386,7 +386,7 @@ namespace CYVETO.WinControls.CiselnikyWhere
             this.txtOdStredisko.TabIndex = 0;
             this.txtOdStredisko.WHEre = null;
             this.txtOdStredisko.AfterTextChanged += new System.EventHandler(this.txtOdStredisko_AfterTextChanged);
-            this.txtOdStredisko.AfterKeyChangeEvent += new CYVETO.WinControls.Custom.AvCiselnik.KeyChangeEventHandler(this.txtOd_AfterKeyChangeEvent);
+            this.txtOdStredisko.AfterKeyChangeEvent += new CYVETO.WinControls.Custom.KeyChangeEventHandler(this.txtOd_AfterKeyChangeEvent);
             // 
             // CiselnikStredisekHOMWhere
             // 

@@ -164,7 +164,7 @@ namespace CYVETO.WinControls.CiselnikyWhere
             ciselnikStrediskoDo = new CiselnikStredisko();
             ciselnikStrediskoOd.Modul = "EM";
             ciselnikStrediskoDo.Modul = "EM";
-            ciselnikStrediskoOd.AfterKeyChangeEvent += new AvCiselnik.KeyChangeEventHandler(ciselnikStrediskoOd_AfterKeyChangeEvent);
+            ciselnikStrediskoOd.AfterKeyChangeEvent += new KeyChangeEventHandler(ciselnikStrediskoOd_AfterKeyChangeEvent);
 
             ciselnikStrediskoWhere = new ObecnyCiselnikWhere(ciselnikStrediskoOd, ciselnikStrediskoDo);
 

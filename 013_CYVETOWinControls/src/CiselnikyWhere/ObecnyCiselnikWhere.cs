@@ -39,8 +39,8 @@ namespace CYVETO.WinControls.CiselnikyWhere
             txtOd.Location = new Point(24, 0);
             lblDo.Location = new Point(0, txtOd.Height + 8);
             txtDo.Location = new Point(24, txtOd.Height + 4);
-            txtOd.AfterKeyChangeEvent += new AvCiselnik.KeyChangeEventHandler(ciselnik_AfterKeyChangeEvent);
-            txtDo.AfterKeyChangeEvent += new AvCiselnik.KeyChangeEventHandler(ciselnik_AfterKeyChangeEvent);
+            txtOd.AfterKeyChangeEvent += new KeyChangeEventHandler(ciselnik_AfterKeyChangeEvent);
+            txtDo.AfterKeyChangeEvent += new KeyChangeEventHandler(ciselnik_AfterKeyChangeEvent);
             Controls.Add(lblOd);
             Controls.Add(txtOd);
             Controls.Add(lblDo);

@@ -17,8 +17,6 @@ namespace CYVETO.WinControls.Custom
     /// </summary>
     public class AvCiselnik : UserControl, ICiselnik
     {
-        public delegate void KeyChangeEventHandler(object sender, string newKey);
-
         private class PopupColumn
         {
             public string Sloupec;
@@ -47,7 +45,6 @@ namespace CYVETO.WinControls.Custom
         private ICiselnik[] seznamZavislychCiselniku;
         private readonly List<PopupColumn> popupColumns = new List<PopupColumn>();
         private readonly Dictionary<string, string> popupFilters = new Dictionary<string, string>();
-        private CYVETO.WinControls.Custom.KeyChangeEventHandler afterKeyChangeICiselnik;
         private bool autoWidth;
         private string guidProXML = "";
         private string sortStr = "";
@@ -325,11 +322,6 @@ namespace CYVETO.WinControls.Custom
             get { return treeviewParametry; }
         }
 
-        event CYVETO.WinControls.Custom.KeyChangeEventHandler ICiselnik.AfterKeyChangeEvent
-        {
-            add { afterKeyChangeICiselnik += value; }
-            remove { afterKeyChangeICiselnik -= value; }
-        }
         #endregion
 
         #region metody
@@ -503,8 +495,6 @@ namespace CYVETO.WinControls.Custom
             {
                 if (AfterKeyChangeEvent != null)
                     AfterKeyChangeEvent(this, key);
-                if (afterKeyChangeICiselnik != null)
-                    afterKeyChangeICiselnik(this, key);
             }
         }
 
