@@ -28,6 +28,7 @@ namespace CYVETO.WinControls.CiselnikyWhere
         private int tabIndexProDetail;
 
         private string uid = null;
+        private string dalsiWhere = null;
 
         private CYVETO.WinControls.Filter.cmdWhereOperators cmdWhereOperatorsHOM;
         private CYVETO.WinControls.Ciselniky.CiselnikHOM txtOdHOM;
@@ -138,6 +139,15 @@ namespace CYVETO.WinControls.CiselnikyWhere
 
         public event EventHandler AfterValueChange;
 
+        /// <summary>
+        /// Další podmínka, která se přidá k vyplněné podmínce.
+        /// </summary>
+        public string DalsiWhere
+        {
+            get { return dalsiWhere; }
+            set { dalsiWhere = value; }
+        }
+
 
         [System.ComponentModel.DefaultValue(null)]
         public string UID
@@ -247,6 +257,8 @@ namespace CYVETO.WinControls.CiselnikyWhere
                 }
             }
 
+            if (!cesky && where != null && !string.IsNullOrEmpty(dalsiWhere))
+                where = "(" + where + ") and (" + dalsiWhere + ")";
             return where;
         }
 

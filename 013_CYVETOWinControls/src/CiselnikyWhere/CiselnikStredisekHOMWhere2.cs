@@ -5,8 +5,6 @@ using System.Drawing;
 
 using CYVETO.MileRio;
 using CYVETO.WinControls;
-using CYVETO.WinControls.Whr;
-using CYVETO.Lib.DalsatiaFramework;
 using CYVETO.WinControls.Custom;
 using CYVETO.WinControls.Agendy;
 using CYVETO.Prizpusobeni;
@@ -105,6 +103,21 @@ namespace CYVETO.WinControls.CiselnikyWhere
             }
         }
         #endregion UID
+
+        string dalsiWhere;
+        /// <summary>
+        /// Další podmínka; dostanou ji oba vnitřní filtry, přidá se k podmínce každého vyplněného.
+        /// </summary>
+        public string DalsiWhere
+        {
+            get { return dalsiWhere; }
+            set
+            {
+                dalsiWhere = value;
+                if (ciselnikStrediskoWhere != null) ciselnikStrediskoWhere.DalsiWhere = value;
+                if (ciselnikHomWhere != null) ciselnikHomWhere.DalsiWhere = value;
+            }
+        }
 
         #region VratVyrazWhere
         /// <summary>

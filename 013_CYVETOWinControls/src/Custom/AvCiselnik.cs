@@ -49,9 +49,16 @@ namespace CYVETO.WinControls.Custom
         private string guidProXML = "";
         private string sortStr = "";
         private AddTreeViewButtonParams treeviewParametry;
+        private bool fillText = true;
+        private string uid;
 
         public event KeyChangeEventHandler AfterKeyChangeEvent;
         public event EventHandler ButtonPressed;
+
+        /// <summary>
+        /// Text pole s kódem se změnil (psaním nebo výběrem).
+        /// </summary>
+        public event EventHandler AfterTextChanged;
 
         public AvCiselnik()
         {
@@ -68,6 +75,7 @@ namespace CYVETO.WinControls.Custom
             lblPopis.Location = new Point(btnVyber.Right + 4, 0);
             lblPopis.Size = new Size(150, txtKod.Height);
             txtKod.Validating += new System.ComponentModel.CancelEventHandler(txtKod_Validating);
+            txtKod.TextChanged += new EventHandler(txtKod_TextChanged);
             btnVyber.Click += new EventHandler(btnVyber_Click);
             Controls.Add(txtKod);
             Controls.Add(btnVyber);
@@ -105,7 +113,11 @@ namespace CYVETO.WinControls.Custom
         public string Display
         {
             get { return txtKod.Text; }
-            set { VyberPodleKodu(value ?? ""); }
+            set
+            {
+                if (!VyberPodleKodu(value ?? "") && !fillText)
+                    txtKod.Text = value;
+            }
         }
 
         /// <summary>
@@ -172,6 +184,43 @@ namespace CYVETO.WinControls.Custom
         {
             get { return where; }
             set { where = value; }
+        }
+
+        /// <summary>
+        /// Totéž co Where (starší název).
+        /// </summary>
+        public string WHEre
+        {
+            get { return Where; }
+            set { Where = value; }
+        }
+
+        /// <summary>
+        /// Kód napsaný do pole se dohledá v číselníku a kód, který v něm není, pole odmítne. Bez FillText
+        /// (pole ve filtru) zůstane text, jak je napsán, např. vzor pro "like".
+        /// </summary>
+        public bool FillText
+        {
+            get { return fillText; }
+            set { fillText = value; }
+        }
+
+        /// <summary>
+        /// Sloupec, za který číselník stojí ve filtru.
+        /// </summary>
+        public string UID
+        {
+            get { return uid; }
+            set { uid = value; }
+        }
+
+        /// <summary>
+        /// Kontextové menu pole s kódem.
+        /// </summary>
+        public ContextMenu PolozkaContextMenu
+        {
+            get { return txtKod.ContextMenu; }
+            set { txtKod.ContextMenu = value; }
         }
 
         public string SqlObjectName
@@ -507,8 +556,14 @@ namespace CYVETO.WinControls.Custom
 
         private void txtKod_Validating(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            if (!VyberPodleKodu(txtKod.Text))
+            if (!VyberPodleKodu(txtKod.Text) && fillText)
                 ZobrazVybrany();
+        }
+
+        private void txtKod_TextChanged(object sender, EventArgs e)
+        {
+            if (AfterTextChanged != null)
+                AfterTextChanged(this, e);
         }
 
         private void btnVyber_Click(object sender, EventArgs e)
