@@ -253,6 +253,46 @@ namespace CYVETO.WinControls.Custom
             return vybrane.Rows.Count == 0 ? null : vybrane;
         }
 
+        /// <summary>
+        /// Vybere řádky, jejichž hodnota ve sloupci je mezi hodnotami (u seznamu s jedním výběrem první z nich).
+        /// </summary>
+        public void SelectRows(string sloupec, string[] hodnoty)
+        {
+            grid.ClearSelection();
+            if (tabulka == null || hodnoty == null || !tabulka.Columns.Contains(sloupec))
+                return;
+            List<string> hledane = new List<string>(hodnoty);
+            foreach (DataGridViewRow r in grid.Rows)
+            {
+                DataRowView drv = r.DataBoundItem as DataRowView;
+                if (drv != null && hledane.Contains(drv.Row[sloupec].ToString()))
+                {
+                    r.Selected = true;
+                    if (!grid.MultiSelect)
+                        break;
+                }
+            }
+        }
+
+        public void SelectAll()
+        {
+            grid.SelectAll();
+        }
+
+        public void ClearSelection()
+        {
+            grid.ClearSelection();
+        }
+
+        /// <summary>
+        /// Výběr řádků se změnil.
+        /// </summary>
+        public event EventHandler SelectionChanged
+        {
+            add { grid.SelectionChanged += value; }
+            remove { grid.SelectionChanged -= value; }
+        }
+
         public void ShowSelectedRow()
         {
             if (grid.CurrentRow != null)
