@@ -6,15 +6,18 @@ using CYVETO.WinControls.Basic;
 namespace CYVETO.WinControls.Agendy
 {
     /// <summary>
-    /// Seznam ve tvaru stromu (AvTreeView) s obrázky uzlů. Obrázky jsou cesty ikon v sestavě Images
-    /// (např. "\Images\EDS\EDS_Kolecko.ico"); první je Picture, další přidává AddImage, index obrázku je
-    /// pořadí přidání.
+    /// Seznam ve tvaru stromu (AvTreeView) s obrázky uzlů. Requery načte data ze zdroje ObjektProLoad a sestaví
+    /// strom podle sloupců IDIdentifier (id, výchozí "id"), IDParentIdentifier (rodič) a IDText (text uzlu).
+    /// Obrázky jsou cesty ikon v sestavě Images (např. "\Images\EDS\EDS_Kolecko.ico"); první je Picture, další
+    /// přidává AddImage, index obrázku je pořadí přidání.
     /// </summary>
     public class AvTreeViewSCudly : UserControl
     {
         private readonly AvTreeView treeView;
         private readonly ImageList obrazky = new ImageList();
         private string picture;
+        private IDataSource objektProLoad;
+        private string idIdentifier = "id";
         private string idParentIdentifier;
         private string idText;
 
@@ -29,6 +32,17 @@ namespace CYVETO.WinControls.Agendy
         public AvTreeView TreeView
         {
             get { return treeView; }
+        }
+
+        public IDataSource ObjektProLoad
+        {
+            get { return objektProLoad; }
+            set { objektProLoad = value; }
+        }
+
+        public string IDIdentifier
+        {
+            set { idIdentifier = value; }
         }
 
         public string IDParentIdentifier
@@ -74,6 +88,28 @@ namespace CYVETO.WinControls.Agendy
         public DataRow CurrentDataRow
         {
             get { return treeView.CurrentDataRow; }
+        }
+
+        /// <summary>
+        /// Načte data ze zdroje a sestaví strom; bez zdroje zůstane, jak je.
+        /// </summary>
+        public void Requery()
+        {
+            if (objektProLoad == null)
+                return;
+            treeView.SetDataTable(objektProLoad.LoadTable(), idIdentifier, idParentIdentifier, idText);
+            treeView.RequeryFromDataSet();
+        }
+
+        /// <summary>
+        /// Načte data znovu a ponechá vybraný uzel (podle id), pokud ve stromu zůstal.
+        /// </summary>
+        public void RefreshDataset()
+        {
+            DataRow vybrany = CurrentDataRow;
+            string id = vybrany == null ? null : vybrany[idIdentifier].ToString();
+            Requery();
+            SelectRow(id);
         }
 
         /// <summary>
