@@ -2,6 +2,7 @@ using System.Data;
 using System.Windows.Forms;
 using CYVETO.MileRio;
 using CYVETO.WinControls.Basic;
+using CYVETO.WinControls.Interfaces;
 
 namespace CYVETO.WinControls.Agendy
 {
@@ -16,6 +17,18 @@ namespace CYVETO.WinControls.Agendy
         private readonly AvTreeView treeView;
         private readonly ImageList obrazky = new ImageList();
         private string picture;
+        private string selectedPicture;
+        private AvSeznamMenu.Item itemForDoubleClick;
+        private AvISynchronize objektProSynchronizaci;
+        private bool bLock;
+        private bool nevyhazujCekaciOkno;
+        private string uid;
+        private bool vzdyRozbaleno;
+
+        /// <summary>
+        /// Vybraný uzel se změnil: id a řádek vybraného uzlu (bez výběru null, null).
+        /// </summary>
+        public event SynchronizeDelegate SynchronizeEvent;
         private IDataSource objektProLoad;
         private string idIdentifier = "id";
         private string idParentIdentifier;
@@ -26,6 +39,7 @@ namespace CYVETO.WinControls.Agendy
             treeView = new AvTreeView();
             treeView.Dock = DockStyle.Fill;
             treeView.ImageList = obrazky;
+            treeView.AfterSelect += new TreeViewEventHandler(treeView_AfterSelect);
             Controls.Add(treeView);
         }
 
@@ -80,6 +94,81 @@ namespace CYVETO.WinControls.Agendy
             }
         }
 
+        /// <summary>
+        /// Obrázek vybraného uzlu (přidá se za ostatní); null nechá obrázek uzlu.
+        /// </summary>
+        public string SelectedPicture
+        {
+            get { return selectedPicture; }
+            set
+            {
+                selectedPicture = value;
+                if (value != null)
+                {
+                    obrazky.Images.Add(IcoManager.LoadIconFromResource("Images", value));
+                    treeView.SelectedImageIndex = obrazky.Images.Count - 1;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Řádek bez rodiče ve stromu se vynechá (jinak je kořenem).
+        /// </summary>
+        public bool IgnorujChybejiciNody
+        {
+            get { return treeView.IgnorujChybejiciNody; }
+            set { treeView.IgnorujChybejiciNody = value; }
+        }
+
+        public AvSeznamMenu.Item ItemForDoubleClick
+        {
+            get { return itemForDoubleClick; }
+            set { itemForDoubleClick = value; }
+        }
+
+        public AvISynchronize ObjektProSynchronizaci
+        {
+            get { return objektProSynchronizaci; }
+            set { objektProSynchronizaci = value; }
+        }
+
+        /// <summary>
+        /// Strom je zamčený (bez výběru uzlů uživatelem).
+        /// </summary>
+        public bool BLock
+        {
+            get { return bLock; }
+            set
+            {
+                bLock = value;
+                treeView.Enabled = !value;
+            }
+        }
+
+        /// <summary>
+        /// Načítání neukazuje čekací okno (tento strom je nenačítá ve vlákně, takže ho neukazuje nikdy).
+        /// </summary>
+        public bool NevyhazujCekaciOkno
+        {
+            get { return nevyhazujCekaciOkno; }
+            set { nevyhazujCekaciOkno = value; }
+        }
+
+        public string UID
+        {
+            get { return uid; }
+            set { uid = value; }
+        }
+
+        /// <summary>
+        /// Po načtení je strom celý rozbalený.
+        /// </summary>
+        public bool VzdyRozbaleno
+        {
+            get { return vzdyRozbaleno; }
+            set { vzdyRozbaleno = value; }
+        }
+
         public void AddImage(string obrazek)
         {
             obrazky.Images.Add(IcoManager.LoadIconFromResource("Images", obrazek));
@@ -99,6 +188,8 @@ namespace CYVETO.WinControls.Agendy
                 return;
             treeView.SetDataTable(objektProLoad.LoadTable(), idIdentifier, idParentIdentifier, idText);
             treeView.RequeryFromDataSet();
+            if (vzdyRozbaleno)
+                treeView.ExpandAll();
         }
 
         /// <summary>
@@ -110,6 +201,14 @@ namespace CYVETO.WinControls.Agendy
             string id = vybrany == null ? null : vybrany[idIdentifier].ToString();
             Requery();
             SelectRow(id);
+        }
+
+        private void treeView_AfterSelect(object sender, TreeViewEventArgs e)
+        {
+            if (SynchronizeEvent == null)
+                return;
+            DataRow radek = CurrentDataRow;
+            SynchronizeEvent(radek == null ? null : radek[idIdentifier].ToString(), radek);
         }
 
         /// <summary>

@@ -18,6 +18,7 @@ namespace CYVETO.WinControls.Basic
         private string textColumn;
         private string imageIndexField;
         private string selectedImageIndexField;
+        private bool ignorujChybejiciNody;
 
         public AvTreeView()
         {
@@ -34,6 +35,20 @@ namespace CYVETO.WinControls.Basic
         {
             get { return selectedImageIndexField; }
             set { selectedImageIndexField = value; }
+        }
+
+        /// <summary>
+        /// Řádek, jehož rodič v tabulce není, se vynechá (jinak je kořenem).
+        /// </summary>
+        public bool IgnorujChybejiciNody
+        {
+            get { return ignorujChybejiciNody; }
+            set { ignorujChybejiciNody = value; }
+        }
+
+        public DataTable GetDataTable()
+        {
+            return dataTable;
         }
 
         /// <summary>
@@ -81,7 +96,7 @@ namespace CYVETO.WinControls.Basic
                     TreeNode uzelRodice;
                     if (rodic != DBNull.Value && uzly.TryGetValue(rodic.ToString(), out uzelRodice) && uzelRodice != uzel)
                         uzelRodice.Nodes.Add(uzel);
-                    else
+                    else if (rodic == DBNull.Value || !ignorujChybejiciNody)
                         Nodes.Add(uzel);
                 }
             }

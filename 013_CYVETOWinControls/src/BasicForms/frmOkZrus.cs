@@ -88,6 +88,15 @@ namespace CYVETO.WinControls.BasicForms
             return thisform.ShowDialog();
         }
 
+        /// <summary>
+        /// Zobrazí dialog v nemodálním okně (oproti ShowAsDialog).
+        /// </summary>
+        protected void ShowNemodalne()
+        {
+            thisform = sestavForm();
+            thisform.Show();
+        }
+
         protected virtual void btnOK_Click(object sender, EventArgs e)
         {
             if (thisform != null)

@@ -59,6 +59,40 @@ namespace CYVETO.WinControls.BasicForms
         }
 
         /// <summary>
+        /// Objekt agendy, který se po uložení obnoví (seznam ISeznamProMenu).
+        /// </summary>
+        public object RefreshObject { get; set; }
+
+        public CYVETO.XAMLControls.Agendy.MenuItemType ItemType { get; set; }
+
+        public string UID_fieldName { get; set; }
+
+        /// <summary>
+        /// Detail jen ke čtení: Uložit je vypnuté.
+        /// </summary>
+        public virtual void SetReadOnly(bool readOnly)
+        {
+            ReadOnly = readOnly;
+        }
+
+        /// <summary>
+        /// Naplní pole nového záznamu; potomci ji přepisují.
+        /// </summary>
+        public virtual void NactiDoTextBoxuNewBusiness(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+        }
+
+        /// <summary>
+        /// Nemodální zobrazení v agendě (oproti ShowAsDialog); detail bez agendy převezme tuto.
+        /// </summary>
+        public virtual void ShowAsForm(PraAgenda agenda)
+        {
+            if (this.agenda == null)
+                this.agenda = agenda;
+            ShowNemodalne();
+        }
+
+        /// <summary>
         /// Načte data všech číselníků formuláře (načítá je hned, takže se na dokončení vždy čeká).
         /// </summary>
         public virtual void ReadLookups(bool cekatNaDobehnuti)
