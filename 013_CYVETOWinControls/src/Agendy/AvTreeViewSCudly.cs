@@ -24,15 +24,15 @@ namespace CYVETO.WinControls.Agendy
         private bool nevyhazujCekaciOkno;
         private string uid;
         private bool vzdyRozbaleno;
+        private IDataSource objektProLoad;
+        private string idIdentifier = "id";
+        private string idParentIdentifier;
+        private string idText;
 
         /// <summary>
         /// Vybraný uzel se změnil: id a řádek vybraného uzlu (bez výběru null, null).
         /// </summary>
         public event SynchronizeDelegate SynchronizeEvent;
-        private IDataSource objektProLoad;
-        private string idIdentifier = "id";
-        private string idParentIdentifier;
-        private string idText;
 
         public AvTreeViewSCudly()
         {
