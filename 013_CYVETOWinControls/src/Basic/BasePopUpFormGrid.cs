@@ -5,12 +5,8 @@ using CYVETO.WinControls.Custom;
 using System.Data;
 using CYVETO.MileRio.Security;
 using System.Collections;
-using CYVETO.Doc.Sign;
-using CYVETO.Doc.Common;
 using System.Management;
-using CYVETO.CYVETOClasses;
 using CYVETO.Sys;
-using CYVETO.Sys.Metric;
 
 namespace CYVETO.WinControls.Basic
 {

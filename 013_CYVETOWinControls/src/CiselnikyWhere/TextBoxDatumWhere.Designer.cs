@@ -7,16 +7,9 @@ using System.Windows.Forms;
 using CYVETO.WinControls.Basic;
 using System.Collections;
 using CYVETO.WinControls.Filter;
-using CYVETO.WinControls.Custom.DropDownSeznam;
 using CYVETO.MileRio;
-using CYVETO.ServerClientData.ComputeDataForGrid;
-using CYVETO.MileRio.Desktop;
 using CYVETO.WinControls.CiselnikyVyber;
-using CYVETO.WinControls.Dialogs;
-using CYVETO.WinControls.Custom.DropDownSeznam.Filters;
-using CYVETO.WinControls.Custom.DropDownSeznam.Filters.DevExpressGridEscapes;
 using CYVETO.WinControls.Agendy;
-using CYVETO.WinControls.Agendy.Seznam;
 using CYVETO.WinControls.Custom;
 
 namespace CYVETO.WinControls.CiselnikyWhere

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using CYVETO.Sys.Tables;
 using CYVETO.WinControls;
 using CYVETO.Sys;
 using CYVETO.WinControls.Agendy;
@@ -15,7 +14,6 @@ using CYVETO.Sys.Interfaces;
 using CYVETO.WinControls.BasicForms;
 using CYVETO.WinControls.Custom;
 using CYVETO.Sys.XamlPrizpusobeni;
-using CYVETO.Sys.TypyCiselniku;
 using System.Data.Sql;
 
 namespace CYVETO.WinControls.Filter

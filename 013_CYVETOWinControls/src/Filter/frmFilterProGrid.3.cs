@@ -16,15 +16,7 @@ using System.Xml.Linq;
 using CYVETO.MileRio;
 using CYVETO.Sys;
 using CYVETO.WinControls.Basic;
-using CYVETO.Sys.TypedObjects;
 using CYVETO.WinControls.Interfaces;
-using CYVETO.GeneralBussiness.SysClasses;
-using AxAcroPDFLib;
-using CYVETO.GeneralBussiness;
-using CYVETO.GeneralBussiness.GeneralCollectionLibrary;
-using CYVETO.WinControls.Forms;
-using CYVETO.WinControls.Filter.Sys;
-using CYVETO.XAMLPlugins;
 
 namespace CYVETO.WinControls.Filter
 {

@@ -15,7 +15,6 @@ using CYVETO.Sys.Interfaces;
 using CYVETO.WinControls.Basic;
 using CYVETO.WinControls.BasicForms;
 using CYVETO.WinControls.CiselnikyWhere;
-using CYVETO.WinControls.Common;
 using CYVETO.WinControls.Custom;
 using CYVETO.WinControls.Interfaces;
 

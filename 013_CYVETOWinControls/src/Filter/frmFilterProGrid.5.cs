@@ -8,15 +8,10 @@ using System.Windows.Forms;
 using CYVETO.MileRio;
 using CYVETO.MileRio.Exceptions;
 using CYVETO.WinControls.CiselnikyWhere;
-using CYVETO.WinControls.SpecializedControls;
-using CYVETO.WinControls.DesignTime;
 using CYVETO.WinControls.Interfaces;
 using CYVETO.WinControls.Prizpusobeni;
 using System.Data;
-using CYVETO.WinControls.SsControls;
-using ControlFactory = CYVETO.WinControls.Filter.ControlFactory.ControlFactory;
 using ProSWF = CYVETO.MileRio;
-using CYVETO.Sys.BPManager.Utils;
 
 namespace CYVETO.WinControls.Filter
 {

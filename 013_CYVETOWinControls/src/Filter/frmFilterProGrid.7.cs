@@ -5,12 +5,9 @@ using CYVETO.WinControls;
 using CYVETO.WinControls.BasicForms;
 using CYVETO.WinControls.CiselnikyWhere;
 using CYVETO.WinControls.Custom;
-using CYVETO.WinControls.DataContract;
 using CYVETO.WinControls.Interfaces;
 using CYVETO.WinControls.Prizpusobeni;
-using CYVETO.WinControls.VlastniFiltr;
 using CYVETO.WinControls.Basic;
-using CYVETO.WinControls.Where.Bridge;
 using CYVETO.WinControls.Filter;
 using CYVETO.Sys.Interfaces;
 namespace CYVETO.WinControls.Filter

@@ -15,7 +15,6 @@ using CYVETO.WinControls.Prizpusobeni;
 using CYVETO.WinControls.Interfaces;
 using CYVETO.MileRio;
 
-using CYVETO.Sys.Application;
 using CYVETO.Sys.Interfaces;
 using CYVETO.Sys.XamlPrizpusobeni;
 
