@@ -28,6 +28,7 @@ namespace CYVETO.WinControls.CiselnikyWhere
         private int tabIndexProDetail;
 
         private string uid = null;
+        private string dalsiWhere = null;
 
         private CYVETO.WinControls.Filter.cmdWhereOperators cmdWhereOperatorsHOM;
         private CYVETO.WinControls.Ciselniky.CiselnikHOM txtOdHOM;
@@ -138,6 +139,15 @@ namespace CYVETO.WinControls.CiselnikyWhere
 
         public event EventHandler AfterValueChange;
 
+        /// <summary>
+        /// Další podmínka, která se přidá k vyplněné podmínce.
+        /// </summary>
+        public string DalsiWhere
+        {
+            get { return dalsiWhere; }
+            set { dalsiWhere = value; }
+        }
+
 
         [System.ComponentModel.DefaultValue(null)]
         public string UID
@@ -247,6 +257,8 @@ namespace CYVETO.WinControls.CiselnikyWhere
                 }
             }
 
+            if (!cesky && where != null && !string.IsNullOrEmpty(dalsiWhere))
+                where = "(" + where + ") and (" + dalsiWhere + ")";
             return where;
         }
 
@@ -309,7 +321,7 @@ namespace CYVETO.WinControls.CiselnikyWhere
             this.txtOdHOM.TabIndex = 3;
             this.txtOdHOM.WHEre = null;
             this.txtOdHOM.AfterTextChanged += new System.EventHandler(this.txtOdStredisko_AfterTextChanged);
-            this.txtOdHOM.AfterKeyChangeEvent += new CYVETO.WinControls.Custom.AvCiselnik.KeyChangeEventHandler(this.txtOd_AfterKeyChangeEvent);
+            this.txtOdHOM.AfterKeyChangeEvent += new CYVETO.WinControls.Custom.KeyChangeEventHandler(this.txtOd_AfterKeyChangeEvent);
             // 
             // txtDoHOM
             // 
@@ -327,7 +339,7 @@ namespace CYVETO.WinControls.CiselnikyWhere
             this.txtDoHOM.TabIndex = 4;
             this.txtDoHOM.WHEre = null;
             this.txtDoHOM.AfterTextChanged += new System.EventHandler(this.txtOdStredisko_AfterTextChanged);
-            this.txtDoHOM.AfterKeyChangeEvent += new CYVETO.WinControls.Custom.AvCiselnik.KeyChangeEventHandler(this.txtOd_AfterKeyChangeEvent);
+            this.txtDoHOM.AfterKeyChangeEvent += new CYVETO.WinControls.Custom.KeyChangeEventHandler(this.txtOd_AfterKeyChangeEvent);
             // 
             // lblOdDoHOM
             // 
@@ -369,7 +381,7 @@ namespace CYVETO.WinControls.CiselnikyWhere
             this.txtDoStredisko.TabIndex = 1;
             this.txtDoStredisko.WHEre = null;
             this.txtDoStredisko.AfterTextChanged += new System.EventHandler(this.txtOdStredisko_AfterTextChanged);
-            this.txtDoStredisko.AfterKeyChangeEvent += new CYVETO.WinControls.Custom.AvCiselnik.KeyChangeEventHandler(this.txtOd_AfterKeyChangeEvent);
+            this.txtDoStredisko.AfterKeyChangeEvent += new CYVETO.WinControls.Custom.KeyChangeEventHandler(this.txtOd_AfterKeyChangeEvent);
             // 
             // txtOdStredisko
             // 
@@ -386,7 +398,7 @@ namespace CYVETO.WinControls.CiselnikyWhere
             this.txtOdStredisko.TabIndex = 0;
             this.txtOdStredisko.WHEre = null;
             this.txtOdStredisko.AfterTextChanged += new System.EventHandler(this.txtOdStredisko_AfterTextChanged);
-            this.txtOdStredisko.AfterKeyChangeEvent += new CYVETO.WinControls.Custom.AvCiselnik.KeyChangeEventHandler(this.txtOd_AfterKeyChangeEvent);
+            this.txtOdStredisko.AfterKeyChangeEvent += new CYVETO.WinControls.Custom.KeyChangeEventHandler(this.txtOd_AfterKeyChangeEvent);
             // 
             // CiselnikStredisekHOMWhere
             // 

@@ -5,8 +5,6 @@ using System.Drawing;
 
 using CYVETO.MileRio;
 using CYVETO.WinControls;
-using CYVETO.WinControls.Whr;
-using CYVETO.Lib.DalsatiaFramework;
 using CYVETO.WinControls.Custom;
 using CYVETO.WinControls.Agendy;
 using CYVETO.Prizpusobeni;
@@ -106,6 +104,21 @@ namespace CYVETO.WinControls.CiselnikyWhere
         }
         #endregion UID
 
+        string dalsiWhere;
+        /// <summary>
+        /// Další podmínka; dostanou ji oba vnitřní filtry, přidá se k podmínce každého vyplněného.
+        /// </summary>
+        public string DalsiWhere
+        {
+            get { return dalsiWhere; }
+            set
+            {
+                dalsiWhere = value;
+                if (ciselnikStrediskoWhere != null) ciselnikStrediskoWhere.DalsiWhere = value;
+                if (ciselnikHomWhere != null) ciselnikHomWhere.DalsiWhere = value;
+            }
+        }
+
         #region VratVyrazWhere
         /// <summary>
         /// Joins the two inner expressions with " and " only when both are non-empty; if either is
@@ -164,7 +177,7 @@ namespace CYVETO.WinControls.CiselnikyWhere
             ciselnikStrediskoDo = new CiselnikStredisko();
             ciselnikStrediskoOd.Modul = "EM";
             ciselnikStrediskoDo.Modul = "EM";
-            ciselnikStrediskoOd.AfterKeyChangeEvent += new AvCiselnik.KeyChangeEventHandler(ciselnikStrediskoOd_AfterKeyChangeEvent);
+            ciselnikStrediskoOd.AfterKeyChangeEvent += new KeyChangeEventHandler(ciselnikStrediskoOd_AfterKeyChangeEvent);
 
             ciselnikStrediskoWhere = new ObecnyCiselnikWhere(ciselnikStrediskoOd, ciselnikStrediskoDo);
 
