@@ -13,6 +13,9 @@ namespace CYVETO.XAMLControls.Reports.Controls
             Simple,
             Basic,
             Extended,
+            Advanced,
+            Level1,
+            Level2,
         }
 
         public AccessLevelPropertyListBoxAttribute(LevelEnum level)
