@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace CYVETO.CYVETODiagramFramework.Interfaces
 {
     /// <summary>
@@ -5,5 +7,6 @@ namespace CYVETO.CYVETODiagramFramework.Interfaces
     /// </summary>
     public interface IDiagramProcObject : IDiagramBaseObject
     {
+        IList<IDiagramJoinObject> JoinedTables { get; set; }
     }
 }

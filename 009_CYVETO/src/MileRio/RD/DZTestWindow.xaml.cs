@@ -5,7 +5,6 @@ using CYVETO.MileRio.Interfaces.Reports;
 using System.Diagnostics;
 using CYVETO.XAMLControls.Basic;
 using CYVETO.MileRio.RD;
-using CYVETO.MileRio.DataBusiness;
 using static CYVETO.Prizpusobeni.CYVETOAplication;
 
 namespace CYVETO.MileRio.RD

@@ -1,9 +1,6 @@
 using CYVETO.CYVETODiagramFramework;
 using CYVETO.MileRio;
 using CYVETO.MileRio.Interfaces.Reports;
-using CYVETO.MileRio.Reporty;
-using CYVETO.MileRio.Reports.Sql;
-using CYVETO.MileRio.RTF.Context.TableAnnotation;
 using CYVETO.XAMLControls.Reports.Controls;
 using System;
 using System.Collections.Generic;

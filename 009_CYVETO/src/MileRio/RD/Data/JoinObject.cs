@@ -32,6 +32,7 @@ namespace CYVETO.MileRio.RD.Data
         string tableAlias;
         Guid cRDDatovyZdrojId;
         ObservableCollection<IDiagramDataProperty> columnsToSelect = new ObservableCollection<IDiagramDataProperty>();
+        List<IDiagramDataProperty> allColumns = new List<IDiagramDataProperty>();
         Guid cRDDatovyZdrojIdCurrent;
 
         [ReadOnlyPropertyListBox]
@@ -93,7 +94,10 @@ namespace CYVETO.MileRio.RD.Data
             }
         }
 
-        [ReadOnlyPropertyListBox]
+        /// <summary>
+        /// Interní název připojeného RD datového zdroje; při změně se zdroj načte (SQL jméno, id, sloupce).
+        /// </summary>
+        [CaptionPropertyListBox("Připojený datový zdroj")]
         public string TableName
         {
             get { return tableName; }
@@ -102,9 +106,23 @@ namespace CYVETO.MileRio.RD.Data
                 if (tableName != value)
                 {
                     tableName = value;
+                    nactiZdroj();
                     onPropertyChanged(TableNamePropertyName);
                 }
             }
+        }
+
+        void nactiZdroj()
+        {
+            if (string.IsNullOrEmpty(tableName))
+                return;
+            cRDDatovyZdroj zdroj = cRDDatovyZdroj.LoadToList(Session.Current.ID, "interniNazev = @interniNazev",
+                new CYVETODataCommunication.CYVETODataProviderParameters("interniNazev", tableName)).FirstOrDefault();
+            if (zdroj == null)
+                return;
+            SqlName = zdroj.SqlName;
+            CRDDatovyZdrojId = new Guid(zdroj.ID);
+            allColumns = zdroj.Columns.Select(col => (IDiagramDataProperty)createColumn(col)).ToList();
         }
 
         [CaptionPropertyListBox("Alias tabulky")]
@@ -136,6 +154,16 @@ namespace CYVETO.MileRio.RD.Data
         [XmlIgnore]
         public IEnumerable<IDiagramDataProperty> AllColumns
         {
+            get { return allColumns.Count > 0 ? allColumns : (IEnumerable<IDiagramDataProperty>)columnsToSelect; }
+        }
+
+        /// <summary>
+        /// Sloupce vybrané do výsledku (podmnožina AllColumns).
+        /// </summary>
+        [IgnorePropertyListBox]
+        [XmlIgnore]
+        public ICollection<IDiagramDataProperty> SelectedColumns
+        {
             get { return columnsToSelect; }
         }
 
@@ -149,7 +177,9 @@ namespace CYVETO.MileRio.RD.Data
             get { return columnsToSelect.Cast<IRDDataSourceColumn>().ToList(); }
             set
             {
-                columnsToSelect = new ObservableCollection<IDiagramDataProperty>((value ?? new List<IRDDataSourceColumn>()).Select(col => createColumn(col)));
+                // A selected column that is among all the columns of the loaded source is that same object.
+                columnsToSelect = new ObservableCollection<IDiagramDataProperty>((value ?? new List<IRDDataSourceColumn>())
+                    .Select(col => allColumns.FirstOrDefault(c => ((DataProperty)c).ID == col.ID) ?? createColumn(col)));
                 onPropertyChanged(ColumnsToSelectPropertyName);
             }
         }
