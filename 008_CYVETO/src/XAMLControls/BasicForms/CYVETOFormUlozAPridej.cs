@@ -81,6 +81,18 @@ namespace CYVETO.XAMLControls.BasicForms
         }
 
         /// <summary>
+        /// Takes the fields into the object and saves it (no refresh of the list, errors go to the caller);
+        /// forms that save otherwise override it.
+        /// </summary>
+        protected virtual NH_ulozObjektBezRefreshATryCatch ulozObjektBezRefreshATryCatch(DataDoFormuPoAkciEnum poAkci)
+        {
+            DataZFormu();
+            AfterDataZFormu();
+            BusObject.ClientSave();
+            return new NH_ulozObjektBezRefreshATryCatch(true, null);
+        }
+
+        /// <summary>
         /// Saves the form's object; false (and the form stays open) when a field is missing or the save
         /// fails, the error being reported to the user.
         /// </summary>
@@ -90,9 +102,8 @@ namespace CYVETO.XAMLControls.BasicForms
                 return false;
             try
             {
-                DataZFormu();
-                AfterDataZFormu();
-                BusObject.ClientSave();
+                if (!ulozObjektBezRefreshATryCatch(poAkci).Ulozeno)
+                    return false;
                 ISeznamProMenu seznam = RefreshObject as ISeznamProMenu;
                 if (seznam != null)
                     seznam.RefreshDataset();

@@ -6,11 +6,9 @@ using System.Linq.Expressions;
 using CYVETO.WinControls.Interfaces;
 using static CYVETO.MileRio.CYVETODataCommunication;
 using CYVETO.MileRio.RD;
-using CYVETOReportEditor;
 using CYVETO.XAMLControls.Reports;
-using CYVETO.WFFramework.SpecialForms;
 using CYVETO.XAMLControls;
-using CYVETO.Prizpusobeni.CYVETOAplication;
+using static CYVETO.Prizpusobeni.CYVETOAplication;
 using CYVETO.XAMLControls.BasicForms;
 using CYVETO.XAMLControls.Basic;
 
