@@ -76,13 +76,14 @@ namespace CYVETO.XAMLControls.Custom
 
         public event KeyChangeEventHandler AfterKeyChangeEvent;
 
+        private readonly Button tlacitko = new Button { Content = "...", Width = 22 };
+
         public CYVETOCiselnik()
         {
             Grid g = new Grid();
             g.ColumnDefinitions.Add(new ColumnDefinition { Width = GridLength.Auto });
             g.ColumnDefinitions.Add(new ColumnDefinition { Width = GridLength.Auto });
             g.ColumnDefinitions.Add(new ColumnDefinition { Width = new GridLength(1, GridUnitType.Star) });
-            Button tlacitko = new Button { Content = "...", Width = 22 };
             Content = null;
             textBox.MinWidth = 60;
             txtDetail.Margin = new Thickness(4, 0, 0, 0);
@@ -402,6 +403,19 @@ namespace CYVETO.XAMLControls.Custom
                 return false;
             Key = Convert.ToString(CurrentDataView[new Random().Next(CurrentDataView.Count)][KeyField]);
             return true;
+        }
+
+        /// <summary>
+        /// The chosen row is shown but cannot be changed (no typing, no list).
+        /// </summary>
+        public bool ReadOnly
+        {
+            get { return textBox.IsReadOnly; }
+            set
+            {
+                textBox.IsReadOnly = value;
+                tlacitko.IsEnabled = !value;
+            }
         }
 
         public void ClearKey()
