@@ -151,6 +151,10 @@ namespace CYVETO.MileRio.RDReports
                         throw new PropertyValidationException(ValidatePropertyAttribute.ValidateCondition.HaveToBeFilled, this.createMessage(attribute, pi));
                 }
 
+                if (attribute.Condition == ValidatePropertyAttribute.ValidateCondition.NotNullOrEmpty
+                    && (value == null || (value is string && ((string)value).Length == 0)))
+                    throw new PropertyValidationException(ValidatePropertyAttribute.ValidateCondition.NotNullOrEmpty, this.createMessage(attribute, pi));
+
                 if (attribute.Condition == ValidatePropertyAttribute.ValidateCondition.NotNegativeNumber)
                 {
                     // A value that is not a boxed int fails as IsNumber, which also covers null,
@@ -194,7 +198,8 @@ namespace CYVETO.MileRio.RDReports
                 }
 
                 message = "Vlastnost \"" + propertyName + "\" " + objectCaption + " \"" + objectName + "\" ";
-                if (attribute.Condition == ValidatePropertyAttribute.ValidateCondition.HaveToBeFilled)
+                if (attribute.Condition == ValidatePropertyAttribute.ValidateCondition.HaveToBeFilled
+                    || attribute.Condition == ValidatePropertyAttribute.ValidateCondition.NotNullOrEmpty)
                     message += "musí být vyplněna.";
 
                 if (attribute.Condition == ValidatePropertyAttribute.ValidateCondition.NotNegativeNumber)

@@ -22,7 +22,8 @@ namespace CYVETO.MileRio.RDReports
             NotNegativeNumber,
             MoreThenZeroNumber,
             IsNumber,
-            Custom
+            Custom,
+            NotNullOrEmpty
         };
         /// <summary>
         /// Signature for the named custom check: it takes no arguments and returns a boolean

@@ -10,10 +10,8 @@ using CYVETO.SpolCiselniky;
 using CYVETO.SpolCiselniky.RD;
 using CYVETO.MileRio.Interfaces.Reports;
 using CYVETO.MileRio.RDReports;
-using CYVETO.MileRio.XAML;
 using CYVETO.XAMLControls.Reports.Controls;
 using CYVETO.XAMLControls.Reports.Designer.Interfaces;
-using CYVETO.XAMLControls.Forms;
 using CYVETO.XAMLControls.Custom;
 
 namespace CYVETO.XAMLControls.Reports.Designer {
@@ -47,7 +45,7 @@ namespace CYVETO.XAMLControls.Reports.Designer {
         /// always returns true.
         /// </summary>
         public bool Copy(IReportDesign reportDefinition) {
-            PropertiesCopier.Copy<IReportDesign>(this, reportDefinition);
+            MileRio.PropertiesCopier.Copy<IReportDesign>(this, reportDefinition);
             return true;
         }
 
