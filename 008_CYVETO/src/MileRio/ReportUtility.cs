@@ -1721,7 +1721,11 @@ namespace CYVETO.MileRio
             /// <summary>
             /// výstup formuláře na tiskárnu
             /// </summary>
-            Printer = 1
+            Printer = 1,
+            /// <summary>
+            /// výchozí výstup (náhled, jak jej nastavuje DefiniceSestavy); ShowReport podle něj otevírá okno sestavy
+            /// </summary>
+            Default = Preview
         }
 
         /// <summary>
@@ -1749,7 +1753,11 @@ namespace CYVETO.MileRio
             /// <summary>
             /// sestavy budou priravovany pomoci Microsoft.Reporting
             /// </summary>
-            Rdlc = 4
+            Rdlc = 4,
+            /// <summary>
+            /// totéž co Rdlc (tak jej píše ShowReport)
+            /// </summary>
+            rdlc = Rdlc
 
         }
 

@@ -51,7 +51,11 @@ namespace CYVETO.Sestavy
         {
             None,
             Ascending,
-            Descending
+            Descending,
+            /// <summary>
+            /// Totéž co None (tak jej píše ShowReport).
+            /// </summary>
+            NoSort = None
         }
 
         #endregion

@@ -13,7 +13,7 @@ namespace CYVETO.WinControls.Agendy
     /// ObjektProLoad, sloupce dává ColumnMapping. SelectionChange hlásí počet vybraných řádků.
     /// Tento seznam nemá záložku filtru (FilterEnabled, FilterTabPageVisible jen pamatuje).
     /// </summary>
-    public class AvSeznamSCudly : UserControl
+    public partial class AvSeznamSCudly : UserControl
     {
         private readonly AvROGrid avROGrid1;
         private IDataSource objektProLoad;

@@ -9,6 +9,7 @@ using CYVETO.Prizpusobeni;
 using CYVETO.Sestavy;
 using CYVETO.MileRio;
 using CYVETO.MileRio.Exceptions;
+using CYVETO.MileRio.RDReports;
 using static CYVETO.MileRio.CYVETODataCommunication;
 using CYVETO.MileRio.TransparentProxy;
 using CYVETO.WinControls.Agendy;
@@ -223,9 +224,9 @@ namespace CYVETO.WinControls.Report
 
                 //filtr
                 if (ceskyVyraz != null && ceskyVyraz.Trim().Length > 0)
-                    Utility.AddFormulaField(formulaFields, "filter_k", "Filtr sestavy: " + ceskyVyraz.Trim());
+                    UtilsReport.AddFormulaField(formulaFields, "filter_k", "Filtr sestavy: " + ceskyVyraz.Trim());
                 else
-                    Utility.AddFormulaField(formulaFields, "filter_k", "Filtr sestavy: žádný");
+                    UtilsReport.AddFormulaField(formulaFields, "filter_k", "Filtr sestavy: žádný");
 
                 //TISK GRIDU
                 if (avSeznamSCudly != null)
@@ -236,7 +237,7 @@ namespace CYVETO.WinControls.Report
                     {
                         string[,] popisGrid = avSeznamSCudly.PolozkyProGridReport;
                         for (int i = 0; i < popisGrid.GetLength(1); i++)
-                            Utility.AddFormulaField(formulaFields, popisGrid[0, i].ToString(), popisGrid[1, i].ToString());
+                            UtilsReport.AddFormulaField(formulaFields, popisGrid[0, i].ToString(), popisGrid[1, i].ToString());
                     }
                 }
 
@@ -265,8 +266,8 @@ namespace CYVETO.WinControls.Report
                         string nastaveniText = @"NastaveniAplikace\Sestavy";
                         // Both user settings are stored as strings, and only the exact text "true"
                         // turns them on. An empty value keeps the RDLC object's default.
-                        string fixedWidthColumn = AvCompConfigSingl.GetProperty(definiceSestavy.User_id, definiceSestavy.MachineName, nastaveniText + "\\AdjustColumnsToGridSize");
-                        string addBackGroundColor = AvCompConfigSingl.GetProperty(definiceSestavy.User_id, definiceSestavy.MachineName, nastaveniText + "\\GridShowColor");
+                        string fixedWidthColumn = AvCompConfigSingl.GetProperty(definiceSestavy.User_id, definiceSestavy.MachineName, nastaveniText + "\\AdjustColumnsToGridSize", null);
+                        string addBackGroundColor = AvCompConfigSingl.GetProperty(definiceSestavy.User_id, definiceSestavy.MachineName, nastaveniText + "\\GridShowColor", null);
 
                         generalReportRdlc.IsGrid = definiceSestavy.IsGrid;
                         if (!string.IsNullOrWhiteSpace(fixedWidthColumn))
@@ -715,7 +716,7 @@ namespace CYVETO.WinControls.Report
 
             DefiniceSestavy pokus = new DefiniceSestavy(Session.Current.ID, Session.Current.CUzivatel_id, Environment.MachineName);
             string nastaveniText = @"NastaveniAplikace\Sestavy";
-            string format = AvCompConfigSingl.GetProperty(pokus.User_id, pokus.MachineName, nastaveniText + "\\ReportFormatGrid");
+            string format = AvCompConfigSingl.GetProperty(pokus.User_id, pokus.MachineName, nastaveniText + "\\ReportFormatGrid", null);
 
             // The RDLC history layout is used only for the chistoryshow procedure, because
             // preparePrintHistoryRdlc needs its column names.
@@ -755,7 +756,7 @@ namespace CYVETO.WinControls.Report
 
             DefiniceSestavy pokus = new DefiniceSestavy(Session.Current.ID, Session.Current.CUzivatel_id, Environment.MachineName);
             string nastaveniText = @"NastaveniAplikace\Sestavy";
-            string format = AvCompConfigSingl.GetProperty(pokus.User_id, pokus.MachineName, nastaveniText + "\\ReportFormatGrid");
+            string format = AvCompConfigSingl.GetProperty(pokus.User_id, pokus.MachineName, nastaveniText + "\\ReportFormatGrid", null);
 
             // Unlike the five-argument overload, RDLC is used for any procedure, so the result
             // must contain every column that preparePrintHistoryRdlc reads.
