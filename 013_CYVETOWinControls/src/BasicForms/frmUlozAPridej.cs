@@ -70,6 +70,11 @@ namespace CYVETO.WinControls.BasicForms
         /// <summary>
         /// Detail jen ke čtení: Uložit je vypnuté.
         /// </summary>
+        public void SetReadOnly()
+        {
+            SetReadOnly(true);
+        }
+
         public virtual void SetReadOnly(bool readOnly)
         {
             ReadOnly = readOnly;

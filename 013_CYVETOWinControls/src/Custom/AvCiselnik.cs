@@ -223,6 +223,30 @@ namespace CYVETO.WinControls.Custom
             set { txtKod.ContextMenu = value; }
         }
 
+        /// <summary>Nastavení, která formuláře (designer) přiřazují jako u ostatních polí (AvTextBox, AvComboBox).</summary>
+        public string DalsiWhere { get; set; }
+        public bool JsemVeFiltru { get; set; }
+        public bool ModAddParams { get; set; }
+        public bool NenastavovatNahodnouHodnotu { get; set; }
+        public bool VsechnyVyrazy { get; set; }
+        public CYVETO.MileRio.AvSeznamMenu MenuAgendy { get; set; }
+        public CYVETO.WinControls.CiselnikyWhere.ObecnyMultiselectWhere MultiCiselnikVSestave { get; set; }
+        public CYVETO.MileRio.Interfaces.VyplneneHodnoty ObjektVyplneneHodnoty { get; set; }
+        public object PictureBoxProNevyplneny { get; set; }
+        public ISSWWinFormsHost CYVETOWinFormHost { get; set; }
+
+        public int MaxLength
+        {
+            get { return txtKod.MaxLength; }
+            set { txtKod.MaxLength = value; }
+        }
+
+        public int SelectionLength
+        {
+            get { return txtKod.SelectionLength; }
+            set { txtKod.SelectionLength = value; }
+        }
+
         public string SqlObjectName
         {
             get { return sqlObjectName; }

@@ -68,6 +68,8 @@ namespace CYVETO.MileRio.RDReports
         TableHeader = 2,
         TableDetail = 3,
         TableFooter = 4,
+        /// <summary>Patička sestavy: název formuláře stylu sestavy pro TableFooter.</summary>
+        ReportFooter = TableFooter,
         GroupFooter = 5,
         PageFooter = 6
     }

@@ -693,10 +693,10 @@ namespace CYVETO.MileRio.RDReports
                 case GeneralReportRdlc.BorderStyle.Dotted:
                     dashStyle = System.Drawing.Drawing2D.DashStyle.Dot;
                     break;
-                case GeneralReportRdlc.BorderStyle.DoubleStroke:
+                case GeneralReportRdlc.BorderStyle.Double:
                     dashStyle = System.Drawing.Drawing2D.DashStyle.DashDotDot;
                     break;
-                case GeneralReportRdlc.BorderStyle.SimpleStroke:
+                case GeneralReportRdlc.BorderStyle.Solid:
                     dashStyle = System.Drawing.Drawing2D.DashStyle.Solid;
                     break;
 
