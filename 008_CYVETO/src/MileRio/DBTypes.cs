@@ -167,6 +167,8 @@ namespace CYVETO.MileRio
         public override bool Equals(object obj) { return obj is DBDateTime && Equals((DBDateTime)obj); }
         public override int GetHashCode() { return v.GetHashCode() ^ (odepreno ? 1 : 0); }
         public override string ToString() { return DBHodnota.Text(odepreno, v); }
+        /// <summary>Datum ve formátu (DateTime.ToString); Null dává "", odepřená hodnota AccessDeny.</summary>
+        public string ToString(string format) { return odepreno ? AccessDeny : v == null ? "" : v.Value.ToString(format); }
     }
 
     [Serializable]

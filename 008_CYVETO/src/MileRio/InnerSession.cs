@@ -193,6 +193,10 @@ namespace CYVETO.MileRio
         public enum TypZastupu
         {
             None,
+            /// <summary>
+            /// Jméno, pod kterým přihlášení (frmLogin) předává None: uživatel nikoho nezastupuje.
+            /// </summary>
+            Nezastupuje = None,
             Mixed,
             SpecificUser
         }

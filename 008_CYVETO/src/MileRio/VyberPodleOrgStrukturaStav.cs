@@ -24,5 +24,15 @@ namespace CYVETO.MileRio
         /// 'O' selects every state.
         /// </summary>
         All = 'O',
+
+        /// <summary>
+        /// 'V' (vymazané) selects the deleted records.
+        /// </summary>
+        VYMAZANE = 'V',
+
+        /// <summary>
+        /// 'E': the highest state; 'N' is taken by Nova, so it has the next letter of its name.
+        /// </summary>
+        Nejvyssi = 'E',
     }
 }

@@ -51,8 +51,12 @@ namespace CYVETO.Client
 		private int NTaRestartApp = 0;
 		private int NTaSpustenaInstanceApp = 0;
 
+		/// <summary>Hlavní okno běžící aplikace (nastaví je jeho konstruktor); přihlašovací dialog se k němu váže.</summary>
+		public static MainMdiContainer hlavniOknoAplikace;
+
 		public MainMdiContainer()
 		{
+			hlavniOknoAplikace = this;
 			InitializeComponent();
 			InitHelpEngine();
 
@@ -140,6 +144,14 @@ namespace CYVETO.Client
 				return;
 			}
 			Agendy.SpustAgendu(definice, this);
+		}
+
+		/// <summary>
+		/// Schová čekací okno, které přihlášení nahodilo (CekaciOkno.NahodOkno); už schované klíče nevadí.
+		/// </summary>
+		public static void HideFrmWorkingForLogin(string klic)
+		{
+			CYVETO.WinControls.Custom.CekaciOkno.ShodOkno(klic);
 		}
 
 		/// <summary>
