@@ -12,6 +12,7 @@ namespace CYVETO.WinControls.Basic
         private bool modAddParams;
         private bool vsechnyVyrazy;
         private bool zobrazitOperatorVycet = true;
+        private string dalsiWhere;
 
         public virtual bool ModAddParams
         {
@@ -23,6 +24,15 @@ namespace CYVETO.WinControls.Basic
         {
             get { return vsechnyVyrazy; }
             set { vsechnyVyrazy = value; }
+        }
+
+        /// <summary>
+        /// Další podmínka, kterou prvek filtru dostane k výběru svých hodnot.
+        /// </summary>
+        public string DalsiWhere
+        {
+            get { return dalsiWhere; }
+            set { dalsiWhere = value; }
         }
 
         public virtual bool ZobrazitOperatorVycet

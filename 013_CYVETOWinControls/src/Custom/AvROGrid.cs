@@ -274,6 +274,26 @@ namespace CYVETO.WinControls.Custom
             }
         }
 
+        /// <summary>
+        /// Vybere řádky podle jejich pořadí v seznamu; čísla mimo seznam (např. -1) se přeskočí, takže
+        /// new int[] { -1 } výběr jen zruší.
+        /// </summary>
+        public void SelectRows(int[] radky)
+        {
+            grid.ClearSelection();
+            if (radky == null)
+                return;
+            foreach (int i in radky)
+            {
+                if (i >= 0 && i < grid.Rows.Count)
+                {
+                    grid.Rows[i].Selected = true;
+                    if (!grid.MultiSelect)
+                        break;
+                }
+            }
+        }
+
         public void SelectAll()
         {
             grid.SelectAll();

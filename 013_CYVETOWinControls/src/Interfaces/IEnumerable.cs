@@ -1,0 +1,14 @@
+using CYVETO.WinControls.Filter;
+
+namespace CYVETO.WinControls.Interfaces
+{
+    /// <summary>
+    /// Prvek filtru, který nabízí operátor výčet (in) s výběrem hodnot sloupce podle DefiniceEnum.
+    /// </summary>
+    public interface IEnumerable
+    {
+        cDefiniceEnum DefiniceEnum { get; set; }
+
+        bool ZobrazitOperatorVycet { get; set; }
+    }
+}
