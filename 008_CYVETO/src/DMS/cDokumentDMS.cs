@@ -793,15 +793,6 @@ return DBGuid.AccessDeny;
       ID = DMS.cDokumentDMSSingle_Proxy.SaveDokumentDMSToSQL(this);
     }
 
-    /// <summary>
-    /// Dokument, který kontejner souboru (cDMSSouborContainer) založí k novému souboru, se ukládá v téže
-    /// transakci jako soubor v DMS (cDMSSouborSingle); jinak by se neuložil vůbec.
-    /// </summary>
-    public bool SaveInTransactionWithSavedFileInDMS
-    {
-      get { return true; }
-    }
-
     public MileRio.IObjectDMS DeleteAndClearRelation(MileRio.IObjectDMS primaryEntity)
     {
       IObjectDMS deletedParent = cDokumentDMSSingle_Proxy.DeleteCDokumentDMSAndClearRelation(primaryEntity, this);

@@ -1,7 +1,6 @@
 // RDL 2008/01 report definition schema (http://schemas.microsoft.com/sqlserver/reporting/2008/01/reportdefinition) as XmlSerializer classes, in the form the
 // xsd-generated classes take (Items arrays, ItemsChoiceTypeNN element names), written from the report generators
-// that build them (013 Report/RdlGenerator, TablixRdlGenerator; 008 RDReports/RdlGenerator): only the elements
-// those generators write. No served package ships these classes.
+// that build them (013 Report/RdlGenerator, TablixRdlGenerator): only the elements those generators write. No served package ships these classes.
 using System.Xml.Serialization;
 
 namespace Rdl2008
@@ -14,7 +13,6 @@ namespace Rdl2008
         [XmlElement("ConsumeContainerWhitespace", typeof(bool))]
         [XmlElement("DataSets", typeof(DataSetsType))]
         [XmlElement("DataSources", typeof(DataSourcesType))]
-        [XmlElement("EmbeddedImages", typeof(EmbeddedImagesType))]
         [XmlElement("Language", typeof(string))]
         [XmlElement("Page", typeof(PageType))]
         [XmlElement("Width", typeof(string))]
@@ -33,33 +31,9 @@ namespace Rdl2008
         ConsumeContainerWhitespace,
         DataSets,
         DataSources,
-        EmbeddedImages,
         Language,
         Page,
         Width
-    }
-
-    [XmlType(Namespace = "http://schemas.microsoft.com/sqlserver/reporting/2008/01/reportdefinition")]
-    public partial class EmbeddedImageType
-    {
-        [XmlElement("ImageData", typeof(string))]
-        [XmlElement("MIMEType", typeof(string))]
-        [XmlChoiceIdentifier("ItemsElementName")]
-        public object[] Items;
-
-        [XmlElement("ItemsElementName")]
-        [XmlIgnore]
-        public ItemsChoiceType78[] ItemsElementName;
-
-        [XmlAttribute(DataType = "normalizedString")]
-        public string Name;
-    }
-
-    [XmlType(Namespace = "http://schemas.microsoft.com/sqlserver/reporting/2008/01/reportdefinition", IncludeInSchema = false)]
-    public enum ItemsChoiceType78
-    {
-        ImageData,
-        MIMEType
     }
 
     [XmlType(Namespace = "http://schemas.microsoft.com/sqlserver/reporting/2008/01/reportdefinition")]
@@ -568,13 +542,6 @@ namespace Rdl2008
     {
         [XmlElement("Field")]
         public FieldType[] Field;
-    }
-
-    [XmlType(Namespace = "http://schemas.microsoft.com/sqlserver/reporting/2008/01/reportdefinition")]
-    public partial class EmbeddedImagesType
-    {
-        [XmlElement("EmbeddedImage")]
-        public EmbeddedImageType[] EmbeddedImage;
     }
 
     [XmlType(Namespace = "http://schemas.microsoft.com/sqlserver/reporting/2008/01/reportdefinition")]
