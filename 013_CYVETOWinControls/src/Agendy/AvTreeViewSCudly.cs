@@ -23,7 +23,6 @@ namespace CYVETO.WinControls.Agendy
         private bool bLock;
         private bool nevyhazujCekaciOkno;
         private string uid;
-        private bool vzdyRozbaleno;
         private IDataSource objektProLoad;
         private string idIdentifier = "id";
         private string idParentIdentifier;
@@ -160,15 +159,6 @@ namespace CYVETO.WinControls.Agendy
             set { uid = value; }
         }
 
-        /// <summary>
-        /// Po načtení je strom celý rozbalený.
-        /// </summary>
-        public bool VzdyRozbaleno
-        {
-            get { return vzdyRozbaleno; }
-            set { vzdyRozbaleno = value; }
-        }
-
         public void AddImage(string obrazek)
         {
             obrazky.Images.Add(IcoManager.LoadIconFromResource("Images", obrazek));
@@ -188,8 +178,6 @@ namespace CYVETO.WinControls.Agendy
                 return;
             treeView.SetDataTable(objektProLoad.LoadTable(), idIdentifier, idParentIdentifier, idText);
             treeView.RequeryFromDataSet();
-            if (vzdyRozbaleno)
-                treeView.ExpandAll();
         }
 
         /// <summary>

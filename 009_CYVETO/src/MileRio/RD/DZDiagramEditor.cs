@@ -1,4 +1,3 @@
-using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
@@ -13,7 +12,6 @@ namespace CYVETO.MileRio.RD
     /// </summary>
     public class DZDiagramEditor : UserControl
     {
-        readonly DZDiagramObjectFactory objectFactory = new DZDiagramObjectFactory();
         readonly ItemsControl tvary = new ItemsControl();
 
         public DZDiagramEditor()
@@ -34,22 +32,6 @@ namespace CYVETO.MileRio.RD
         public IRDDatovyZdroj RDDatovyZdroj { get; set; }
 
         public DZDiagramDocument Document { get; private set; }
-
-        /// <summary>
-        /// Naplní návrhář diagramem datového zdroje (procObject je jeho uložený tvar): jedna tabulka = jeden tvar.
-        /// </summary>
-        public void NactiDiagram(IRDDatovyZdroj datovyZdroj, IProcObjectBusiness procObject)
-        {
-            RDDatovyZdroj = datovyZdroj;
-            ProcObject proc = new ProcObject();
-            proc.RDDatovyZdroj = datovyZdroj as cRDDatovyZdroj;
-            proc.FillBy(procObject, objectFactory, datovyZdroj);
-            Document = new DZDiagramDocument() { ProcElement = proc };
-            foreach (JoinObject join in proc.JoinedTables.Cast<JoinObject>())
-                Document.Elements.Add(new DataShapeTableJoin() { ObjectFactory = objectFactory, DiagramDocumentProc = Document, SqlJoinProperty = join });
-            tvary.ItemsSource = null;
-            tvary.ItemsSource = Document.Elements;
-        }
 
         public IProcObjectBusiness GetProcObjectBusiness()
         {
