@@ -12,6 +12,7 @@ namespace CYVETO.EDS.Ciselniky
     {
         private readonly DataColumn[] sloupce;
         private DataView data;
+        private DataTable prazdna;
 
         protected CiselnikEDSFormular(string sqlObjectName, string displayField, string detailField, params DataColumn[] dalsiSloupce)
         {
@@ -22,24 +23,30 @@ namespace CYVETO.EDS.Ciselniky
             this.Init(sqlObjectName);
         }
 
+        /// <summary>
+        /// Pohled na tabulku číselníku v aktuálních datech formuláře; načtení souboru data formuláře
+        /// nahradí (cFileDataEDS.Nacti), pohled pak ukazuje tabulku nových dat.
+        /// </summary>
         public override DataView DataProCiselnik
         {
             get
             {
-                if (this.data == null)
+                DataTable tabulka = caMain.DataFormu == null ? null : caMain.DataFormu.Data.Tables[this.SqlObjectName];
+                if (tabulka == null)
                 {
-                    DataTable tabulka = caMain.DataFormu == null ? null : caMain.DataFormu.Data.Tables[this.SqlObjectName];
-                    if (tabulka == null)
+                    if (this.prazdna == null)
                     {
-                        tabulka = new DataTable(this.SqlObjectName);
-                        tabulka.Columns.Add(this.KeyField);
-                        tabulka.Columns.Add(this.DisplayField);
-                        tabulka.Columns.Add(this.DetailField);
+                        this.prazdna = new DataTable(this.SqlObjectName);
+                        this.prazdna.Columns.Add(this.KeyField);
+                        this.prazdna.Columns.Add(this.DisplayField);
+                        this.prazdna.Columns.Add(this.DetailField);
                         foreach (DataColumn sloupec in this.sloupce)
-                            tabulka.Columns.Add(sloupec);
+                            this.prazdna.Columns.Add(sloupec);
                     }
-                    this.data = new DataView(tabulka);
+                    tabulka = this.prazdna;
                 }
+                if (this.data == null || this.data.Table != tabulka)
+                    this.data = new DataView(tabulka);
                 return this.data;
             }
         }

@@ -45,6 +45,8 @@ namespace CYVETO.EDS.Base
         /// </summary>
         public static void Uloz(cDataFormu dataFormu)
         {
+            if (String.IsNullOrEmpty(dataFormu.SouborPracovni))
+                throw new OnlyMessageBoxException("Formulář nemá soubor, do kterého by se uložil: program je nutno spustit se souborem formuláře.");
             using (FileStream fs = File.Create(dataFormu.SouborPracovni))
             using (GZipStream gz = new GZipStream(fs, CompressionMode.Compress))
                 dataFormu.Data.WriteXml(gz, XmlWriteMode.WriteSchema);

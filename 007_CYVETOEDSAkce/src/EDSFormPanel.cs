@@ -14,6 +14,7 @@ namespace CYVETO.EDS.Akce
     {
         private bool zmeneno = false;
         private readonly HashSet<Control> sledovane = new HashSet<Control>();
+        private readonly HashSet<Control> skryte = new HashSet<Control>();
 
         /// <summary>
         /// Data formuláře, nad kterými panel pracuje.
@@ -96,7 +97,22 @@ namespace CYVETO.EDS.Akce
         protected void NastavVisible(bool visible, Control[] prvky)
         {
             foreach (Control prvek in prvky)
+            {
                 prvek.Visible = visible;
+                if (visible)
+                    this.skryte.Remove(prvek);
+                else
+                    this.skryte.Add(prvek);
+            }
+        }
+
+        /// <summary>
+        /// True pro prvek, který panel skryl (NastavVisible); Visible to neukáže, je-li skrytá
+        /// záložka panelu.
+        /// </summary>
+        protected bool JeSkryty(Control prvek)
+        {
+            return this.skryte.Contains(prvek);
         }
 
         protected void NastavEnabled(bool enabled, Control[] prvky)

@@ -51,6 +51,7 @@ namespace CYVETO.EDS.Akce
         private readonly List<MetaData> metaData = new List<MetaData>();
         private DataTable tabulka;
         private bool zmeneno = false;
+        private bool potvrzujeSe = false;
         private cSynchroDataFormu objDataZalozek;
 
         public GridPredek()
@@ -512,9 +513,18 @@ namespace CYVETO.EDS.Akce
                 return;
             this.zmeneno = true;
             DataRowView drv = this.grid.Rows[e.RowIndex].DataBoundItem as DataRowView;
-            if (drv == null)
+            if (drv == null || this.potvrzujeSe)
                 return;
-            this.UlozData();
+            // EndEdit v UlozData může (Mono) vyvolat CellValueChanged znovu; vnořené volání se přeskočí.
+            this.potvrzujeSe = true;
+            try
+            {
+                this.UlozData();
+            }
+            finally
+            {
+                this.potvrzujeSe = false;
+            }
             string sloupec = this.grid.Columns[e.ColumnIndex].DataPropertyName;
             this.OnColumnValueChanged(new AvCellValueChangedEventArgs2(sloupec, drv.Row, drv.Row[sloupec]));
         }

@@ -44,6 +44,8 @@ namespace CYVETO.EDS.Akce
                 novy.CilovyRokIndikatoru = txtRok.Text;
             }
             this.projekt = novy;
+            // Číselníky berou řádky z dat formuláře, která načtení souboru nahradilo.
+            nactiCiselniky(this);
             dataDoFormulare();
             NastavZmeneno(false);
         }
@@ -122,6 +124,15 @@ namespace CYVETO.EDS.Akce
             projekt.EKodyKapitola_id = klic(cisKapitola.Key, projekt.EKodyKapitola_id);
         }
 
+        private static void nactiCiselniky(Control prvek)
+        {
+            foreach (Control vnoreny in prvek.Controls)
+                if (vnoreny is CYVETO.WinControls.Custom.AvCiselnik)
+                    ((CYVETO.WinControls.Custom.AvCiselnik)vnoreny).NactiRucneData();
+                else
+                    nactiCiselniky(vnoreny);
+        }
+
         private static DBGuid klic(string key, DBGuid puvodni)
         {
             return String.IsNullOrEmpty(key) ? puvodni : (DBGuid)key;
@@ -177,7 +188,7 @@ namespace CYVETO.EDS.Akce
         }
 
         /// <summary>
-        /// Zapíše do protokolu každou viditelnou povinnou položku, která není vyplněná.
+        /// Zapíše do protokolu každou povinnou položku, kterou panel neskryl a která není vyplněná.
         /// </summary>
         public bool ValidateAll(ref StringBuilder protokol)
         {
@@ -195,7 +206,7 @@ namespace CYVETO.EDS.Akce
 
         private void kontrolaPovinne(StringBuilder protokol, IsLabel popis, string hodnota, Control prvek)
         {
-            if (prvek.Visible && String.IsNullOrEmpty((hodnota ?? "").Trim()))
+            if (!JeSkryty(prvek) && String.IsNullOrEmpty((hodnota ?? "").Trim()))
                 protokol.Append("Není vyplněna povinná položka ").Append(popis.Text).AppendLine(".");
         }
 

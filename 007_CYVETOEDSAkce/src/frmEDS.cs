@@ -103,7 +103,8 @@ namespace CYVETO.EDS.Akce
             this.projektPanel.Nacti();
             this.zamerPanel.Nacti();
             this.harmonogramPanel.Nacti();
-            this.PrepocitejSouctovouBilanci();
+            // Součtová bilance se počítá až při výběru její záložky.
+            this.objDataZalozek.NactiBilance();
             this.NastavZmeneno(false);
         }
 

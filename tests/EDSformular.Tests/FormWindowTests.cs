@@ -136,11 +136,31 @@ namespace EDSformular.Tests
             Assert.Equal(2, zbyly.Rows[0]["poradoveCislo"]);
         }
 
+        /// <summary>Buňka upravená jako uživatelem (editační prvek, EndEdit) zůstane v řádku a Celkem ji sečte.</summary>
+        [Fact]
+        public void UpravaBunkyGriduZustaneVRadkuASecteSe()
+        {
+            AgendaEDS agenda;
+            frmEDS frm = otevri(zapisSoubor(), out agenda);
+            prvek<TabControl>(frm, "zalozky").SelectedIndex = 3;
+            Application.DoEvents();
+            DataGridView grid = prvek<GridBilance>(frm.ObjDataZalozek.bilance.InvestPanel, "gridBilance2").GridView;
+            grid.CurrentCell = grid.Rows[0].Cells["R2025"];
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = "250";
+            grid.EndEdit();
+            DataRow radek = frm.ObjDataZalozek.bilance.InvestPanel.VratBusinessVzdy<DataTable>().Rows[0];
+            Assert.Equal(250m, radek["R2025"]);
+            Assert.Equal(250m, radek["cel"]);
+            Assert.True(frm.Zmeneno);
+        }
+
         [Fact]
         public void SouctovaBilanceSecteInvesticniANeinvesticniRadky()
         {
             AgendaEDS agenda;
             frmEDS frm = otevri(zapisSoubor(), out agenda);
+            prvek<TabControl>(frm, "zalozky").SelectedIndex = 5;
             DataTable soucty = frm.ObjDataZalozek.bilance.gridBilanceSoucet.GetDataTable();
             // Celková bilance (kódy 7xxx) sčítá řádky obou druhů se stejným kódem; částky jsou
             // v milióntinách.
@@ -157,6 +177,46 @@ namespace EDSformular.Tests
             Assert.Equal("Neinvestiční bilance", soucty.Select("kodRadku = '5111'")[0]["skupina"]);
         }
 
+        /// <summary>Řádek bilance bez kódu řádku (formulář ho dovolí uložit) otevření formuláře nezastaví.</summary>
+        [Fact]
+        public void UlozenyRadekBilanceBezKoduSeZnovuOtevre()
+        {
+            AgendaEDS agenda;
+            string soubor = zapisSoubor();
+            frmEDS frm = otevri(soubor, out agenda);
+            frm.ObjDataZalozek.bilance.InvestPanel.Pridej();
+            frm.Uloz();
+            frm = otevri(soubor, out agenda);
+            Assert.Equal(2, frm.ObjDataZalozek.bilance.InvestPanel.VratPocetRadku());
+        }
+
+        /// <summary>Číselník projektu nabízí řádky své tabulky v otevřeném souboru; uloží se id vybraného řádku.</summary>
+        [Fact]
+        public void KodZCiselnikuVSouboruSePrijmeAJehoIdUlozi()
+        {
+            string soubor = zapisSoubor();
+            cDataFormu data = new cDataFormu() { SouborPracovni = soubor };
+            cFileDataEDS.Nacti(data);
+            DataTable kapitoly = data.VratTabulku("_eKodyKapitola");
+            kapitoly.Columns.Add("kod"); kapitoly.Columns.Add("popis");
+            string id = null;
+            foreach (string kod in new[] { "301", "333" })
+            {
+                DataRow radek = kapitoly.Rows.Add();
+                radek["id"] = id = Guid.NewGuid().ToString(); radek["kod"] = kod; radek["popis"] = "Kapitola " + kod;
+            }
+            cFileDataEDS.Uloz(data);
+
+            AgendaEDS agenda;
+            frmEDS frm = otevri(soubor, out agenda);
+            CYVETO.EDS.Ciselniky.CiselnikKodyKa kapitola = prvek<CYVETO.EDS.Ciselniky.CiselnikKodyKa>(frm, "cisKapitola");
+            kapitola.Display = "333";
+            Assert.Equal("Kapitola 333", kapitola.DisplayDetail);
+            frm.Uloz();
+            cFileDataEDS.Nacti(data);
+            Assert.Equal(id, data.VratTabulku("_eProjekt").Rows[0]["eKodyKapitola_id"]);
+        }
+
         [Fact]
         public void KontrolaUvedePrazdnouPovinnouPolozkuJmenem()
         {
@@ -168,6 +228,17 @@ namespace EDSformular.Tests
             Assert.DoesNotContain("Obec", protokol);
             prvek<TextBox>(frm, "txtNazev").Text = "Oprava školy";
             Assert.DoesNotContain("Název", frm.VratProtokolKontroly());
+        }
+
+        [Fact]
+        public void KontrolaNajdePrazdnouPolozkuProjektuIZJineZalozky()
+        {
+            AgendaEDS agenda;
+            frmEDS frm = otevri(zapisSoubor(), out agenda);
+            prvek<TextBox>(frm, "txtObec").Text = "";
+            prvek<TabControl>(frm, "zalozky").SelectedIndex = 2;
+            Application.DoEvents();
+            Assert.Contains("Není vyplněna povinná položka Obec.", frm.VratProtokolKontroly());
         }
 
         [Fact]

@@ -538,14 +538,16 @@ namespace CYVETO.WinControls.Custom
         }
 
         /// <summary>
-        /// Řádky nabízené k výběru (data s filtrem VratRowFilter).
+        /// Řádky nabízené k výběru: data s filtrem, který volající nastavili CurrentDataView, jinak s
+        /// filtrem VratRowFilter.
         /// </summary>
         public DataView VratNabidku()
         {
             DataTable dt = Data;
             if (dt == null)
                 return null;
-            return new DataView(dt, VratRowFilter(), "", DataViewRowState.CurrentRows);
+            bool filtrPohledu = currentDataView != null && currentDataView.Table == dt && !string.IsNullOrEmpty(currentDataView.RowFilter);
+            return new DataView(dt, filtrPohledu ? currentDataView.RowFilter : VratRowFilter(), "", DataViewRowState.CurrentRows);
         }
 
         private DataRow NajdiRadek(string sloupec, string hodnota)
