@@ -65,11 +65,11 @@ namespace CYVETO.EDS.Akce
                     //zkontrolovat jestli kód již není v harmonogramu uveden
                     DataView dwT = new DataView(base.GetDataTable());
                     dwT.Sort = "eKodyHarmonogram_id";
-                    // The search runs on the table after the change, so the edited row is counted
-                    // in r. For example, a code used once elsewhere gives r.Length 2, and the row
-                    // gets sequence number 3.
+                    // The search runs on the table after the change, so r holds the edited row
+                    // too: a code used once elsewhere gives r.Length 2, and the row gets sequence
+                    // number 2.
                     r = dwT.FindRows(e.Value);
-                    if (r.Length > 0 && !povolit)
+                    if (r.Length > 1 && !povolit)
                     {
                         e.RowInTable["eKodyHarmonogram_id"] = System.Convert.DBNull;
                         AvMessageBox.Show("Zadaný kód harmonogramu není opakovatelný a již je uveden", "Chyba", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -77,7 +77,7 @@ namespace CYVETO.EDS.Akce
 
                     // This runs even after the code was cleared, so the sequence number still
                     // follows the count of the rejected code.
-                    base.CurrentDataRow["poradoveCislo"] = r.Length + 1;
+                    base.CurrentDataRow["poradoveCislo"] = r.Length;
 
 
                 }

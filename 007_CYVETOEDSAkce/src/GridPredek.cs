@@ -346,8 +346,20 @@ namespace CYVETO.EDS.Akce
         /// </summary>
         protected virtual string VratKodCiselniku(string sloupec, object id)
         {
+            AvCiselnik ciselnik = this.vratCiselnik(sloupec);
+            if (id == DBNull.Value || ciselnik == null)
+                return null;
+            ciselnik.Key = id.ToString();
+            return String.IsNullOrEmpty(ciselnik.Display) ? null : ciselnik.Display;
+        }
+
+        /// <summary>
+        /// Číselník, který je editorem sloupce; null, když sloupec číselník nemá.
+        /// </summary>
+        private AvCiselnik vratCiselnik(string sloupec)
+        {
             MetaData m = this.metaData.Find(x => x.Sloupec == sloupec);
-            if (id == DBNull.Value || m == null || m.TypEditoru == null || !typeof(AvCiselnik).IsAssignableFrom(m.TypEditoru))
+            if (m == null || m.TypEditoru == null || !typeof(AvCiselnik).IsAssignableFrom(m.TypEditoru))
                 return null;
             AvCiselnik ciselnik;
             if (!this.ciselniky.TryGetValue(sloupec, out ciselnik))
@@ -356,8 +368,7 @@ namespace CYVETO.EDS.Akce
                 ciselnik.NactiRucneData();
                 this.ciselniky[sloupec] = ciselnik;
             }
-            ciselnik.Key = id.ToString();
-            return String.IsNullOrEmpty(ciselnik.Display) ? null : ciselnik.Display;
+            return ciselnik;
         }
 
         private readonly Dictionary<string, AvCiselnik> ciselniky = new Dictionary<string, AvCiselnik>();
@@ -526,6 +537,18 @@ namespace CYVETO.EDS.Akce
                 this.potvrzujeSe = false;
             }
             string sloupec = this.grid.Columns[e.ColumnIndex].DataPropertyName;
+            // Kód zapsaný do pomocného sloupce se vyhledá v číselníku sloupce; do sloupce se zapíše
+            // id nalezené položky (nenalezený kód id vyprázdní) a změna se hlásí pod sloupcem id.
+            AvCiselnik ciselnik = sloupec.StartsWith(PrefixPomocnehoSloupce) ? this.vratCiselnik(sloupec.Substring(PrefixPomocnehoSloupce.Length)) : null;
+            if (ciselnik != null)
+            {
+                string pomocny = sloupec;
+                sloupec = sloupec.Substring(PrefixPomocnehoSloupce.Length);
+                drv.Row[sloupec] = ciselnik.VyberPodleKodu(drv.Row[pomocny].ToString()) && ciselnik.Key.Length > 0 ? (object)ciselnik.Key : DBNull.Value;
+                this.OnColumnValueChanged(new AvCellValueChangedEventArgs2(sloupec, drv.Row, drv.Row[sloupec]));
+                drv.Row[pomocny] = (object)this.VratKodCiselniku(sloupec, drv.Row[sloupec]) ?? DBNull.Value;
+                return;
+            }
             this.OnColumnValueChanged(new AvCellValueChangedEventArgs2(sloupec, drv.Row, drv.Row[sloupec]));
         }
 

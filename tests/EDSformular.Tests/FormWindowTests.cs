@@ -217,6 +217,43 @@ namespace EDSformular.Tests
             Assert.Equal(id, data.VratTabulku("_eProjekt").Rows[0]["eKodyKapitola_id"]);
         }
 
+        /// <summary>Kód zapsaný do Kód řádku harmonogramu se najde v číselníku souboru; neopakovatelný kód jen jednou.</summary>
+        [Fact]
+        public void KodHarmonogramuZapsanyDoGriduDostaneIdAPoradi()
+        {
+            string soubor = zapisSoubor();
+            cDataFormu data = new cDataFormu() { SouborPracovni = soubor };
+            cFileDataEDS.Nacti(data);
+            DataTable kody = data.VratTabulku("_eKodyHarmonogram");
+            kody.Columns.Add("kodRadku"); kody.Columns.Add("popisRadku"); kody.Columns.Add("opakovatelny", typeof(bool));
+            kody.Rows.Add("id101", null, "101", "Zahajeni stavby", false);
+            kody.Rows.Add("id900", null, "900", "Kontrolni den", true);
+            cFileDataEDS.Uloz(data);
+
+            AgendaEDS agenda;
+            frmEDS frm = otevri(soubor, out agenda);
+            prvek<TabControl>(frm, "zalozky").SelectedIndex = 2;
+            Application.DoEvents();
+            GridHarmonogram harmonogram = prvek<GridHarmonogram>(frm, "gridPredek");
+            Action<int, string> zapis = (radek, kod) =>
+            {
+                harmonogram.GridView.CurrentCell = harmonogram.GridView.Rows[radek].Cells["_helper_eKodyHarmonogram_id"];
+                harmonogram.GridView.BeginEdit(true);
+                harmonogram.GridView.EditingControl.Text = kod;
+                harmonogram.GridView.EndEdit();
+            };
+            DataTable tabulka = harmonogram.GetDataTable();
+            zapis(0, "900");
+            zapis(1, "900");
+            Assert.Equal("id900 1 id900 2", String.Join(" ", tabulka.Rows[0]["eKodyHarmonogram_id"], tabulka.Rows[0]["poradoveCislo"], tabulka.Rows[1]["eKodyHarmonogram_id"], tabulka.Rows[1]["poradoveCislo"]));
+            zapis(1, "101");
+            Assert.Equal("id101", tabulka.Rows[1]["eKodyHarmonogram_id"]);
+            odpovez(DialogResult.OK);
+            zapis(0, "101");
+            Assert.Equal(DBNull.Value, tabulka.Rows[0]["eKodyHarmonogram_id"]);
+            Assert.Equal(DBNull.Value, tabulka.Rows[0]["_helper_eKodyHarmonogram_id"]);
+        }
+
         [Fact]
         public void KontrolaUvedePrazdnouPovinnouPolozkuJmenem()
         {
