@@ -539,17 +539,16 @@ namespace CYVETO.EDS.Akce
             string sloupec = this.grid.Columns[e.ColumnIndex].DataPropertyName;
             // Kód zapsaný do pomocného sloupce se vyhledá v číselníku sloupce; do sloupce se zapíše
             // id nalezené položky (nenalezený kód id vyprázdní) a změna se hlásí pod sloupcem id.
+            string pomocny = sloupec;
             AvCiselnik ciselnik = sloupec.StartsWith(PrefixPomocnehoSloupce) ? this.vratCiselnik(sloupec.Substring(PrefixPomocnehoSloupce.Length)) : null;
             if (ciselnik != null)
             {
-                string pomocny = sloupec;
                 sloupec = sloupec.Substring(PrefixPomocnehoSloupce.Length);
                 drv.Row[sloupec] = ciselnik.VyberPodleKodu(drv.Row[pomocny].ToString()) && ciselnik.Key.Length > 0 ? (object)ciselnik.Key : DBNull.Value;
-                this.OnColumnValueChanged(new AvCellValueChangedEventArgs2(sloupec, drv.Row, drv.Row[sloupec]));
-                drv.Row[pomocny] = (object)this.VratKodCiselniku(sloupec, drv.Row[sloupec]) ?? DBNull.Value;
-                return;
             }
             this.OnColumnValueChanged(new AvCellValueChangedEventArgs2(sloupec, drv.Row, drv.Row[sloupec]));
+            if (ciselnik != null)
+                drv.Row[pomocny] = (object)this.VratKodCiselniku(sloupec, drv.Row[sloupec]) ?? DBNull.Value;
         }
 
         protected virtual void OnColumnValueChanged(AvCellValueChangedEventArgs2 e)
