@@ -115,7 +115,7 @@ namespace CYVETO.EDS.Ciselniky
         {
             // SingleOrDefault yields null for an empty list and throws when more than one row
             // comes back.
-            return getListFromDBStore(sId, parameters, expression, SmallBaseObjectUtils.LoadToListDefinitionEnum.ThrowErrorIfNoRowSelected, textProViceZaznamuOnlyMessageBoxException).SingleOrDefault();
+            return getListFromDBStore(sId, parameters, expression, SmallBaseObjectUtils.LoadToListDefinitionEnum.SingleOrNull, textProViceZaznamuOnlyMessageBoxException).SingleOrDefault();
         }
 
         public static _eAdresaAgendaP2O GetSingle(DBGuid sId, Expression<Func<_eAdresaAgendaP2O, bool>> expression, Dictionary<AdditionalParamsEnum, object> parameters = null, string textProViceZaznamuOnlyMessageBoxException = null, string textProNullOnlyMessageBoxException = null)
