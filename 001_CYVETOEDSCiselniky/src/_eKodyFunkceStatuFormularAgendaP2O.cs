@@ -211,10 +211,9 @@ public class _eKodyFunkceStatuFormularAgendaP2O : CYVETO.MileRio.Base4P2O<_eKody
         System.Collections.Generic.Dictionary<string,string> SQLSelectColumnMapping = GetMDASQLSelectColumnMapping(typeof(_eKodyFunkceStatuFormularAgendaP2O));
         CYVETO.MileRio.CYVETODataCommunication.CYVETODataProviderParameters dbParameters = CYVETO.MileRio.CYVETODataCommunication.GetCYVETODataProviderParametersFromDictionary(parameters==null? null: parameters.ToDictionary(k => k.Key.ToString(), v => v.Value));
         string where = CYVETO.Sys.SQLUtils.CYVETOExpressionVisitorForLoadToList.GetSQLWhere(expression, sId, ref dbParameters, SQLSelectColumnMapping);
-        // The row count is sent with parameters rebuilt from the caller's dictionary, not with
-        // dbParameters, so any parameters GetSQLWhere added to dbParameters while translating the
-        // expression are not passed along with the where string.
-        return CYVETO.MileRio.CYVETODataCommunication.GetResultRowCountFromDataStoreViaSelectCountParametr("_eKodyFunkceStatuFormularAgenda", sId, where, CYVETO.MileRio.CYVETODataCommunication.GetCYVETODataProviderParametersFromDictionary(parameters==null? null: parameters.ToDictionary(k => k.Key.ToString(), v => v.Value)));
+        // The row count is sent with dbParameters, so any parameters GetSQLWhere added while
+        // translating the expression are passed along with the where string.
+        return CYVETO.MileRio.CYVETODataCommunication.GetResultRowCountFromDataStoreViaSelectCountParametr("_eKodyFunkceStatuFormularAgenda", sId, where, dbParameters);
     }
 
     public static bool ExistsRecords(CYVETO.MileRio.DBGuid sId, System.Linq.Expressions.Expression<System.Func<_eKodyFunkceStatuFormularAgendaP2O, bool>> expression, System.Collections.Generic.Dictionary<_eKodyFunkceStatuFormularAgendaP2O.AdditionalParamsEnum, object> parameters=null) {
