@@ -347,8 +347,8 @@ namespace CYVETO.EDS.Ciselniky
 		{
 			// The null-conditional operators pass null to the base when no sort columns were ever
 			// set. Entries keyed None are dropped, so None never reaches the ORDER BY. Each enum
-			// name is used as both key and value, e.g. telefon maps to "telefon".
-			return base.getOrderByString(cyvetoOrderByColumns? .Where(p=> p.Key != SSWSQLSelectColumnNamesEnum.None)? .ToDictionary(p=> p.Key.ToString(), p=> p.Key.ToString()));
+			// name is used as the key and its sort direction as the value.
+			return base.getOrderByString(cyvetoOrderByColumns? .Where(p=> p.Key != SSWSQLSelectColumnNamesEnum.None)? .ToDictionary(p=> p.Key.ToString(), p=> p.Value));
 		}
 
 		/// <summary>
