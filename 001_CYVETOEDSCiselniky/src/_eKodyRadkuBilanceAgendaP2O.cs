@@ -156,7 +156,7 @@ namespace CYVETO.EDS.Ciselniky
                     // stays null.
                     if (!IsNull(this.IDInKodyFunkceStatu_id)) where = addWhereParamToWhere(where,
                         IsFalse(IDInKodyFunkceStatu) ? iDInKodyFunkceStatu_id_expression_G2GNotIn : iDInKodyFunkceStatu_id_expression,
-                        "@iDInKodyFunkceStatu_id", "'" + IDInKodyFunkceStatu_id.ToString() + "'");
+                        "@IDInKodyFunkceStatu_id", "'" + IDInKodyFunkceStatu_id.ToString() + "'");
                 }
 
                 return where;
