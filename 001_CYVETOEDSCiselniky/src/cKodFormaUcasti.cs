@@ -33,14 +33,15 @@ namespace CYVETO.EDS.Ciselniky
         }
 
         /// <summary>
-        /// Reads the first row only, so a missing record throws. The plny_popis column is not read
-        /// here, so that field keeps whatever the object held before loading.
+        /// Reads the first row only, so a missing record throws. The plny_popis column is read
+        /// together with the other fields.
         /// </summary>
         public override void ServerLoad(string Guid)
         {
             DataSet ds = this.LoadDataset(Guid);
             kod_formaUcasti = ds.Tables[0].Rows[0]["kod_formaUcasti"].ToString();
             popis = ds.Tables[0].Rows[0]["popis"].ToString();
+            plny_popis = ds.Tables[0].Rows[0]["plny_popis"].ToString();
             ID = ds.Tables[0].Rows[0]["id"].ToString();
             platnostOd = ds.Tables[0].Rows[0]["platnostOd"].ToString();
             platnostDo = ds.Tables[0].Rows[0]["platnostDo"].ToString();
@@ -49,14 +50,15 @@ namespace CYVETO.EDS.Ciselniky
         }
 
         /// <summary>
-        /// plny_popis is not written either. Changes made through Plny_popis are therefore never
-        /// stored by this method.
+        /// plny_popis is written as well. Changes made through Plny_popis are stored by this
+        /// method.
         /// </summary>
         public override void ServerSave()
         {
             DataSet ds = this.FillEmpty();
             ds.Tables[0].Rows[0]["kod_formaUcasti"] = kod_formaUcasti.Value;
             ds.Tables[0].Rows[0]["popis"] = popis.Value;
+            ds.Tables[0].Rows[0]["plny_popis"] = plny_popis.Value;
             ds.Tables[0].Rows[0]["platnostOd"] = platnostOd.Value;
             ds.Tables[0].Rows[0]["platnostDo"] = platnostDo.Value;
             
@@ -95,8 +97,8 @@ namespace CYVETO.EDS.Ciselniky
         }
 
         /// <summary>
-        /// This property is access-checked like the others, but ServerLoad and ServerSave leave it
-        /// out.
+        /// This property is access-checked like the others, and ServerLoad and ServerSave include
+        /// it.
         /// </summary>
         public DBString Plny_popis
         {
