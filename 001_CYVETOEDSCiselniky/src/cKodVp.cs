@@ -55,8 +55,9 @@ namespace CYVETO.EDS.Ciselniky
         {
             DataSet ds = this.LoadDataset(Guid);
 
-            // The popis column is not loaded; the short description stays unset after a load.
+            // The short description is loaded from the popis column.
             this.kod_vp = ds.Tables[0].Rows[0]["kod_vp"].ToString();
+            this.popis = ds.Tables[0].Rows[0]["popis"].ToString();
             this.plny_popis = ds.Tables[0].Rows[0]["plny_popis"].ToString();
             this.ID = ds.Tables[0].Rows[0]["id"].ToString();
             this.platnostOd = ds.Tables[0].Rows[0]["platnostOd"].ToString();
@@ -99,9 +100,8 @@ namespace CYVETO.EDS.Ciselniky
    
                     DataRow dr = ds.Tables[0].Rows[0];
                     dr["kod_vp"] = kod_vp.Value;
-                    // The short description is always filled from the full description; the Popis
-                    // property value is never written.
-                    dr["popis"] = plny_popis.Value;
+                    // The short description is written from the Popis property.
+                    dr["popis"] = popis.Value;
                     dr["plny_popis"] = plny_popis.Value;
                     dr["platnostOd"] = platnostOd.Value;
                     dr["platnostDo"] = platnostDo.Value;                
