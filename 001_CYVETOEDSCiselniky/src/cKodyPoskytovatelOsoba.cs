@@ -300,13 +300,12 @@ return new CYVETO.EDS.Ciselniky.cKodyPoskytovatelOsoba(sId).GetSingle<cKodyPosky
 		/// </summary>
 		public override List<string> OnlySelectColumns
 		{
-			// A new list is returned on each read, so a caller changing it does not affect later
-			// reads.
+			// The base value is returned on each read.
 			get
 			{
-				// Only the UnqCheckSum column is named here, which lets this object load that
-				// column alone instead of every column.
-				return new List<string>() { "UnqCheckSum" };
+				// The base selection is kept, so every column read by
+				// FillPropertiesFromDataRowAfterLoadMDA is loaded.
+				return base.OnlySelectColumns;
 			}
 		}
 
