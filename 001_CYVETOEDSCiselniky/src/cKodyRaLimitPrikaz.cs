@@ -108,9 +108,8 @@ namespace CYVETO.EDS.Ciselniky
                 }
                 else
                 {
-                    // The read-deny value comes from the string type while the property type is
-                    // GUID.
-                    return DBString.AccessDeny;
+                    // The read-deny value comes from the GUID type, matching the property type.
+                    return DBGuid.AccessDeny;
                 }
             }
             set
