@@ -86,9 +86,9 @@ namespace CYVETO.EDS.Akce
             {
                 #region naplneni Bilanci podle daneho projektu nebo Bilance
 
-                // A project id takes precedence; the balance id is used only when no project id is
-                // passed.
-                if (eProjekt_ID != null)
+                // A project id takes precedence; the balance id is used only when no non-empty
+                // project id is passed.
+                if (eProjekt_ID != null && eProjekt_ID != Guid.Empty.ToString())
                     data = IsDataComunication.GetDataSet("_eBilanceGridRW", SessionId,
                     new string[,] { { "eProjekt_ID", eProjekt_ID } });
                 else
@@ -401,6 +401,7 @@ namespace CYVETO.EDS.Akce
              
                 foreach (DataRow dr in zdroj.Rows)
                 {
+                    if (dr.RowState == DataRowState.Unchanged && !ulozVsechno) continue;
                     // Rows left unchanged, when ulozVsechno is not set, get no new object and are
                     // not added to the list.
                     if (dr.RowState != DataRowState.Unchanged || ulozVsechno)
@@ -489,11 +490,11 @@ namespace CYVETO.EDS.Akce
                             cBR = null;
 
                             // A year with no stored record gets a new record only for a non-zero
-                            // amount, so empty years create no rows. The cast requires R to hold a
-                            // decimal value, not DBNull.
+                            // amount, so empty years create no rows. An empty amount counts as
+                            // zero.
                             if (dr["IDR" + iki.ToString()] == System.Convert.DBNull)
                             {
-                                if ((decimal)dr["R" + iki.ToString()] != 0)
+                                if (dr["R" + iki.ToString()] != System.Convert.DBNull && (decimal)dr["R" + iki.ToString()] != 0)
                                     cBR = new cBilanceRoky(SessionId);
                             }
                             else
