@@ -325,7 +325,7 @@ namespace CYVETO.EDS.Akce
         private void updateBilanceRoky(List<cBilanceRoky> _list_cBilanceRoky, List<cBilance> _list_cBilance, cRidiciDokumentace _cRidiciDokumentace, cRidiciDokumentaceBilance[] _poleRidiciDokumentace)
         {
             // For type N2 every nonzero document amount of the project is set to 0. _list_cBilance
-            // is left empty in this branch.
+            // gets only the budget lines that hold these year rows.
             if (_cRidiciDokumentace.TypRD.ToUpper() == "N2")
             {
                 DataTable dt_cBilanceRoky = getTableBilanceRoky(_cRidiciDokumentace);
@@ -339,6 +339,14 @@ namespace CYVETO.EDS.Akce
                         _cBilanceRoky.ServerLoad(dr["id"].ToString());
                         _cBilanceRoky.Dokumentace = 0;
                         _list_cBilanceRoky.Add(_cBilanceRoky);
+                        cBilance _cBilance = _list_cBilance.Find(b => string.Compare(b.ID, _cBilanceRoky.EBilance_id.ToString(), true) == 0);
+                        if (_cBilance == null)
+                        {
+                            _cBilance = new cBilance(_cRidiciDokumentace.SessionId);
+                            _cBilance.ServerLoad(_cBilanceRoky.EBilance_id.ToString());
+                            _list_cBilance.Add(_cBilance);
+                        }
+                        _cBilance.AddRok(_cBilanceRoky);
                     }
                 }
             }
