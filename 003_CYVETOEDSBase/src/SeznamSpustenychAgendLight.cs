@@ -219,7 +219,8 @@ namespace CYVETO.EDS.Base
                 {
                     // With a one-line label, the entry goes below its parent module, after the
                     // parent's existing children, indented less than entries under a heading.
-                    intPoziceKamvlozit += mnuSeznamAgend.Owner.Items.IndexOf(this.projedRekurzivneANajdi(mnuSeznamAgend, agenda.IDNadrizenaAgenda));
+                    AvMenuItem miRodic = this.projedRekurzivneANajdi(mnuSeznamAgend, agenda.IDNadrizenaAgenda);
+                    intPoziceKamvlozit += miRodic.Owner.Items.IndexOf(miRodic);
                     agendaItem.Text = "    " + arrLabels[0];
                     this.projedRekurzivneAVratIDcka(mnuSeznamAgend, ref alIDs, false, false, agenda.IDNadrizenaAgenda);
                     intPoziceKamvlozit += alIDs.Count;
