@@ -213,10 +213,9 @@ namespace CYVETO.EDS.Akce
 
 
                     // The form data must exist before InitApplication. Only a path containing
-                    // ".EDS" becomes the working file, so a ".SMVS" argument leaves SouborPracovni
-                    // unset.
+                    // ".EDS" or ".SMVS" becomes the working file.
                     caMain.DataFormu = new cDataFormu();
-                    if ((args.Length > 0) && (args[0].ToUpper().Contains(".EDS")))
+                    if ((args.Length > 0) && (args[0].ToUpper().Contains(".EDS") || args[0].ToUpper().Contains(".SMVS")))
                         caMain.DataFormu.SouborPracovni = args[0];
                     // With "moveEDSFileToDocuments" as the second argument nothing is assigned
                     // here. In upper case it contains "EDS" but not ".EDS".
