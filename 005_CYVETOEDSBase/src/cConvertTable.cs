@@ -3,6 +3,7 @@ using System.Data;
 using System.IO;
 using System.Text;
 using System.Linq;
+using System.Globalization;
 
 namespace CYVETO.EDS.Base
 {
@@ -252,8 +253,9 @@ namespace CYVETO.EDS.Base
                 writer.Write("NULL");
                 return;
             }
-            // Only text, Guid, date and byte values get FoxPro literals here; every other type
-            // goes through the SQL Server formatting in GetDBString.
+            // Text, Guid, date, byte-array, Boolean and the numeric types of GetFoxProDBType get
+            // FoxPro literals here; Int32 and Decimal go through the SQL Server formatting in
+            // GetDBString.
             switch (obj.GetType().Name)
             {
                 case "Guid":
@@ -276,6 +278,23 @@ namespace CYVETO.EDS.Base
                     var asciiText = Encoding.ASCII.GetString((byte[])obj);
                     writer.Write(asciiText.Trim().Replace("\"", "").Replace(char10, ','));
                     writer.Write("\"");
+                    break;
+                case "Boolean":
+                    // Boolean columns are created as integers, so the value is written as 1 or 0.
+                    writer.Write((bool)obj ? "1" : "0");
+                    break;
+                case "Byte":
+                case "SByte":
+                case "Int16":
+                case "UInt16":
+                case "UInt32":
+                case "Int64":
+                case "UInt64":
+                    writer.Write(Convert.ToString(obj, CultureInfo.InvariantCulture));
+                    break;
+                case "Single":
+                case "Double":
+                    writer.Write(((IFormattable)obj).ToString("0.################", CultureInfo.InvariantCulture));
                     break;
                 default:
                     GetDBString(obj,writer);
