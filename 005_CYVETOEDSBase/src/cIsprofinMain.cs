@@ -136,6 +136,7 @@ namespace CYVETO.EDS.Base
 
         public static int VratRok(DBGuid sID)
         {
+            int vysledek = rok;
             if (!BezimBezServeru)
             {
                 // For the clone session the database is not queried, and the last cached year is
@@ -147,20 +148,23 @@ namespace CYVETO.EDS.Base
                     // configuration error.
                     if (!(table.Rows.Count == 1 && !Convert.IsDBNull(table.Rows[0]["rok"])))
                         throw new Exception("Není nastaven aktuální rok v tabulce isp_eKodySystemovyRok.");
-                    rok = Convert.ToInt32(table.Rows[0]["rok"]);
+                    vysledek = Convert.ToInt32(table.Rows[0]["rok"]);
+                    rok = vysledek;
                 }
             }
             else
             {
                 // Without a database, the year is taken from the current server time.
                 DateTime now = CYVETO.MileRio.Enviroment.ServerInfo.Now;
-                rok = now.Year;
+                vysledek = now.Year;
+                rok = vysledek;
             }
-            return rok;
+            return vysledek;
         }
 
         public static int VratRok(DBGuid sID, DBGuid kodyKa_id)
         {
+            int vysledek = rok;
             if (!BezimBezServeru)
             {
                 if (cBaseDataCommunication.CloneGuid != sID)
@@ -170,13 +174,14 @@ namespace CYVETO.EDS.Base
                     // pokud je pro kapitolu rok vyplnen, vrací se zde, jinak vracime obecný rok
                     if (table.Rows.Count > 0)
                     {
-                        rok = Convert.ToInt32(table.Rows[0]["rok"]);
+                        vysledek = Convert.ToInt32(table.Rows[0]["rok"]);
+                        rok = vysledek;
                     }
                     else
                     {
                         // A chapter with no year of its own falls back to the global year. That
                         // also overwrites the shared cached year.
-                        rok = VratRok(sID);
+                        vysledek = VratRok(sID);
                     }
 
                 }
@@ -184,22 +189,30 @@ namespace CYVETO.EDS.Base
             else
             {
                 DateTime now = CYVETO.MileRio.Enviroment.ServerInfo.Now;
-                rok = now.Year;
+                vysledek = now.Year;
+                rok = vysledek;
             }
-            return rok;
+            return vysledek;
         }
 
         public static int VratRokLimitky(DBGuid sID)
         {
-            // Unlike VratRok, this does not check the serverless mode, and it reads row 0 without
-            // checking that a row exists or that the value is not null.
-            if (cBaseDataCommunication.CloneGuid != sID)
+            // Without a database the limit year is taken from the current server time, as in
+            // VratRok. When no row or a null value is returned, the cached limit year is kept.
+            int vysledek = rokLimitky;
+            if (BezimBezServeru)
+                vysledek = CYVETO.MileRio.Enviroment.ServerInfo.Now.Year;
+            else if (cBaseDataCommunication.CloneGuid != sID)
             {
 
                 DataTable table = IsDataComunication.GetTable("_eGetRok", sID);
-                rokLimitky = Convert.ToInt32(table.Rows[0]["rokLimitky"]);
+                if (table.Rows.Count > 0 && !Convert.IsDBNull(table.Rows[0]["rokLimitky"]))
+                {
+                    vysledek = Convert.ToInt32(table.Rows[0]["rokLimitky"]);
+                    rokLimitky = vysledek;
+                }
             }
-            return rokLimitky;
+            return vysledek;
         }
 
         /// <summary>
