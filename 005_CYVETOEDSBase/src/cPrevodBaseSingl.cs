@@ -75,10 +75,9 @@ namespace CYVETO.EDS.Base
                 }
                 else
                 {
-                    // Without proposals, any non-empty locking user blocks, including the current
-                    // user, unlike cZamek.
+                    // Without proposals, only a lock held by another user blocks, as in cZamek.
                     string zamklUserId = table.Rows[0]["zamklUzivatel_ID"].ToString();
-                    if (zamklUserId == null || zamklUserId == "")
+                    if (zamklUserId == null || zamklUserId == "" || zamklUserId == ServerSession.GetUserID(sessionId, false).ToString())
                         return "";
                     else
                         return " Titul zamknut uživatelem " + table.Rows[0]["login"].ToString().Trim() + ".";
@@ -168,7 +167,7 @@ namespace CYVETO.EDS.Base
                 else
                 {
                     string zamklUserId = table.Rows[0]["zamklUzivatel_ID"].ToString();
-                    // Here a lock held by the current user does not block, unlike cZamekProgram.
+                    // Here a lock held by the current user does not block, as in cZamekProgram.
                     if (zamklUserId == null || zamklUserId == "" || zamklUserId == ServerSession.GetUserID(sessionId, false).ToString())
                         return "";
                     else
