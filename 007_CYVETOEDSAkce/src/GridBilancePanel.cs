@@ -210,9 +210,9 @@ namespace CYVETO.EDS.Akce
             else
                 isPanelPravy.Width = 0;
 
-            // Enabled is set equal to RO, so a read-only panel stays enabled and an editable one
-            // is disabled; the ReadOnly property sets the opposite value.
-            this.Enabled = RO;
+            // Enabled is set opposite to RO, so a read-only panel is disabled and an editable one
+            // is enabled; the ReadOnly property sets the same value.
+            this.Enabled = !RO;
         }
 
         protected override void Dispose(bool disposing)
