@@ -512,6 +512,7 @@ namespace CYVETO.EDS.Akce {
             #line hidden
             
             #line 182 "..\..\..\..\..\..\Akce\PanelProjektWPF.xaml"
+            string puvodniEKodyKapitola_id = base.BusObject.EKodyKapitola_id.ToString();
             base.BusObject.EKodyKapitola_id = ((CYVETO.MileRio.DBGuid)(((CYVETO.XAMLControls.Custom.CYVETOCiselnik)(this.txtEKodyKapitola_id)).Key));
             
             #line default
@@ -560,6 +561,7 @@ namespace CYVETO.EDS.Akce {
             #line hidden
             
             #line 190 "..\..\..\..\..\..\Akce\PanelProjektWPF.xaml"
+            string puvodniCStredisko_id = base.BusObject.CStredisko_id.ToString();
             base.BusObject.CStredisko_id = ((CYVETO.MileRio.DBGuid)(((CYVETO.XAMLControls.Custom.CYVETOCiselnik)(this.txtCStredisko_id)).Key));
             
             #line default
@@ -674,7 +676,9 @@ namespace CYVETO.EDS.Akce {
             #line hidden
             
             #line 209 "..\..\..\..\..\..\Akce\PanelProjektWPF.xaml"
-            base.BusObject.EKodyKapitola_id = ((CYVETO.MileRio.DBGuid)(((CYVETO.XAMLControls.Custom.CYVETOCiselnik)(this.txtEKodyKapitola_id1)).Key));
+            if (!string.Equals(Convert.ToString(((CYVETO.XAMLControls.Custom.CYVETOCiselnik)(this.txtEKodyKapitola_id1)).Key), puvodniEKodyKapitola_id)) {
+                base.BusObject.EKodyKapitola_id = ((CYVETO.MileRio.DBGuid)(((CYVETO.XAMLControls.Custom.CYVETOCiselnik)(this.txtEKodyKapitola_id1)).Key));
+            }
             
             #line default
             #line hidden
@@ -704,7 +708,9 @@ namespace CYVETO.EDS.Akce {
             #line hidden
             
             #line 214 "..\..\..\..\..\..\Akce\PanelProjektWPF.xaml"
-            base.BusObject.CStredisko_id = ((CYVETO.MileRio.DBGuid)(((CYVETO.XAMLControls.Custom.CYVETOCiselnik)(this.txtCStredisko_id1)).Key));
+            if (!string.Equals(Convert.ToString(((CYVETO.XAMLControls.Custom.CYVETOCiselnik)(this.txtCStredisko_id1)).Key), puvodniCStredisko_id)) {
+                base.BusObject.CStredisko_id = ((CYVETO.MileRio.DBGuid)(((CYVETO.XAMLControls.Custom.CYVETOCiselnik)(this.txtCStredisko_id1)).Key));
+            }
             
             #line default
             #line hidden
