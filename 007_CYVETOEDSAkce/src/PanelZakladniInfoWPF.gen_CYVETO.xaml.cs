@@ -114,8 +114,7 @@ namespace CYVETO.EDS.Akce
         }
 
         /// <summary>
-        /// A null date gives an empty string, TryParse fails and the text box keeps its previous
-        /// text.
+        /// A null date gives an empty string, TryParse fails and the text box is cleared.
         /// </summary>
         private void ukazDatumInfo(CYVETOTextBox txt, string kod)
         {
@@ -126,6 +125,10 @@ namespace CYVETO.EDS.Akce
                 // thread.
                 CultureInfo kultura = new CultureInfo("cs-CZ", true);
                 txt.Text = datum.ToString(kultura.DateTimeFormat.ShortDatePattern);
+            }
+            else
+            {
+                txt.Text = string.Empty;
             }
         }
 
