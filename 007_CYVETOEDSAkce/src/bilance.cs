@@ -68,7 +68,7 @@ namespace CYVETO.EDS.Akce
             Nacti(dataFormu);
             //Nastavím min a max roku mezi investiční a neinvestiční tabulkou
             minRok = InvestPanel.MinRok > NeinvestPanel.MinRok ? NeinvestPanel.MinRok : InvestPanel.MinRok;
-            maxRok = InvestPanel.MaxRok > NeinvestPanel.MaxRok ? NeinvestPanel.MaxRok : InvestPanel.MaxRok;
+            maxRok = InvestPanel.MaxRok > NeinvestPanel.MaxRok ? InvestPanel.MaxRok : NeinvestPanel.MaxRok;
 
             //Vytvářim kopie tabulek
             DataTable kopieInvest = InvestPanel.VratBusinessVzdy<DataTable>().Copy();
@@ -275,7 +275,7 @@ namespace CYVETO.EDS.Akce
             {
                 for (int rok = minRok; rok < maxRok + 1; rok++)
                     if (!dt.Columns.Contains("R" + rok.ToString()))
-                        dt.Columns.Add("R" + rok.ToString());
+                        dt.Columns.Add("R" + rok.ToString(), System.Type.GetType("System.Decimal"));
             }
         }
     }
