@@ -180,6 +180,7 @@ namespace CYVETO.EDS.Akce
             ((CYVETO.XAMLControls.Basic.CYVETOComboBox)(this.txtKodVztahuOsobaUcastnik)).SelectedValueChanged += new System.EventHandler(this.txtKodVztahuOsobaUcastnik_SelectedValueChanged);
             ((CYVETO.XAMLControls.Basic.CYVETOComboBox)(this.txtPravnickaOsoba)).ValueChanged += new System.EventHandler(this.txtPravnickaOsoba_CYVETOTextChanged);
             ((CYVETO.XAMLControls.Custom.CYVETOCiselnik)(this.txtPsc)).AfterKeyChangeEvent += new CYVETO.WinControls.Custom.KeyChangeEventHandler(this.txtPsc_AfterKeyChangeEvent);
+            this.txtCStat_id.AfterTextChanged += (sender, e) => nastavPovinostPolozek();
         }
         protected void txtKodVztahuOsobaUcastnik_SelectedValueChanged(object sender, System.EventArgs e)
         {
@@ -288,7 +289,7 @@ namespace CYVETO.EDS.Akce
             bool CizinskaOsoba = false;
             if (string.IsNullOrEmpty(txtPravnickaOsoba.Kod) || txtPravnickaOsoba.Kod.StartsWith("A") )
                 CizinskaOsoba = true;
-            bool CzSt = txtCStat_id.Text.StartsWith("CZ");
+            bool CzSt = txtCStat_id.Display.StartsWith("CZ");
 
             txtRodneCislo.Enabled = !CizinskaOsoba;
             txtDatumNarozeni.Enabled = !CizinskaOsoba;
