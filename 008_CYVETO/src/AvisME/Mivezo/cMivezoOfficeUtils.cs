@@ -51,11 +51,11 @@ namespace CYVETO.AvisME.Mivezo
                 if (cas.Length == 4)
                 {
                     int hodin = 0;
-                    Int32.TryParse(cas.Substring(0, 2), out hodin);
+                    if (!Int32.TryParse(cas.Substring(0, 2), out hodin)) isValid = false;
                     int minut = 0;
-                    Int32.TryParse(cas.Substring(2, 2), out minut);
-                    if (hodin > 23) isValid = false;
-                    if (minut > 59) isValid = false;
+                    if (!Int32.TryParse(cas.Substring(2, 2), out minut)) isValid = false;
+                    if (hodin > 23 || hodin < 0) isValid = false;
+                    if (minut > 59 || minut < 0) isValid = false;
                 }
                 else isValid = false;
             }
