@@ -50,12 +50,13 @@ namespace CYVETO.AvisME.SpisovaSluzba
 
         public System.Collections.IEnumerator GetEnumerator()
         {
+            i = -1;
             return this;
         }
 
         public bool MoveNext()
         {
-            i++;
+            if (i < arstring.Length) i++;
             if (i == arstring.Length) return false;
             return true;
         }
