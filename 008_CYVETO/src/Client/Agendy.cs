@@ -433,21 +433,21 @@ namespace CYVETO.Client
             // NoInitialize uses a constructor taking only the enum, with no definition passed.
             if (_noInitialize == PraAgenda.NoInitializeEnum.True)
             {
-                Assembly litle_Win = Assembly.LoadFrom(agenda.AssemblyName + ".dll");
+                Assembly litle_Win = Assembly.LoadFrom(Path.Combine(Enviroment.GetAppPath(), agenda.AssemblyName + ".dll"));
                 pra = (PraAgenda)litle_Win.CreateInstance(agenda.ClassName, false,
                     BindingFlags.CreateInstance,
                     null, new object[] { _noInitialize }, null, null);
             }
             else if (parametryProAgendu != null)
             {
-                Assembly litle_Win = Assembly.LoadFrom(agenda.AssemblyName + ".dll");
+                Assembly litle_Win = Assembly.LoadFrom(Path.Combine(Enviroment.GetAppPath(), agenda.AssemblyName + ".dll"));
                 pra = (PraAgenda)litle_Win.CreateInstance(agenda.ClassName, false,
                     BindingFlags.CreateInstance,
                     null, new object[] { agenda, parametryProAgendu }, null, null);
             }
             else
             {
-                Assembly litle_Win = Assembly.LoadFrom(agenda.AssemblyName + ".dll");
+                Assembly litle_Win = Assembly.LoadFrom(Path.Combine(Enviroment.GetAppPath(), agenda.AssemblyName + ".dll"));
                 pra = (PraAgenda)litle_Win.CreateInstance(agenda.ClassName, false,
                     BindingFlags.CreateInstance,
                     null, new object[] { agenda }, null, null);
