@@ -26,9 +26,12 @@ namespace CYVETO.DMS
             Enviroment.ServerInfo.GetUserDbInfo(sessionId, ref serverName, ref DBName);
             string serverNameDB = serverName.ToString() + " / " + DBName.ToString();
             
-            // Fast path without the lock once the key is present; the lock guards the first lookup
+            // Every read of the cache takes the lock; the inner block guards the first lookup
             // and insertion.
-            if (!dicCacheSaveDocumentsToSQLInsteadOfELOByServerNameAndDB.ContainsKey(serverNameDB))
+            bool cached;
+            lock (dicCacheSaveDocumentsToSQLInsteadOfELOByServerNameAndDB)
+                cached = dicCacheSaveDocumentsToSQLInsteadOfELOByServerNameAndDB.TryGetValue(serverNameDB, out retVal);
+            if (!cached)
             {
                 bool lockTaken1 = false;
                 try
@@ -53,7 +56,7 @@ namespace CYVETO.DMS
                     if (lockTaken1) Monitor.Exit(dicCacheSaveDocumentsToSQLInsteadOfELOByServerNameAndDB);
                 }
             }
-            else retVal = dicCacheSaveDocumentsToSQLInsteadOfELOByServerNameAndDB[serverNameDB];
+            else lock (dicCacheSaveDocumentsToSQLInsteadOfELOByServerNameAndDB) retVal = dicCacheSaveDocumentsToSQLInsteadOfELOByServerNameAndDB[serverNameDB];
             // false when the parameter is anything other than "true".
             return retVal;
         }
