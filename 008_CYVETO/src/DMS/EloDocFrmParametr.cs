@@ -177,7 +177,7 @@ namespace CYVETO.DMS
         public int InitCreateEditPrimary(ref cDokumentDMS dokumentDMS, ref BaseDocContainer cont)
         {
             int iCreateEditOrPrimary = 1;
-            cont = primaryContainer;
+            cont = DocContainerTemplate;
 
             dokumentDMS = GetCreateOrLoadPrimaryRecord();
 
@@ -210,9 +210,11 @@ namespace CYVETO.DMS
 
         public void SetEnlistmentToContainer(ref BaseDocContainer cont)
         {
-            cont.CYVETOAppName = primaryContainer.CYVETOAppName;
-            cont.BasicEnlistment = primaryContainer.BasicEnlistment;
-            cont.AdditionalEnlistment = primaryContainer.AdditionalEnlistment;
+            PrimaryDocContainer template = DocContainerTemplate;
+            if (template == null) return;
+            cont.CYVETOAppName = template.CYVETOAppName;
+            cont.BasicEnlistment = template.BasicEnlistment;
+            cont.AdditionalEnlistment = template.AdditionalEnlistment;
         }
 
         public bool SaveAgendaPrimaryEntity()
