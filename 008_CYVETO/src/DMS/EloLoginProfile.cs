@@ -124,8 +124,8 @@ namespace CYVETO.DMS
         /// <returns>string</returns>
         public override string ToString()
         {
-            // The output contains the plain-text password.
-            return "EloLoginProfile " + this.eloAdminName + ":" + this.password + "@ " + this.url;
+            // The output masks the password.
+            return "EloLoginProfile " + this.eloAdminName + ":****@ " + this.url;
         }
 
     }
