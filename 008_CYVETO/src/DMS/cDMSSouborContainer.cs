@@ -123,6 +123,7 @@ namespace CYVETO.DMS
                 DMSSoubor.CDMSUloziste_id = DMSUloziste.ID;
                 //NOTE procedura cDMSSoubor__set_stat může blokovat zakládání nového záznamu
                 DMSSoubor.Stav = CYVETO.MileRio.PrevodniTabulka.cDMSSoubor.Stav.Aktivni;
+                DMSSoubor.Jmeno = nazev;
 
                 if (AplikacniEntita != null)
                 {
@@ -184,8 +185,8 @@ namespace CYVETO.DMS
                 DocContainer = new GenericDocContainer();
             }
 
-            // This needs DMSSoubor.Jmeno to be set, either by loading an existing record or by
-            // code inside cDMSSoubor; for a new record nothing here assigns it.
+            // This needs DMSSoubor.Jmeno to be set, either by loading an existing record or, for
+            // a new record, from the nazev parameter above.
             DocContainer.Name = DMSSoubor.Jmeno.ToString();
             //podpora diferenciální verze, aby v archivu byly šetřen datový prostor
             DocContainer.VRSupport = true;
