@@ -40,7 +40,7 @@ namespace CYVETO.DMS
 				// cleared in ServerSave.
 				var row = CYVETOServerCache.GetDataRowFromCache(sId, "cDMSUlozisteTypUloziste", "cDMSUlozisteTypUloziste", filterString);
 				if (row != null)
-					cDMSUloziste_id = row["cDMSTypUloziste_id"].ToString();
+					cDMSUloziste_id = row[Properties.ID.ToString()].ToString();
 			}
 			// Null when the name is null or empty, or when no cached row matches.
 			return cDMSUloziste_id;
