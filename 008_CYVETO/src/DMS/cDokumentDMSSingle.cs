@@ -100,6 +100,10 @@ namespace CYVETO.DMS
                     primaryEntity.CDokumentDMS_ID = null;
                     primaryEntity.ServerSave();
                 }
+                else if (primaryEntity != null)
+                {
+                    throw new Exception("Dokument cDokumentDMS ('" + dokumentDMS.ID + "') nepatří k dané entitě, akce byla zrušena.");
+                }
 
                 if (DMSUtils.SaveDocumentsToSQLInsteadOfELO(dokumentDMS.SessionId))
                 {
