@@ -403,7 +403,10 @@ namespace CYVETO.MileRio
             if (parameters == null)
                 parameters = new CYVETODataProviderParameters();
             else
+            {
+                parameters = GetCYVETODataProviderParametersFromDictionary(GetDictionaryFromCYVETODataProviderParameters(parameters)) ?? new CYVETODataProviderParameters();
                 parameters.Where(w => new string[] { "select", "orderby", "pageNumber", "rowsPerPage" }.Contains(w.Key, StringComparer.OrdinalIgnoreCase)).Select(s => s.Key).ToList().ForEach((f) => parameters.Remove(f));
+            }
 
             // The column alias must stay "recordsCount"; the checks below look for exactly that
             // name.
@@ -555,10 +558,10 @@ namespace CYVETO.MileRio
         /// <param name="lst"></param>
         public static string GetXMLForSQLProcedureParameter(IEnumerable<object> lst)
         {
-            // Values are joined without XML escaping, so each ToString() result is inserted into
-            // the XML as it is. An empty list gives <root><r></r></root>, which is one empty
+            // Each ToString() result is XML-escaped before it is inserted into the XML. An empty
+            // list gives <root><r></r></root>, which is one empty
             // element and not zero.
-            return "<?xml version=\"1.0\"?><root><r>" + String.Join("</r><r>", lst.Select(s => s.ToString())) + "</r></root>";
+            return "<?xml version=\"1.0\"?><root><r>" + String.Join("</r><r>", lst.Select(s => System.Security.SecurityElement.Escape(s.ToString()))) + "</r></root>";
         }
 
         /// <summary>
@@ -652,6 +655,8 @@ namespace CYVETO.MileRio
                 xmlElements.Append(value.ToString().Replace("&", "&amp;").Replace(">", "&gt;").Replace("<", "&lt;").Replace(@"""", "&quot;").Replace(@"""", "&apos;"));
             else if (type == typeof(decimal))
                 xmlElements.Append(value.ToString().Replace(",", "."));
+            else if (type == typeof(double) || type == typeof(float))
+                xmlElements.Append(Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture));
             else xmlElements.Append(value.ToString());
             // The trailing space separates this attribute from the next one or from the closing
             // "/>".
