@@ -259,9 +259,8 @@ namespace CYVETO.MileRio.CYVETODataProviders
 
             if (thumbPrints != null)
             {
-                // This clears the instance field, not a local, so later calls on this instance
-                // also skip doCheckRights.
-                checkRights = false;
+                // Rights are not checked for this lookup; the instance field is left as it is.
+                bool checkRights = false;
 
                 CYVETODataProviderRequestParams internalSspRequestParams;
                 CYVETODataProviderReturnValue sspReturnValueDs;
