@@ -1133,7 +1133,7 @@ namespace CYVETO.MileRio
                 else
                     cErrorLog.Agenda = "";
 
-                cErrorLog.ClassName = className.Replace("'", "''");
+                cErrorLog.ClassName = (className ?? "").Replace("'", "''");
                 if (procedure != null && procedure != "") cErrorLog.ProcName = procedure.Replace("'", "''"); else cErrorLog.ProcName = " ";
                 if (line != null && line != "") cErrorLog.Line = line; else cErrorLog.Line = -1;
 
