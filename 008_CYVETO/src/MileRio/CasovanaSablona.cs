@@ -250,6 +250,10 @@ namespace CYVETO.MileRio
             foreach (System.Data.DataRow dtRow in dtab.Rows)
             {
                 rowGuid = dtRow["id"].ToString();
+                poradi1 = 0;
+                poradi2 = 0;
+                den = "0000000";
+                mesic = 1;
                 rowsSablona_id = dtRow["cGsSablona_id"].ToString();
                 rowCas = System.Convert.ToDateTime(dtRow["cas"]);
                 rowTypCasovani = System.Convert.ToChar(dtRow["typCasovani"]);
@@ -327,7 +331,7 @@ namespace CYVETO.MileRio
                             {
                                 if (rowCas.Hour == dtime.Hour
                                     && rowCas.Minute == dtime.Minute
-                                    && (dtime.Day % poradi2 == 0)
+                                    && (dtime.Day == poradi2)
                                     && (dtime.Month % poradi1 == 0))
                                 {
                                     launchner(rowsSablona_id, dtime);
