@@ -132,7 +132,7 @@ namespace CYVETO.MileRio
       {
         StringBuilder sb = new StringBuilder();
         string oteviraci = string.Format("<CiselnikCacheItem id=\"{0}\" where=\"{1}\" addParams=\"{2}\" verze=\"{3}\" kratkeID=\"{4}\">\r\n",
-          objektID, _where, addParams, verze, kratkeID);
+          objektID, System.Security.SecurityElement.Escape(_where), System.Security.SecurityElement.Escape(addParams), verze, kratkeID);
         sb.Append(oteviraci);
 
         XmlSerializer writer =  new XmlSerializer(typeof(System.Data.DataSet));
