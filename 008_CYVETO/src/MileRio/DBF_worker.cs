@@ -117,6 +117,7 @@ namespace CYVETO.MileRio
                 foreach (FieldDescriptor fieldDescriptor in list_FieldDescriptor)
                 {
                     fd = fieldDescriptor;
+                    dc = null;
                     switch (fd.fieldType)
                     {
                         case 'N':
@@ -135,7 +136,10 @@ namespace CYVETO.MileRio
                             break;
                     }
 
-                    tabulka.Columns.Add(dc);
+                    if (dc != null)
+                    {
+                        tabulka.Columns.Add(dc);
+                    }
                 }
 
                 ((FileStream)bread.BaseStream).Seek(hlavicka.headerLen, SeekOrigin.Begin);
@@ -550,7 +554,7 @@ namespace CYVETO.MileRio
                         }
                     }
 
-                    writerStream.Write(bbufer, 0, bbufer.Length);
+                    writerStream.Write(bbufer, 0, Math.Min(bbufer.Length, fd.FieldLen));
                 }
             }
             writerStream.WriteByte(0x1A); // end of file;
