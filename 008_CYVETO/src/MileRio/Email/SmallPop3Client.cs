@@ -130,6 +130,7 @@ namespace CYVETO.MileRio.Email
                     currentKey = x.Substring(0, foo);
                     if (x.Length > currentKey.Length) currentVal = x.Substring(foo + 1).Trim();
                     glagFlag = true;//Moze byt RFC822-fold
+                    if (inKey + 1 >= lines.Length || isFieldX(lines[inKey + 1]) != -1) flag = true;
                 }
                 else
                 {
@@ -175,8 +176,9 @@ namespace CYVETO.MileRio.Email
                                 if (ii != -1)
                                 {
                                     int iii = rawData.IndexOf(boundaryString, ii + 1);
+                                    if (iii == -1) iii = rawData.Length;
                                     int len = iii - ii;
-                                    String emailHead = rawData.Substring(iii, len);
+                                    String emailHead = rawData.Substring(ii, len);
 
                                     if (emailHead.Contains("550"))
                                     {
