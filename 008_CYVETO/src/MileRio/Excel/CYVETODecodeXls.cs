@@ -28,7 +28,14 @@ namespace CYVETO.MileRio.Excel
                 CYVETOWorksheet sw = new CYVETOWorksheet(xSheet.Name);
 
                 //get out used cells
-                object[,] valueArray = (object[,])xSheet.UsedRange.Value2;
+                object rawValue = xSheet.UsedRange.Value2;
+                object[,] valueArray = rawValue as object[,];
+                if (valueArray == null && rawValue != null)
+                {
+                    // A single-cell used range returns a scalar rather than an array.
+                    valueArray = new object[1, 1];
+                    valueArray[0, 0] = rawValue;
+                }
                 Range usedRange = xSheet.UsedRange;
 
                 // Value2 of UsedRange is null for a sheet with no used cells. Such a sheet is
