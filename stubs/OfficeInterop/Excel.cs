@@ -108,6 +108,10 @@ namespace Microsoft.Office.Interop.Excel
 
         public Font Font { get; private set; }
 
+        public int Row { get; private set; }
+
+        public int Column { get; private set; }
+
         public dynamic this[object rowIndex, object columnIndex]
         {
             get { throw new NotSupportedException("Excel není k dispozici."); }

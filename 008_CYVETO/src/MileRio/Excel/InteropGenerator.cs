@@ -158,7 +158,10 @@ namespace CYVETO.MileRio.Excel
             {
                 CYVETOWorksheet _sheet = new CYVETOWorksheet(s.Name);
 
-                var values = (object[,])s.UsedRange.Value2;
+                object _raw = s.UsedRange.Value2;
+                var values = _raw as object[,];
+                if (values == null && _raw != null)
+                    values = new object[,] { { _raw } };
                 Excel.Range r = s.UsedRange;
                 //range of dimension cells with values
                 if (values != null)
@@ -183,8 +186,8 @@ namespace CYVETO.MileRio.Excel
                         CYVETORow _row = new CYVETORow();
                         for (int j = _colstart; j <= _colend; j++)
                         {
-                            // The position is relative to the used range, so it matches the
-                            // indices of the values array only when the used range starts at A1.
+                            // The position is relative to the used range, like the indices of the
+                            // values array; the keys below add the used range's offset.
                             Excel.Range cell = r.get_Range(CYVETOExcelTool.ExcelPositionFromRowAndColumn(k, j));
                             CYVETOCell _cell = new CYVETOCell();
 
@@ -216,12 +219,12 @@ namespace CYVETO.MileRio.Excel
                             if (!(cell.Font.Strikethrough is System.DBNull))
                                 _cell.Font.Strikethrough = (bool)cell.Font.Strikethrough;
 
-                            // The keys are shifted back to 0-based so a decoded model can be
-                            // passed to EncodeAndSave again.
-                            _row.Cells.Add(j - 1, _cell);
+                            // The keys are shifted to 0-based sheet positions so a decoded model
+                            // can be passed to EncodeAndSave again.
+                            _row.Cells.Add(r.Column + j - 2, _cell);
                         }
                         // Every row and column within the bounds is added, including empty cells.
-                        cellsCollection.Rows.Add(k - 1, _row);
+                        cellsCollection.Rows.Add(r.Row + k - 2, _row);
                     }
                     _sheet.CellCollection = cellsCollection;
                 }
