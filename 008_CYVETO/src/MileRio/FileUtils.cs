@@ -217,8 +217,8 @@ namespace CYVETO.MileRio
             }
             foreach (DirectoryInfo subdir in dirs)
             {
-                Directory.CreateDirectory(subdir.FullName.Replace(sourcepath, destpath));
-                CopyFolder(subdir.FullName, subdir.FullName.Replace(sourcepath, destpath), protokol);
+                Directory.CreateDirectory(Path.Combine(destpath, subdir.Name));
+                CopyFolder(subdir.FullName, Path.Combine(destpath, subdir.Name), protokol);
             }
             return protokol.ToString();
         }
