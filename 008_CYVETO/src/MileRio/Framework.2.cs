@@ -27,7 +27,7 @@ namespace CYVETO.MileRio
 	internal sealed class Version1ToVersion2DeserializationBinder : SerializationBinder 
 	{ 
 		/// <summary>
-		/// Rewrites only the executing assembly's own full name through UpravitAssembly, so types
+		/// Rewrites only names of the executing assembly, of any version, through UpravitAssembly, so types
 		/// stored under a different assembly version resolve to the current one; other assemblies
 		/// pass through unchanged.
 		/// </summary>
@@ -38,7 +38,7 @@ namespace CYVETO.MileRio
 			string exeAssembly = System.Reflection.Assembly.GetExecutingAssembly().FullName;
 	 
 			// In this case we are always using the current assembly 
-			if ( exeAssembly == assemblyName )
+			if ( new System.Reflection.AssemblyName( exeAssembly ).Name == new System.Reflection.AssemblyName( assemblyName ).Name )
 				assemblyName = CallProcedure.UpravitAssembly(assemblyName);
 	 
 			// Get the type using the typeName and assemblyName 
