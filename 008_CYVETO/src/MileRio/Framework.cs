@@ -228,9 +228,9 @@ namespace CYVETO.MileRio
                 {
                     // Restarts this same executable for each module. Stripping ".vshost.exe" makes
                     // a run under the Visual Studio host start the real exe. Removing quotes lets
-                    // a quoted executable path pass as a file name; any arguments in the original
-                    // command line stay in this string too.
-                    var appFullName = Environment.CommandLine.Replace(".vshost.exe", ".exe").Replace("\"", "");
+                    // a quoted executable path pass as a file name; only the executable path is
+                    // taken, without the original arguments.
+                    var appFullName = Environment.GetCommandLineArgs()[0].Replace(".vshost.exe", ".exe").Replace("\"", "");
                     // Argument order must match IsMemoryTestDefined and MemoryTestThread.Test:
                     // args[1] = "memoryTest", args[2] = module ID, args[3] = protocol file. The
                     // file name is quoted so a path with spaces stays one argument.
