@@ -524,6 +524,7 @@ namespace CYVETO.MileRio
                                 // All three flags are false here, so Rights, the static stack,
                                 // LoginName and DbAlias are kept while per-user fields are reset.
                                 Clear(changeId, changeId, changeId);
+                                ID = newId;
                             }
                             // With no cUserInfo row the fields stay cleared (or keep earlier
                             // values on a first load), and ID is still set to newId.
@@ -573,7 +574,7 @@ namespace CYVETO.MileRio
                             if (Session.IsClient && !CUcetniRok_id.IsNull)
                                 cUcetniRokSingl_Proxy.PrepnoutNa(CUcetniRok_id, ID);
                             AvTrace.WriteToTrace("End SetDBGuid v pravech", null, ID.ToString());
-                            if (!Session.IsClient && !Session.IsWebSestavy)
+                            if (Session.IsClient || Session.IsWebSestavy)
                             {
                                 zastupInfoNeed(onZastupInfoNeed);
                                 //generTable, prenastav rights
