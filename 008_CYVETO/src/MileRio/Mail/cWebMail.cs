@@ -89,6 +89,10 @@ namespace CYVETO.MileRio.Mail
             {
                 throw;
             }   
+            finally
+            {
+                this.mail.Dispose();
+            }
         }
     }
 }
