@@ -37,7 +37,7 @@ namespace CYVETO.MileRio
 
                     // Marked lists are rebuilt: a new ListType (must implement IList), each item
                     // created as ItemType and filled through ItemInterface. A null source list
-                    // throws in the foreach.
+                    // gives an empty ListType.
                     if (customAttributes.Length > 0)
                     {
                         PropertiesCopierItemsAttribute ca = customAttributes[0];
@@ -45,7 +45,7 @@ namespace CYVETO.MileRio
                         // seznam povolenych typu pro prevod ...
                         object item = Activator.CreateInstance(listType);
                         IEnumerable sourceList = pi.GetValue(source, new object[] { }) as IEnumerable;
-                        foreach (object o in sourceList)
+                        foreach (object o in sourceList ?? new object[] { })
                         {
 
                             object newItem = Activator.CreateInstance(ca.ItemType);
