@@ -143,16 +143,16 @@ namespace CYVETO.MileRio.RD
         /// <summary>
         /// Sources that are not the result of any origin go first, then the rest are ordered
         /// recursively. For example, if A feeds B and B feeds C, the order is A, B, C. Origins
-        /// whose source is already placed are kept for the next pass.
+        /// whose source is not yet placed are kept for the next pass.
         /// </summary>
         private IEnumerable<cRDDatovyZdroj> orderByDependence(IEnumerable<cRDDatovyZdroj> datovyZdrojs, IEnumerable<cRDDatovyZdrojPuvod> datovyZdrojPuvods)
         {
             var onlyOrigins = datovyZdrojs.Where(dz => !datovyZdrojPuvods.Any(puvod => puvod.CRDDatovyZdroj_id_vysledny.ToGuid() == Guid.Parse(dz.ID))).ToArray();
 
-            // Only origins that start from a source placed in this pass are passed on to the
+            // Only origins that start from a source not yet placed are passed on to the
             // recursive call.
-            datovyZdrojPuvods = datovyZdrojPuvods.Join(onlyOrigins, puvod => puvod.CRDDatovyZdroj_id_zdrojovy.ToGuid(), dz => Guid.Parse(dz.ID), (puvod, dz) => puvod).ToArray();
             var otherDatovyZdrojs = datovyZdrojs.Except(onlyOrigins).ToArray();
+            datovyZdrojPuvods = datovyZdrojPuvods.Join(otherDatovyZdrojs, puvod => puvod.CRDDatovyZdroj_id_zdrojovy.ToGuid(), dz => Guid.Parse(dz.ID), (puvod, dz) => puvod).ToArray();
 
             if (otherDatovyZdrojs.Any())
                 onlyOrigins = onlyOrigins.Concat(orderByDependence(otherDatovyZdrojs, datovyZdrojPuvods)).ToArray();
