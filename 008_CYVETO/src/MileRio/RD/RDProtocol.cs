@@ -103,12 +103,11 @@ namespace CYVETO.MileRio.RD{
                 res.Append("Skončeno chybou v ");
 
             // Stop() is expected after Start(); if either was never called the field stays
-            // DateTime.MinValue, so the span can come out negative and converting it to a DateTime
-            // throws.
+            // DateTime.MinValue, so the span can come out negative and is then shown with a sign.
             TimeSpan span = endTime - startTime;
-            // The duration is shown by turning the span into a DateTime, so a run of 26 hours
-            // prints as "02:00:00.00" because days are dropped.
-            res.AppendLine(endTime.ToString("s") + " Celková doba " + new DateTime(span.Ticks).ToString("HH:mm:ss.ff"));
+            // The duration is shown as total hours, so a run of 26 hours prints as "26:00:00.00".
+            TimeSpan absSpan = span.Duration();
+            res.AppendLine(endTime.ToString("s") + " Celková doba " + (span < TimeSpan.Zero ? "-" : "") + ((long)absSpan.TotalHours).ToString("00") + absSpan.ToString(@"\:mm\:ss\.ff"));
 
             if (this.Error != null)
             {
