@@ -74,8 +74,8 @@ namespace CYVETO.MileRio.RD
         #region Výplň metody Get Data
         public SortedList<int, cRDDatovyZdrojSloupec> VratStrukturuSloupcu()
         {
-            // SelectTop is set to 1 here and is not restored afterwards, so later loads on this
-            // object keep that limit.
+            // SelectTop is set to 1 here and is put back in the finally block after the load.
+            int? originalSelectTop = SelectTop;
             SelectTop = 1;
             SortedList<int, cRDDatovyZdrojSloupec> sortedList = new SortedList<int, cRDDatovyZdrojSloupec>();
             DataSet ds = null;
@@ -90,6 +90,10 @@ namespace CYVETO.MileRio.RD
                 // propagates.
                 if (!isInvalidObjectNameExcpetion(e)) 
                     throw;
+            }
+            finally
+            {
+                SelectTop = originalSelectTop;
             }
 
             if (ds != null)
@@ -233,10 +237,10 @@ namespace CYVETO.MileRio.RD
                 
                 DataTable dt = bso.LoadTable();
 
-                if (_pouze150zaznamu)
+                if (_pouze150zaznamu && dt.Rows.Count > 0)
                 {
                     // Only the first 150 rows are kept. CopyToDataTable throws when the source has
-                    // no rows, so this path needs at least one loaded row.
+                    // no rows, so an empty table is kept as loaded.
                     dt = dt.AsEnumerable().Take(150).CopyToDataTable();
                 }
                 ds.Tables.Add(dt);
