@@ -144,7 +144,7 @@ namespace CYVETO.MileRio.RD
             var puvodyToDelete = new List<cRDDatovyZdrojPuvod>();
             foreach (var rDDatovyZdrojPuvod in puvodyZdroje)
             {
-                if (procObject.JoinedTables.Any(joinTable => joinTable.CRDDatovyZdrojId == rDDatovyZdrojPuvod.CRDDatovyZdroj_id_vysledny.ToGuid()))
+                if (!procObject.JoinedTables.Any(joinTable => joinTable.CRDDatovyZdrojId == rDDatovyZdrojPuvod.CRDDatovyZdroj_id_zdrojovy.ToGuid()))
                     puvodyToDelete.Add(rDDatovyZdrojPuvod);
             }
 
@@ -245,6 +245,8 @@ namespace CYVETO.MileRio.RD
             var forbidden =
                 datoveZdroje.Where(
                     dz => dz.ID != noDescendantOfId && !dz.IsAgendovy && !descendantsIdHashSet.Contains(dz.ID)).ToArray();
+            if (forbidden.Length == 0)
+                return new List<ZdrojWithIdBasedOnTable>();
 
             var rDDatovyZdrojSloupecUzivatelAllP2Os = cRDDatovyZdrojSloupecUzivatelAllP2O.GetListFromDBStore(sessionId, null,
                     "RDDZS.nazevSql='id' and HL.cRDDatovyZdroj_id in (" +
