@@ -95,8 +95,10 @@ namespace CYVETO.MileRio.RDReports
             foreach (var pv in collPropertyAttributes)
             {
                 // The value is read as a non-generic ICollection; a null value or one that is not
-                // a collection makes the foreach throw.
+                // a collection is skipped.
                 var coll = pv.Pi.GetValue(validatedObject, null) as System.Collections.ICollection;
+                if (coll == null)
+                    continue;
                 foreach (var item in coll)
                 {
                     PropertiesValidator pv2 = new PropertiesValidator(item) { 
