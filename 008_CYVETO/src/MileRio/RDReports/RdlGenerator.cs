@@ -91,7 +91,7 @@ namespace CYVETO.MileRio.RDReports
             pageWidth = (reportWidth - reportLeftMargin - reportRightMargin) * 10;
             // Usable form height in mm, passed to CreateTablixForm so the record layout fits the
             // printable area.
-            pageHeight = (reportHeight * 10) - (reportTopMargin * 10) - (reportBottomMargin * 10) - _generalReportRdlc.ReportSections.PageFooter.Height - _generalReportRdlc.ReportSections.PageFooter.Height;
+            pageHeight = (reportHeight * 10) - (reportTopMargin * 10) - (reportBottomMargin * 10) - _generalReportRdlc.ReportSections.PageHeader.Height - _generalReportRdlc.ReportSections.PageFooter.Height;
 
             Report report = new Report();
 
