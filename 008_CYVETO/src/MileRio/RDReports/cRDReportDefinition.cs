@@ -50,16 +50,15 @@ namespace CYVETO.MileRio.RDReports
 		public override void ServerSave()
 		{
 			// The header row and the three item collections are written in one transaction, and
-			// any failure rolls all of them back. Every change set must already be assigned before
-			// this runs: SaveToDB is called on all three, and a set that was never assigned is
-			// still null.
+			// any failure rolls all of them back. A change set that was never assigned is still
+			// null and is skipped, so only the header and the assigned collections are written.
 			BeginTransaction();
 			try
 			{
 				base.ServerSaveMDA();
-				rDColumnDefinitionsChanges.SaveToDB();
-				rDGroupDefinitionsChanges.SaveToDB();
-				rDFilterColumnDefinitionChanges.SaveToDB();
+				rDColumnDefinitionsChanges?.SaveToDB();
+				rDGroupDefinitionsChanges?.SaveToDB();
+				rDFilterColumnDefinitionChanges?.SaveToDB();
 				CommitTransaction();
 			}
 			catch
