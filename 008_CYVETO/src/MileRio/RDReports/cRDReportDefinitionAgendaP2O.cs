@@ -295,10 +295,10 @@ namespace CYVETO.MileRio.RDReports
 
 			private string adminSestav_expression
 			{
-				// Visibility rule: a definition is listed if its dispozice is 'T' or 'E', or if
+				// Visibility rule: a definition is listed if @adminSestav is 1, if its dispozice is 'T' or 'E', or if
 				// its owner is the user resolved from the @sessionid session. The quotes are
 				// doubled in the same way as the owner-name expression.
-				get{return "(HL.[dispozice] in (''T'',''E'') or HL.cUzivatel_id_vlastnik = dbo.fnc_GetAktualUzivatelFromSession(@sessionid))";}
+				get{return "(@adminSestav = 1 or HL.[dispozice] in (''T'',''E'') or HL.cUzivatel_id_vlastnik = dbo.fnc_GetAktualUzivatelFromSession(@sessionid))";}
 			}
 
 			[System.ComponentModel.DefaultValue(null)]
