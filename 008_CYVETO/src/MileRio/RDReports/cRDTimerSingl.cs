@@ -91,11 +91,11 @@ namespace CYVETO.MileRio.RDReports
                 try
                 {
                     bool plusOne = true;
+                    timer.PocetOdeslani = timer.PocetOdeslani + 1;
                     // Passing true compares against the current time rather than midnight, so a
                     // slot earlier today counts as already past.
                     DateTime maxTime = SpocitejNasledujiciOdeslani(timer, plusOne);
                     timer.NasledujiciOdeslani = maxTime;
-                    timer.PocetOdeslani = timer.PocetOdeslani + 1;
                     timer.PosledniOdeslani = timeOdeslani;
                     timer.ServerSave();
 
@@ -215,8 +215,8 @@ namespace CYVETO.MileRio.RDReports
             if (!timer.KonecPocet.IsNull && timer.KonecPocet > 0 && !timer.PocetOdeslani.IsNull)
             {
                 // PocetOdeslani has already been incremented for the current send, so with
-                // KonecPocet 3 the timer stops once the count reaches 4.
-                if (timer.KonecPocet < timer.PocetOdeslani)
+                // KonecPocet 3 the timer stops once the count reaches 3.
+                if ((int)timer.KonecPocet <= (int)timer.PocetOdeslani)
                     returnTime = DateTime.MaxValue;
             }
             // Compared by date only, so a send on the end date itself is still allowed.
