@@ -115,6 +115,8 @@ namespace CYVETO.MileRio
             System.Diagnostics.Process p = new System.Diagnostics.Process();
             p.StartInfo = psi;
             p.Start();
+            p.BeginOutputReadLine();
+            p.BeginErrorReadLine();
 
 
             System.Environment.CurrentDirectory = tempwpath;
@@ -378,6 +380,8 @@ namespace CYVETO.MileRio
             {
                 if (definiceSestavy.GeneralTemplate)
                     dtNew.Columns.Add(i.ToString(), System.Type.GetType("System.String"));
+                else if (generalReport.GridColumnsDefinition[5, i] == "1" || dv.Table.Columns[generalReport.GridColumnsDefinition[0, i]].DataType == typeof(bool) || dv.Table.Columns[generalReport.GridColumnsDefinition[0, i]].DataType == typeof(DateTime))
+                    dtNew.Columns.Add(dv.Table.Columns[generalReport.GridColumnsDefinition[0, i]].ColumnName, System.Type.GetType("System.String"));
                 else
                     dtNew.Columns.Add(dv.Table.Columns[generalReport.GridColumnsDefinition[0, i]].ColumnName, dv.Table.Columns[generalReport.GridColumnsDefinition[0, i]].DataType);
 
@@ -1609,6 +1613,8 @@ namespace CYVETO.MileRio
                                 else
                                     dr[j] = "Ano";
                             }
+                            else
+                                dr[j] = dv[i][generalReport.GridColumnsDefinition[0, j]].ToString();
                         }
                     }
                     else
