@@ -96,7 +96,8 @@ namespace CYVETO.MileRio.Security
             if (accessLoging!=null && accessLoging.Contains(sessionId))
             {
                 AccessLog access = new AccessLog(sessionId, objectId);
-                accessLogs.Add(access);
+                lock (accessLogs)
+                    accessLogs.Add(access);
             }
         }
         /// <summary>
@@ -118,7 +119,10 @@ namespace CYVETO.MileRio.Security
             // Distinct collapses repeated requests for the same object, so each object id is
             // returned once.
             if (!sessionId.IsNull && accessLogs != null)
-                return accessLogs.Where(w => w.SessionId.ToGuid() == sessionId.ToGuid()).Select(s => s.ObjectId).Distinct().ToList();
+            {
+                lock (accessLogs)
+                    return accessLogs.Where(w => w.SessionId.ToGuid() == sessionId.ToGuid()).Select(s => s.ObjectId).Distinct().ToList();
+            }
             else return null;
         }
         /// <summary>
@@ -129,7 +133,8 @@ namespace CYVETO.MileRio.Security
         {
             if (!sessionId.IsNull)
                 if (accessLogs != null)
-                    accessLogs.RemoveAll(r => r.SessionId.ToGuid() == sessionId.ToGuid());
+                    lock (accessLogs)
+                        accessLogs.RemoveAll(r => r.SessionId.ToGuid() == sessionId.ToGuid());
         }
 
         /// <summary>
@@ -161,8 +166,8 @@ namespace CYVETO.MileRio.Security
             return getRights(sessionId.ToGuid(), objectId, reloadForce);
         }
         /// <summary>
-        /// Shared by GetRights and ReloadRights; the reloadForce flag is taken here but not read in
-        /// this body.
+        /// Shared by GetRights and ReloadRights; when reloadForce is set, the cached entry is
+        /// replaced by a newly built one.
         /// </summary>
         private static AccessRights getRights(Guid sessionId, string objectId, bool reloadForce)
         {
@@ -178,7 +183,7 @@ namespace CYVETO.MileRio.Security
                     try
                     {
                         accessRights_SessionId.Locker.EnterReadLock();
-                         if (accessRights_SessionId.DicAccessRights_SessionId.ContainsKey(objectId))
+                         if (!reloadForce && accessRights_SessionId.DicAccessRights_SessionId.ContainsKey(objectId))
                             accessRights = accessRights_SessionId.DicAccessRights_SessionId[objectId];
                     }
                     finally
@@ -200,12 +205,12 @@ namespace CYVETO.MileRio.Security
                             accessRights_SessionId.Locker.EnterWriteLock();
                             // Checked again under the write lock because another thread may have
                             // added the key after the read lock was released.
-                            if (accessRights_SessionId.DicAccessRights_SessionId.ContainsKey(objectId))
+                            if (!reloadForce && accessRights_SessionId.DicAccessRights_SessionId.ContainsKey(objectId))
                                 accessRights = accessRights_SessionId.DicAccessRights_SessionId[objectId];
                             if(accessRights==null)
                             {
                                 accessRights = tmp;
-                                accessRights_SessionId.DicAccessRights_SessionId.Add(objectId, accessRights);
+                                accessRights_SessionId.DicAccessRights_SessionId[objectId] = accessRights;
                             }
                         }
                         finally
@@ -268,7 +273,8 @@ namespace CYVETO.MileRio.Security
              {
                  dicAccessRights_rw_locker.EnterWriteLock();
                  dicAccessRights.Clear();
-                 accessLogs.Clear();
+                 lock (accessLogs)
+                     accessLogs.Clear();
                  // Logging is turned off for every session along with clearing the caches.
                  accessLoging = null;
              }
