@@ -585,7 +585,7 @@ namespace CYVETO.MileRio.Security
                     pdfSignatureAppearanceT.Close(dicT);
 
                     //write pdf close with signature and timestamp
-                    ret = outputStreamT.GetBuffer();
+                    ret = outputStreamT.ToArray();
                 }
             } // 2/2 of pkcs7
             else
@@ -646,7 +646,7 @@ namespace CYVETO.MileRio.Security
                     pdfSignatureAppearance.Close(dic);
 
                     //write pdf close with signature
-                    ret = outputStream.GetBuffer();
+                    ret = outputStream.ToArray();
                 }
             }
             return ret;
