@@ -67,10 +67,14 @@ namespace CYVETO.MileRio.Security
 
 
 
-            // The key container name is fixed, so every instance shares one stored key pair. If
-            // the container already holds a key, the provider loads it; the 1024 bits only apply
-            // when a new pair is created.
-            mCrypto = new RSACryptoServiceProvider(1024, cspParams);
+            // The key container name is fixed, so every instance shares one stored key pair. Any
+            // key already held in the container is removed first, so a new pair is created.
+            using (RSACryptoServiceProvider oldCrypto = new RSACryptoServiceProvider(cspParams))
+            {
+                oldCrypto.PersistKeyInCsp = false;
+                oldCrypto.Clear();
+            }
+            mCrypto = new RSACryptoServiceProvider(2048, cspParams);
 
         }
 
