@@ -25,7 +25,7 @@ namespace CYVETO.MileRio.Security
     private string procname = "cUserRights";
     private DateTime lastUse = DateTime.Now;
 
-    private System.Threading.ReaderWriterLockSlim reloadFast_rw_locker = new System.Threading.ReaderWriterLockSlim();
+    private System.Threading.ReaderWriterLockSlim reloadFast_rw_locker = new System.Threading.ReaderWriterLockSlim(System.Threading.LockRecursionPolicy.SupportsRecursion);
     private volatile Boolean loaded = false;
 
     private System.Threading.ReaderWriterLockSlim dicIsAccessReadResults_rw_locker = new System.Threading.ReaderWriterLockSlim();
@@ -336,6 +336,10 @@ namespace CYVETO.MileRio.Security
     public bool IsDefined(string pguid)
     {
       bool ret = false;
+      //kontroly sdili seznam i conditions, proto vzdy jen jedno vlakno
+      reloadFast_rw_locker.EnterWriteLock();
+      try
+      {
       ret = seznam.Rows.Contains(new object[] { pguid, "R", "U" });
 
       if (ret == false)
@@ -358,6 +362,8 @@ namespace CYVETO.MileRio.Security
         ret = seznam.Rows.Contains(new object[] { pguid, "D", "N" });
 
       return ret;
+      }
+      finally { reloadFast_rw_locker.ExitWriteLock(); }
     }
 
     private bool isEmntyGuid(string pguid)
@@ -380,6 +386,9 @@ namespace CYVETO.MileRio.Security
     public bool IsAccessRead(string pguid, ConditionList condlst)
     {
       bool ret = false;
+      reloadFast_rw_locker.EnterWriteLock();
+      try
+      {
 
       if (loaded == false || IsNoCheckRightsObject(pguid)) //pokud se practicko nezjistuje da se bude vse pouzivat. 
         ret = true;
@@ -393,11 +402,16 @@ namespace CYVETO.MileRio.Security
       }
 
       return ret;
+      }
+      finally { reloadFast_rw_locker.ExitWriteLock(); }
     }
 
     public bool IsAccessWrite(string pguid, ConditionList condlst)
     {
       bool ret = false;
+      reloadFast_rw_locker.EnterWriteLock();
+      try
+      {
 
       if (loaded == false || IsNoCheckRightsObject(pguid)) //pokud se practicko nezjistuje da se bude vse pouzivat. 
         ret = true;
@@ -410,6 +424,8 @@ namespace CYVETO.MileRio.Security
           ret = RightConditions.PorovnejPodminky(conditions, condlst);
       }
       return ret;
+      }
+      finally { reloadFast_rw_locker.ExitWriteLock(); }
     }
 
     /// <summary>
@@ -422,6 +438,9 @@ namespace CYVETO.MileRio.Security
     public bool IsAccessDeny(string pguid, ConditionList condlst)
     {
       bool ret = false;
+      reloadFast_rw_locker.EnterWriteLock();
+      try
+      {
 
       if (loaded == true && !IsNoCheckRightsObject(pguid)) //pokud se practicko nezjistuje da se bude vse pouzivat. 
       {
@@ -436,11 +455,16 @@ namespace CYVETO.MileRio.Security
       }
 
       return ret;
+      }
+      finally { reloadFast_rw_locker.ExitWriteLock(); }
     }
 
     public bool IsAccessExecute(string pguid, ConditionList condlst)
     {
       bool ret = false;
+      reloadFast_rw_locker.EnterWriteLock();
+      try
+      {
 
       if (loaded == false || IsNoCheckRightsObject(pguid)) //pokud se practicko nezjistuje da se bude vse pouzivat. 
         ret = true;
@@ -456,11 +480,16 @@ namespace CYVETO.MileRio.Security
       }
 
       return ret;
+      }
+      finally { reloadFast_rw_locker.ExitWriteLock(); }
     }
 
     public bool IsAccessRead(string pguid)
     {
       bool ret = false;
+      reloadFast_rw_locker.EnterWriteLock();
+      try
+      {
 
       if (loaded == false || IsNoCheckRightsObject(pguid))
         ret = true;
@@ -511,6 +540,8 @@ namespace CYVETO.MileRio.Security
       }
 
       return ret;
+      }
+      finally { reloadFast_rw_locker.ExitWriteLock(); }
     }
 
     public static Boolean IsNoCheckRightsObject(String objectName)
@@ -524,6 +555,7 @@ namespace CYVETO.MileRio.Security
     }
     private bool isAccessRead_noCache(string pguid)
     {
+      conditions = ConditionList.Test;
       if (Enviroment.BezimBezDatabaze || AvTrace.TestujuAppleDatabazi) return true;
 
       if (IsDefined(pguid) == false)
@@ -580,6 +612,9 @@ namespace CYVETO.MileRio.Security
     public bool IsAccessDeny(string pguid)
     {
       bool ret = false;
+      reloadFast_rw_locker.EnterWriteLock();
+      try
+      {
 
       if (loaded == true && !IsNoCheckRightsObject(pguid)) //pokud se practicko nezjistuje da se bude vse pouzivat. 
       {
@@ -629,6 +664,8 @@ namespace CYVETO.MileRio.Security
       }
 
       return ret;
+      }
+      finally { reloadFast_rw_locker.ExitWriteLock(); }
     }
     private bool isAccessDeny_noCache(string pguid)
     {
@@ -663,6 +700,9 @@ namespace CYVETO.MileRio.Security
     public bool IsAccessWrite(string pguid)
     {
       bool ret = false;
+      reloadFast_rw_locker.EnterWriteLock();
+      try
+      {
 
       if (loaded == false || IsNoCheckRightsObject(pguid)) //pokud se practicko nezjistuje da se bude vse pouzivat. 
         ret = true;
@@ -716,9 +756,12 @@ namespace CYVETO.MileRio.Security
       }
 
       return ret;
+      }
+      finally { reloadFast_rw_locker.ExitWriteLock(); }
     }
     private bool isAccessWrite_noCache(string pguid)
     {
+      conditions = ConditionList.Test;
       if (Enviroment.BezimBezDatabaze || AvTrace.TestujuAppleDatabazi) return true;
 
       if (IsDefined(pguid) == false)
@@ -752,6 +795,9 @@ namespace CYVETO.MileRio.Security
     public bool IsAccessExecute(string pguid)
     {
       bool ret = false;
+      reloadFast_rw_locker.EnterWriteLock();
+      try
+      {
 
       if (loaded == false || IsNoCheckRightsObject(pguid)) //pokud se practicko nezjistuje da se bude vse pouzivat. 
         ret = true;
@@ -802,9 +848,12 @@ namespace CYVETO.MileRio.Security
       }
 
       return ret;
+      }
+      finally { reloadFast_rw_locker.ExitWriteLock(); }
     }
     private bool isAccessExecute_noCache(string pguid)
     {
+      conditions = ConditionList.Test;
       if (Enviroment.BezimBezDatabaze || AvTrace.TestujuAppleDatabazi) return true;
 
       if (IsDefined(pguid) == false)
