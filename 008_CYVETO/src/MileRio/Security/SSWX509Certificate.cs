@@ -76,7 +76,7 @@ namespace CYVETO.MileRio.Security
 		}
         public override string ToString()
         {
-            string retVal = "{Certificate}";
+            string retVal = String.Format("{0}", Certificate);
             return retVal;
         }
         public string GetAuthorityKeyIdentifier()
