@@ -115,17 +115,17 @@ namespace CYVETO.MileRio
         /// Created on first insert and set back to null when the last progress is removed.
         /// </summary>
         static Hashtable htPrenosyImportProgresses = null;
+        static readonly object htPrenosyImportProgressesLock = new object();
         internal static CYVETO.MileRio.Interfaces.IProgress prihodProgressDoKolekce(Guid progress_id, CYVETO.MileRio.Interfaces.IProgress progress)
         {
             // An empty id or a null progress is not stored, but the progress is still returned.
             if (progress_id != Guid.Empty && progress != null)
             {
                 progress.Progress_id = progress_id;
-                if (htPrenosyImportProgresses == null)
-                    htPrenosyImportProgresses = new Hashtable();
-
-                lock (htPrenosyImportProgresses)
+                lock (htPrenosyImportProgressesLock)
                 {
+                    if (htPrenosyImportProgresses == null)
+                        htPrenosyImportProgresses = new Hashtable();
                     // The indexer overwrites any progress already stored under the same id.
                     htPrenosyImportProgresses[progress_id] = progress;
                 }
@@ -141,9 +141,9 @@ namespace CYVETO.MileRio
 
             if (htPrenosyImportProgresses != null)
             {
-                lock (htPrenosyImportProgresses)
+                lock (htPrenosyImportProgressesLock)
                 {
-                    if (htPrenosyImportProgresses.Contains(progress_id))
+                    if (htPrenosyImportProgresses != null && htPrenosyImportProgresses.Contains(progress_id))
                         progress = (CYVETO.MileRio.Interfaces.IProgress)htPrenosyImportProgresses[progress_id];
                 }
             }
@@ -154,12 +154,12 @@ namespace CYVETO.MileRio
             if (htPrenosyImportProgresses != null)
             {
 
-                lock (htPrenosyImportProgresses)
+                lock (htPrenosyImportProgressesLock)
                 {
-                    if (htPrenosyImportProgresses.Contains(progress_id))
+                    if (htPrenosyImportProgresses != null && htPrenosyImportProgresses.Contains(progress_id))
                         htPrenosyImportProgresses.Remove(progress_id);
                     // Dropping the emptied table lets the next insert start with a new one.
-                    if (htPrenosyImportProgresses.Count == 0)
+                    if (htPrenosyImportProgresses != null && htPrenosyImportProgresses.Count == 0)
                         htPrenosyImportProgresses = null;
                 }
             }
