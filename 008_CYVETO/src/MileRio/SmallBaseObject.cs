@@ -289,7 +289,7 @@ namespace CYVETO.MileRio
         if (deletedRows != null)
           foreach (DataRow dr in deletedRows.Rows)
           {
-            ServerDelete(dr["id"].ToString());
+            ServerDelete(dr["id", DataRowVersion.Original].ToString());
           }
         CommitTransaction();
       }
@@ -1821,9 +1821,9 @@ namespace CYVETO.MileRio
     {
       bool jeHodnotaHesla = hodnota == DBString.AccessDeny;
       if (!jeHodnotaHesla)
-        jeHodnotaHesla = hodnota == DBDateTime.AccessDeny.ToString();
+        jeHodnotaHesla = hodnota != null && object.ReferenceEquals(hodnota.ToString(), DBDateTime.AccessDeny);
       if (!jeHodnotaHesla)
-        jeHodnotaHesla = hodnota == DBInt.AccessDeny.ToString();
+        jeHodnotaHesla = hodnota != null && object.ReferenceEquals(hodnota.ToString(), DBInt.AccessDeny);
       return jeHodnotaHesla;
     }
     public virtual List<SmallBaseObject> GetObjectListForExport(string skupina = null)
