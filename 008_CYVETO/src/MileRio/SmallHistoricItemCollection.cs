@@ -58,11 +58,11 @@ namespace CYVETO.MileRio
                 int removed = 0;
                 SmallHistoricItem[] newArray =
                     new SmallHistoricItem[Items.Length - 1];
-                // Only the first matching reference is really dropped. Any later duplicate that
-                // fits is still copied, and the last slot is lost.
+                // Only the first matching reference is really dropped. Any later duplicate is
+                // still copied.
                 for (int i = 0; i < Items.Length; i++)
                 {
-                    if (Items[i] == Item)
+                    if (Items[i] == Item && removed == 0)
                         removed++;
                     else if (i - removed < newArray.Length)
                         newArray[i - removed] = Items[i];
@@ -84,7 +84,8 @@ namespace CYVETO.MileRio
 
         public void SeradChronologicky()
         {
-            Array.Sort(Items);
+            if (Items != null)
+                Array.Sort(Items);
         }
     }
 }
