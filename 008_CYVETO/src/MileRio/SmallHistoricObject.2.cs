@@ -101,7 +101,9 @@ namespace CYVETO.MileRio
             newValue = newValue.Replace(",", ".");
         }
 
-        bool jsouRozdilne = !UserFunction.CYVETOEquals(actualValue as IAvDataType, defaultValue as IAvDataType);
+        bool jsouRozdilne = (actualValue is IAvDataType || defaultValue is IAvDataType)
+          ? !UserFunction.CYVETOEquals(actualValue as IAvDataType, defaultValue as IAvDataType)
+          : (newValue != oldValue || (actualValue == null) != (defaultValue == null));
 
         if (jsouRozdilne) {//Změna hodnoty
           // ulozVzdy becomes true on any difference, even for read-only or access-denied
