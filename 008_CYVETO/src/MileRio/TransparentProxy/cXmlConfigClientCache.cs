@@ -173,9 +173,12 @@ namespace CYVETO.MileRio.TransparentProxy
         public static string GetProperty(string cUzivatel_id, string FullNodePath, string DefaultText, string machineName)
         {
             string temp = DefaultText;
-            DataRowView[] drs = GetDV(cUzivatel_id).FindRows(FullNodePath);
-            if (drs.Length > 0)
-                temp = drs[0]["hodnota"].ToString();
+            lock (setget_lock)
+            {
+                DataRowView[] drs = GetDV(cUzivatel_id).FindRows(FullNodePath);
+                if (drs.Length > 0)
+                    temp = drs[0]["hodnota"].ToString();
+            }
             return temp;
         }
 
