@@ -143,7 +143,7 @@ namespace CYVETO.MileRio
       if (!aparams.ContainsKey("columnsWithPrefix"))
         aparams.Add("columnsWithPrefix", (object) str2);
       else
-        aparams["columnsWithPrefix"] = (object) (aparams["columnsWithPrefix"] + str2);
+        aparams["columnsWithPrefix"] = (object) (aparams["columnsWithPrefix"] + "," + str2);
       DataTable dataTableUseTempTable = UserFunctionSingl_Proxy.GetDataTableUseTempTable(sId, "LoadTreeBranches", parentIds, "id", aparams, where, false);
       dataTableUseTempTable.TableName = "Table";
       dataTableUseTempTable.Columns["TreeLevel"].ReadOnly = true;
