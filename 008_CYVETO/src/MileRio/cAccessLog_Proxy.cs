@@ -32,13 +32,18 @@ namespace CYVETO.MileRio
         {
             if (AvTrace.OnlyOneProxy)
             {
-                return (ArrayList)CallProcedure.Invoke(typeof(cAccessLog), "GetLog", new object[] { sessionid });
+                return ToArrayList((ICollection)CallProcedure.Invoke(typeof(cAccessLog), "GetLog", new object[] { sessionid }));
             }
             else
             {
                 cAccessLog Wrk = new cAccessLog();
-                return Wrk.GetLog(sessionid);
+                return ToArrayList(Wrk.GetLog(sessionid));
             }
+        }
+
+        private static ArrayList ToArrayList(ICollection items)
+        {
+            return items == null ? null : new ArrayList(items);
         }
 
         public static void ClearLog(String sessionid)
