@@ -97,7 +97,7 @@ namespace CYVETO.MileRio
                             // The longest transaction is saved as a review record only when its
                             // measured duration exceeds 30 seconds. The start time falls back to
                             // TransactionInit when TransactionStart is absent.
-                            if ((userTransactions.TransactionStart ?? userTransactions.TransactionInit).HasValue && ((DateTime)(userTransactions.TransactionStart ?? userTransactions.TransactionInit) - userTransactions.TransactionStart.Value).TotalSeconds > 30)
+                            if ((userTransactions.TransactionStart ?? userTransactions.TransactionInit).HasValue && ((userTransactions.TransactionEnd ?? DateTime.Now) - (DateTime)(userTransactions.TransactionStart ?? userTransactions.TransactionInit)).TotalSeconds > 30)
                             {
                                 cUserTransactions userTransactionsBO = new cUserTransactions(sessionId);
                                 // CallsCount and Duration are stored as -1 when the call list is
@@ -113,7 +113,7 @@ namespace CYVETO.MileRio
                                 }
                                 if ((userTransactions.TransactionStart ?? userTransactions.TransactionInit).HasValue)
                                 {
-                                    userTransactionsBO.Duration = (DBDecimal)Convert.ToDecimal(((DateTime)(userTransactions.TransactionStart ?? userTransactions.TransactionInit) - userTransactions.TransactionStart.Value).TotalSeconds);
+                                    userTransactionsBO.Duration = (DBDecimal)Convert.ToDecimal(((userTransactions.TransactionEnd ?? DateTime.Now) - (DateTime)(userTransactions.TransactionStart ?? userTransactions.TransactionInit)).TotalSeconds);
                                 }
                                 else
                                 {
