@@ -19,7 +19,7 @@ namespace CYVETO.MileRio
     class cDBDiagnostikaSingl : cBaseForSingltOn
     {
         //pomuze pred viceuzivatelskym prihlasenim z ruznych mist, aby se diagnostika nespoustela nekolikrat za sebou
-        private static Hashtable coSePravePregenerovava = new Hashtable();
+        private static Hashtable coSePravePregenerovava = Hashtable.Synchronized(new Hashtable());
 
         /// <summary>
         /// coSePravePregenerovava is static, so in-progress marks are shared by every instance in
@@ -142,7 +142,14 @@ namespace CYVETO.MileRio
                     {
                         // Another caller is already regenerating, so this one waits for it and
                         // reads its result rather than starting a second run.
-                        if (coSePravePregenerovava.ContainsKey(connInfo.DBServerName + "$" + connInfo.DBName))
+                        bool generujeJiny;
+                        lock (coSePravePregenerovava.SyncRoot)
+                        {
+                            generujeJiny = coSePravePregenerovava.ContainsKey(connInfo.DBServerName + "$" + connInfo.DBName);
+                            if (!generujeJiny)
+                                coSePravePregenerovava.Add(connInfo.DBServerName + "$" + connInfo.DBName, true);
+                        }
+                        if (generujeJiny)
                         {
                             int pocetOpakovani = 0;
                             while (coSePravePregenerovava.ContainsKey(connInfo.DBServerName + "$" + connInfo.DBName))
@@ -162,9 +169,7 @@ namespace CYVETO.MileRio
                         }
                         else
                         {
-                            // Hashtable.Add throws ArgumentException if another caller added the
-                            // same key since the check. That error ends up as the message row.
-                            coSePravePregenerovava.Add(connInfo.DBServerName + "$" + connInfo.DBName,true); 
+                            // The mark was added together with the check above, under the lock.
 
                             try
                             {
