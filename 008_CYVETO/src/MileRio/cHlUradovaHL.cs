@@ -88,6 +88,7 @@ namespace CYVETO.MileRio
                 this.cisUzlu = ObjDataSet.Tables[0].Rows[0]["cisUzlu"].ToString();
                 this.uzel = ObjDataSet.Tables[0].Rows[0]["uzel"].ToString();
                 this.datumVzniku = ObjDataSet.Tables[0].Rows[0]["datumVzniku"].ToString();
+                this.prilohy = ObjDataSet.Tables[0].Rows[0]["prilohy"].ToString();
             }
             else
             {
@@ -110,6 +111,7 @@ namespace CYVETO.MileRio
                 this.cisUzlu = null;
                 this.uzel = null;
                 this.datumVzniku = null;
+                this.prilohy = null;
             }
 
         }
