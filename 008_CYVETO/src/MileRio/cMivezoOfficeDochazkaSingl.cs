@@ -632,7 +632,7 @@ namespace CYVETO.MileRio
           office.DatumDo = (DBDateTime)new DateTime(iterativniDatumOd.Year, iterativniDatumOd.Month, iterativniDatumOd.Day, datumDo.Hour, datumDo.Minute, 0);
 
           den++;
-          vsechnyZaznamy.Add(office);
+          if (iterativniDatumOd.Date.CompareTo(datumDo.Date) < 0) vsechnyZaznamy.Add(office);
         }
 
         vsechnyZaznamy.Add(office);
