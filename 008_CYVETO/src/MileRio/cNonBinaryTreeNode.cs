@@ -16,9 +16,10 @@ namespace CYVETO.MileRio {
         private NonBinaryTreeNodeList<T> children0;
 
         /// <summary>
-        /// Children stays null and Parent unset here.
+        /// Parent stays unset here.
         /// </summary>
         public NonBinaryTreeNode() {
+            this.Children = new NonBinaryTreeNodeList<T>(this);
         }
 
         public NonBinaryTreeNode(T Value) {
@@ -149,6 +150,9 @@ namespace CYVETO.MileRio {
         private NonBinaryTreeNode<T> parent0;
 
         #region Constructor
+        public NonBinaryTreeNodeList() {
+        }
+
         public NonBinaryTreeNodeList(NonBinaryTreeNode<T> Parent) {
             this.parent0 = Parent;
         }
