@@ -13,7 +13,6 @@ namespace CYVETO.MileRio
 	[ServerSideAttribute(ServerMode.ASP)]//Jediny mozny prostredek pro zavolani metod ReadFile
 	internal sealed class cReadServerFile :cBaseForSingl
 	{
-		private static byte[] buffer;
 		
 		public cReadServerFile()
 		{
@@ -217,7 +216,7 @@ namespace CYVETO.MileRio
 		{
 			FileStream oFile=new FileStream(sFile,FileMode.Open,FileAccess.Read);
 			BinaryReader oReader=new BinaryReader(oFile);
-			buffer=oReader.ReadBytes(Convert.ToInt32(oReader.BaseStream.Length));
+			byte[] buffer=oReader.ReadBytes(Convert.ToInt32(oReader.BaseStream.Length));
 			oFile.Close();
 			oReader.Close();
 			MD5CryptoServiceProvider md5Hasher=new MD5CryptoServiceProvider();
@@ -247,7 +246,7 @@ namespace CYVETO.MileRio
 		{
 			FileStream oFile=new FileStream(sFile,FileMode.Open,FileAccess.Read);
 			BinaryReader oReader=new BinaryReader(oFile);
-			buffer=oReader.ReadBytes(Convert.ToInt32(oReader.BaseStream.Length));
+			byte[] buffer=oReader.ReadBytes(Convert.ToInt32(oReader.BaseStream.Length));
 			oFile.Close();
 			oReader.Close();
 			return buffer;
