@@ -27,7 +27,22 @@ namespace CYVETO.MileRio
                 path = Path.Combine(Enviroment.GetAppPath(), Enviroment.AdresarKterySeNemaze);
             }
             path = Path.Combine(path, filePath);
+            CheckServerPath(path);
             return path;
+        }
+
+        private static bool IsUnder(string path, string root)
+        {
+            string fullRoot = Path.GetFullPath(root).TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar) + Path.DirectorySeparatorChar;
+            return Path.GetFullPath(path).StartsWith(fullRoot, StringComparison.OrdinalIgnoreCase);
+        }
+
+        private static void CheckServerPath(string serverFilePath)
+        {
+            if (!IsUnder(serverFilePath, Enviroment.GetTempPath()) && !IsUnder(serverFilePath, Path.Combine(Enviroment.GetAppPath(), Enviroment.AdresarKterySeNemaze)))
+            {
+                throw new ArgumentException("Cesta mimo povolený adresář (" + serverFilePath + ")");
+            }
         }
 
         [MethodSinglAttribute]
@@ -49,6 +64,7 @@ namespace CYVETO.MileRio
         [MethodSinglAttribute]
         public byte[] Read(string serverFilePath, FileMode mode, long position, int count)
         {
+            CheckServerPath(serverFilePath);
             bool fileIsNew = !File.Exists(serverFilePath);
             if (fileIsNew)
             {
@@ -100,6 +116,7 @@ namespace CYVETO.MileRio
         [MethodSinglAttribute]
         public void Write(string serverFilePath, FileMode mode, byte[] array, Int64 position)
         {
+            CheckServerPath(serverFilePath);
             bool fileIsNew = !File.Exists(serverFilePath);
             if (fileIsNew)
             {
@@ -139,6 +156,7 @@ namespace CYVETO.MileRio
         [MethodSinglAttribute]
         public void DeleteFile(string serverFilePath)
         {
+            CheckServerPath(serverFilePath);
             try
             {
                 File.Delete(serverFilePath);
