@@ -80,7 +80,7 @@ namespace CYVETO.MileRio {
     public override Dictionary<string, object> GetValuesForExportImport(int aktualniOpakovaniSynchronizaceObjektu = 1, string skupina = null) {
       // Only the first synchronization pass strips the link to the real user; later passes keep
       // CUzivatel_id in the exported values.
-      Dictionary<string, object> slovnikValues = base.GetValuesForExportImport(aktualniOpakovaniSynchronizaceObjektu);
+      Dictionary<string, object> slovnikValues = base.GetValuesForExportImport(aktualniOpakovaniSynchronizaceObjektu, skupina);
       if (aktualniOpakovaniSynchronizaceObjektu == 1) {
         // pri prvni synchronizaci ucetniho roku vymazu relaci na skutecneho uzivatele
         slovnikValues.Remove("CUzivatel_id");
