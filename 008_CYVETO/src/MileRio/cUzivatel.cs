@@ -210,7 +210,7 @@ namespace CYVETO.MileRio
             dr["titulPred"] = this.titulPred.Value;
             dr["jmeno"] = this.jmeno.Value;
             dr["prijmeni"] = this.prijmeni.Value;
-            dr["titulZa"] = this.TitulZa.Value;
+            dr["titulZa"] = this.titulZa.Value;
             dr["osobniCislo"] = this.osobniCislo.Value;
             dr["cZamestnanec_id"] = this.cZamestnanec_id.Value;
             dr["cOrganizacniStruktura_id"] = this.cOrganizacniStruktura_id.Value;
