@@ -110,7 +110,7 @@ namespace CYVETO.MileRio
             var composedWhere = CYVETOExpressionVisitorForLoadToList.GetSQLWhere(expression, sId, ref cyvetoDataCommunicationParameters, mapping);
             // The count reads from the same source name that ProcedureName returns. If one of the
             // two changes, the count and the list will query different sources.
-            return CYVETODataCommunication.GetResultRowCountFromDataStoreViaSelectCountParametr("c" + "UzivatelSkupinaDetail", sId, composedWhere, CYVETODataCommunication.GetCYVETODataProviderParametersFromDictionary(parameters == null ? null : parameters.ToDictionary(k => k.Key.ToString(), v => v.Value)));
+            return CYVETODataCommunication.GetResultRowCountFromDataStoreViaSelectCountParametr("c" + "UzivatelSkupinaDetail", sId, composedWhere, cyvetoDataCommunicationParameters);
         }
 
         public static Boolean ExistsRecords(DBGuid sId, Expression<Func<cUzivatelSkupinaDetailP2O, bool>> expression, Dictionary<AdditionalParamsEnum, object> parameters = null)
