@@ -17,7 +17,7 @@ namespace CYVETO.MileRio
 	{
 		/// <summary>
 		/// Per-session time of the last log save, keyed by session id, kept for the life of the
-		/// process and shared by all callers without locking.
+		/// process and shared by all callers under a lock on the dictionary itself.
 		/// </summary>
 		private static Dictionary<Guid, DateTime> posledniUlozeni = new Dictionary<Guid, DateTime>();
 
@@ -39,10 +39,13 @@ namespace CYVETO.MileRio
 						// false only when this session saved under 60 seconds ago. A session saved
 						// at 10:00:00 that signs in again at 10:00:45 is skipped, and at 10:01:05
 						// it is written.
-						if (posledniUlozeni.ContainsKey(sId.ToGuid()))
+						lock (posledniUlozeni)
 						{
-							if ((Enviroment.ServerInfo.Now - posledniUlozeni[sId.ToGuid()]).TotalSeconds < 60)
-								uzivatelJizZalogovan = false;
+							if (posledniUlozeni.ContainsKey(sId.ToGuid()))
+							{
+								if ((Enviroment.ServerInfo.Now - posledniUlozeni[sId.ToGuid()]).TotalSeconds < 60)
+									uzivatelJizZalogovan = false;
+							}
 						}
 
 						if (uzivatelJizZalogovan)
@@ -92,10 +95,13 @@ namespace CYVETO.MileRio
 									// The timestamp is refreshed only when an existing daily entry
 									// is updated, so a session whose first entry was just created
 									// is not throttled on its next call.
-									if (posledniUlozeni.ContainsKey(sId.ToGuid()))
-										posledniUlozeni[sId.ToGuid()] = now;
-									else
-										posledniUlozeni.Add(sId.ToGuid(), now);
+									lock (posledniUlozeni)
+									{
+										if (posledniUlozeni.ContainsKey(sId.ToGuid()))
+											posledniUlozeni[sId.ToGuid()] = now;
+										else
+											posledniUlozeni.Add(sId.ToGuid(), now);
+									}
 								}
 
 								log.ServerSave();
@@ -277,7 +283,7 @@ namespace CYVETO.MileRio
 								{
 									if (!dochazka.ZmenaData.IsTrue)
 										dochazka.DatumDo = AvisME.Mivezo.cMivezoOfficeUtils.ZaokrouhliNaMinuty(now);
-									if (nasilne)
+									if (nasilne && !dochazka.ZmenaData.IsTrue)
 									{
 										// The timed-out end is used only if it still falls after
 										// the start. Otherwise now is used, so the end never
