@@ -294,13 +294,10 @@ namespace CYVETO.Rights
 
 					//ověřit, že uživatel není např. zamčen
 					UserAccountControlFlags uacFlags = cOverHesloSingl_Proxy.GetUserAccountFlagStatus(Identity);
-					switch (uacFlags)
-					{
-						case UserAccountControlFlags.LOCKOUT:
-							throw new Exception("Uživatelský účet je uzamčen administrátorem.");
-						case UserAccountControlFlags.PASSWORD_EXPIRED:
-							throw new Exception("Vaše heslo vypršelo.");
-					}
+					if ((uacFlags & UserAccountControlFlags.LOCKOUT) != 0)
+						throw new Exception("Uživatelský účet je uzamčen administrátorem.");
+					if ((uacFlags & UserAccountControlFlags.PASSWORD_EXPIRED) != 0)
+						throw new Exception("Vaše heslo vypršelo.");
 				}
 				else
 				{
