@@ -185,6 +185,7 @@ namespace CYVETO.Rights
 			DBString heslo = cipher.Decrypt(cParametry.DejHodnotu("p2u", sId, "SI"));
 
 			MileRio.Security.Password password = new MileRio.Security.Password(heslo);
+			DBString hesloPlain = heslo;
 			heslo = password.Hash;
 
 			DBString hesloOrigin = null;
@@ -206,7 +207,7 @@ namespace CYVETO.Rights
 				if (row.RowState != DataRowState.Deleted)
 				{
 					loginZDB = row["login"].ToString();
-					hesloOrigin = passwordTools.GetHash(heslo.ToString(), loginZDB.ToString());
+					hesloOrigin = passwordTools.GetHash(hesloPlain.ToString(), loginZDB.ToString());
 
 					if (row["heslo"].ToString() != heslo.ToString() && row["heslo"].ToString() != hesloOrigin.ToString())
 						seznamUzivatelu.Tables[0].Rows[i].Delete();
