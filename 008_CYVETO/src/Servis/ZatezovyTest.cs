@@ -105,13 +105,12 @@ namespace CYVETO.Servis
                 data2015 = cPingPongSingl_Proxy.AJedem(data2015);
                 casPrenosu = System.DateTime.Now - tStart;
                 casCelkovyCS += casPrenosu;
+                casCelkovySC += casPrenosu;
 
                 if (casCykluMax < casPrenosu)
                     casCykluMax = casPrenosu;
                 if (casCykluMin > casPrenosu)
                     casCykluMin = casPrenosu;
-                casCykluMin = System.TimeSpan.FromMilliseconds(casCykluMin.TotalMilliseconds / 2);
-                casCykluMax = System.TimeSpan.FromMilliseconds(casCykluMax.TotalMilliseconds / 2);
                 casCelkovyVsechnyCyklyCS = casCykluMin;
                 casCelkovyVsechnyCyklySC = casCykluMax;
 
