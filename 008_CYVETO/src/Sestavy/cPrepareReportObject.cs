@@ -103,8 +103,16 @@ namespace CYVETO.Sestavy
             }
             // end next code
 
-            LoadReportData(ref reportDocument, definiceSestavy, dataSource);
-            SetFormulaFields(ref reportDocument, definiceSestavy);
+            try
+            {
+                LoadReportData(ref reportDocument, definiceSestavy, dataSource);
+                SetFormulaFields(ref reportDocument, definiceSestavy);
+            }
+            catch
+            {
+                reportDocument.Close();
+                throw;
+            }
 
             if (definiceSestavy.SideProcessing.Equals(ReportUtility.SideProcessings.ServerActivated))
             {
