@@ -29,6 +29,7 @@ namespace CYVETO.Sys.Activities.OF
             catch (Exception e)
             {
                 Utils.ZapisDoLogu(sId, context.WorkflowInstanceId, this.Id, string.Format("Chyba v aktivitě {0}, {1}", VratPopisAktivity(), e.ToString()), Utils.TypLoguEnum.Error);
+                throw;
             }
         }
 
