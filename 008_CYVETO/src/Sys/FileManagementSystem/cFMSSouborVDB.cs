@@ -240,11 +240,10 @@ namespace CYVETO.Sys.FileManagementSystem
             // When VazbaNaObjektPriLoadPrava is set it takes precedence and replaces, not extends,
             // the suffix from VazbaNaObjekt.
             var app = key;
-            // This reads the VazbaNaObjekt property, which itself checks the read right on
-            // "vazbaNaObjekt"; that check comes back here, so the property's own key is also
-            // suffixed. If reading is denied, the returned AccessDeny value is what gets appended.
-            if (!String.IsNullOrEmpty(VazbaNaObjekt.ToString()))
-                app = String.Format("{0}_{1}", key, VazbaNaObjekt);
+            // This reads the vazbaNaObjekt field directly, without a read right check, so the
+            // stored value is what gets appended.
+            if (!String.IsNullOrEmpty(vazbaNaObjekt.ToString()))
+                app = String.Format("{0}_{1}", key, vazbaNaObjekt);
 
             if (!String.IsNullOrEmpty(VazbaNaObjektPriLoadPrava))
                 app = String.Format("{0}_{1}", key, VazbaNaObjektPriLoadPrava);
