@@ -286,7 +286,7 @@ namespace CYVETO.Sys.FileManagementSystem
             /// The quotes are doubled in the literal, so this text is meant to be embedded inside
             /// another quoted SQL string.
             /// </summary>
-            private string jenPlatne_expression { get { return @"dbo.fnc_ValidPlatnost(HL.platnostOd, HL.platnostDo, GetDate()) = ''P''"; } }
+            private string jenPlatne_expression { get { return @"(@jenPlatne = 0 OR dbo.fnc_ValidPlatnost(HL.platnostOd, HL.platnostDo, GetDate()) = ''P'')"; } }
             [System.ComponentModel.DefaultValue(null)]
             public DBBool JenPlatne { get => jenPlatne; set => jenPlatne = value; }
 
