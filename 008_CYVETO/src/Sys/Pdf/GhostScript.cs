@@ -121,7 +121,9 @@ namespace CYVETO.Sys.Pdf
 
             // ps is taken relative to the working directory. Both this input file and the output
             // are deleted afterwards.
-            ps = Path.Combine(cestaPracovni, ps);
+            string korenPracovni = Path.GetFullPath(cestaPracovni).TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar) + Path.DirectorySeparatorChar;
+            ps = Path.GetFullPath(Path.Combine(korenPracovni, ps));
+            if (!ps.StartsWith(korenPracovni, StringComparison.OrdinalIgnoreCase)) throw new ArgumentException("Cesta k PostScriptu musí ležet v pracovním adresáři.", "ps");
             // A GUID file name keeps parallel conversions from overwriting each other's output.
             string pdfOutPutFile = Path.Combine(cestaPracovni, Guid.NewGuid().ToString() + ".pdf");
 
