@@ -59,8 +59,8 @@ namespace CYVETO.Sys.SQLUtils
 					break;
 				case System.Linq.Expressions.ExpressionType.OrElse:
 					System.Linq.Expressions.BinaryExpression orElse = expression as System.Linq.Expressions.BinaryExpression;
-					vystup = toMSSqlString(orElse.Left, _propertyTrans, sId, ref whereParameters, canUseXMLParameterInsteadOfCTemp) +
-						" or " + toMSSqlString(orElse.Right, _propertyTrans, sId, ref whereParameters, canUseXMLParameterInsteadOfCTemp);
+					vystup = toMSSqlString(orElse.Left, _propertyTrans, sId, ref whereParameters, false) +
+						" or " + toMSSqlString(orElse.Right, _propertyTrans, sId, ref whereParameters, false);
 					if (!string.IsNullOrWhiteSpace(vystup))
 						vystup = "(" + vystup + ")";
 					break;
@@ -74,8 +74,9 @@ namespace CYVETO.Sys.SQLUtils
 					break;
 				case System.Linq.Expressions.ExpressionType.NotEqual:
 					System.Linq.Expressions.BinaryExpression notEqual = expression as System.Linq.Expressions.BinaryExpression;
-					vystup = toMSSqlString(notEqual.Left, _propertyTrans, sId, ref whereParameters, canUseXMLParameterInsteadOfCTemp) + " <> " +
-							   toMSSqlString(notEqual.Right, _propertyTrans, sId, ref whereParameters, canUseXMLParameterInsteadOfCTemp);
+					string neLeft = toMSSqlString(notEqual.Left, _propertyTrans, sId, ref whereParameters, canUseXMLParameterInsteadOfCTemp);
+					string neRight = toMSSqlString(notEqual.Right, _propertyTrans, sId, ref whereParameters, canUseXMLParameterInsteadOfCTemp);
+					vystup = neRight != null ? neLeft + " <> " + neRight : neLeft + " is not null";
 					break;
 				case System.Linq.Expressions.ExpressionType.Constant:
 					System.Linq.Expressions.ConstantExpression conditionNode = expression as System.Linq.Expressions.ConstantExpression;
@@ -324,10 +325,10 @@ namespace CYVETO.Sys.SQLUtils
 				value = o.ToString();
 				if (o is string || o is System.Guid)
 					value = string.Format("'{0}'", o.ToString().Replace("'", "''"));
-				if (o is decimal)
+				if (o is decimal || o is double || o is float)
 				{
 					System.Globalization.CultureInfo cultureInfo = System.Globalization.CultureInfo.GetCultureInfo("en-US");
-					value = ((decimal)o).ToString(cultureInfo);
+					value = ((System.IFormattable)o).ToString(null, cultureInfo);
 				}
 				if (o is System.DateTime)
 					value = string.Format("'{0}'", CYVETO.MileRio.UserFunction.GetDateTimeWhere((System.DateTime)o));
