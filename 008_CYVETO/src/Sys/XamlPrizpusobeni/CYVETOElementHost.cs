@@ -12,9 +12,10 @@ namespace CYVETO.Sys.XamlPrizpusobeni
     {
         protected override void  Dispose(bool disposing)
         {
+            // Child is released before base disposal, and only from Dispose(), not from the finalizer.
+            if (disposing)
+                this.NullAndDisposeChild();
  	        base.Dispose(disposing);
-            // Runs after base disposal, so it relies only on Child still being reachable.
-            this.NullAndDisposeChild();
         }
 
         /// <summary>
