@@ -199,9 +199,11 @@ namespace CYVETO.Sys
                 drvs = loadTable.DefaultView.FindRows(id);
                 if ((drvs != null) && (drvs.Length > 0)) {
                     // Dictionary.Add throws on a duplicate key, so deleting the same id twice, or
-                    // an id deleted before, fails here after the first time. The row is stored
-                    // before Delete so GetDeletedUser can find it later.
-                    deletedUsers.Add((DBGuid)_id.ToString(), drvs[0].Row);
+                    // an id deleted before, fails here after the first time. A copy of the row is
+                    // stored before Delete so GetDeletedUser can read it later.
+                    DataRow kopie = loadTable.NewRow();
+                    kopie.ItemArray = drvs[0].Row.ItemArray;
+                    deletedUsers.Add((DBGuid)_id.ToString(), kopie);
                     drvs[0].Row.Delete();
                 }
             }
@@ -214,9 +216,9 @@ namespace CYVETO.Sys
             lock (locker) {
                 if (deletedUsers.ContainsKey(_id)) {
                     DataRow dataRow = deletedUsers[_id];
-                    // A row that was deleted reports Deleted or Detached, and its fields can no
-                    // longer be read in the current version; in that case null is returned.
-                    if (dataRow.RowState != DataRowState.Deleted && dataRow.RowState != DataRowState.Detached) {
+                    // The stored row is a detached copy whose fields stay readable; a row that
+                    // reports Deleted cannot be read in the current version, and null is returned.
+                    if (dataRow.RowState != DataRowState.Deleted) {
                         return new DeletedUserInfo { UserName = dataRow["username"].ToString(), Login = dataRow["login"].ToString(), LogoutTime = (DateTime)dataRow["lastActivity"] };
                     }
                 }
