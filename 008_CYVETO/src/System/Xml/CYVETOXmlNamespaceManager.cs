@@ -14,7 +14,7 @@ namespace System.Xml
         /// <returns></returns>
         public static XmlNamespaceManager GetNameSpaceManager_IAE(XmlNameTable nameTable = null)
         {
-            XmlNamespaceManager nsmgr = new XmlNamespaceManager(nameTable);
+            XmlNamespaceManager nsmgr = new XmlNamespaceManager(nameTable ?? new NameTable());
             // The xmldsig prefix lets XPath queries reach the signature elements in the delivery
             // receipts.
             nsmgr.AddNamespace("sig", "http://www.w3.org/2000/09/xmldsig#");
@@ -29,9 +29,9 @@ namespace System.Xml
         /// <returns></returns>
         public static XmlNamespaceManager GetNameSpaceManager_UT(XmlNameTable nameTable = null)
         {
-            // A null nameTable makes the XmlNamespaceManager constructor throw, so callers must
-            // pass one despite the default.
-            XmlNamespaceManager nsmgr = new XmlNamespaceManager(nameTable);
+            // A null nameTable is replaced by a new NameTable, so callers may rely on the
+            // default.
+            XmlNamespaceManager nsmgr = new XmlNamespaceManager(nameTable ?? new NameTable());
             nsmgr.AddNamespace("cus", "urn:cz:mfcr:iissp:schemas:Cus:v1");
             nsmgr.AddNamespace("msg", "urn:cz:mfcr:iissp:schemas:Messaging:v1");
             nsmgr.AddNamespace("iissp", "urn:cz:mfcr:iissp:schemas:Common:v1");
