@@ -87,8 +87,8 @@ namespace CYVETO.WF4
 
             model.ClientSave();
 
+            lock (tempSeznamAC) tempSeznamAC.Add(wfa.Id, wfa);
             wfa.Run();
-            tempSeznamAC.Add(wfa.Id, wfa);
         }
 
         #region Private methods
@@ -137,7 +137,7 @@ namespace CYVETO.WF4
         public WorkflowApplication GetWorkFlowInstance(DBGuid sId, Guid _workflowInstanceId)
         {
             WorkflowApplication wfa = null;
-            if (tempSeznamAC.Keys.Contains(_workflowInstanceId)) wfa = tempSeznamAC[_workflowInstanceId];
+            lock (tempSeznamAC) if (tempSeznamAC.Keys.Contains(_workflowInstanceId)) wfa = tempSeznamAC[_workflowInstanceId];
             if (wfa == null)
             {
                 List<cWF4SpusteneWF> list = cWF4SpusteneWF.LoadToList(sId, HL => HL.WorkFlowInstanceId.ToString() == _workflowInstanceId.ToString());
@@ -153,8 +153,12 @@ namespace CYVETO.WF4
 
                     WorkflowApplication wfa_load;
                     wfa_load = getNewWorkflowApplication(act, null);
+                    wfa_load.Completed = e =>
+                        {
+                            this.zalogujUkonceniWF(e);
+                        };
                     wfa_load.Load(_workflowInstanceId);
-                    tempSeznamAC.Add(_workflowInstanceId, wfa_load);
+                    lock (tempSeznamAC) tempSeznamAC[_workflowInstanceId] = wfa_load;
                     wfa = wfa_load;
                 }
             }
@@ -218,7 +222,7 @@ namespace CYVETO.WF4
             };
             wfa.Unloaded = e =>
                 {
-                    if (tempSeznamAC.ContainsKey(e.InstanceId)) tempSeznamAC.Remove(e.InstanceId);
+                    lock (tempSeznamAC) if (tempSeznamAC.ContainsKey(e.InstanceId)) tempSeznamAC.Remove(e.InstanceId);
                 };
 
             return wfa;
