@@ -165,6 +165,7 @@ namespace CYVETO.AvisME.SharedClasses
                     case "FA_VYDANE_FAKTURY":
                     case "FA_VYDANE_ZALOHY":
                     case "FA_OSTATNI_PRIJMY":
+                    case "FA_VYDANE_ZALOHOVE_LISTY":
                     case "AC_POHLEDAVKY_ZALOZENI":
                         CPlatba_Stav_Id = ((cFaVydanyDoklad)fadoklad).CFaVydanyDokladStav_id.ToString();
                         if (ApplicationIdentifiers.IsPeltaVan())
@@ -224,6 +225,7 @@ namespace CYVETO.AvisME.SharedClasses
 
                 if (Agenda_id == "FA_VYDANE_FAKTURY" ||
                     Agenda_id == "FA_VYDANE_ZALOHY" ||
+                    Agenda_id == "FA_VYDANE_ZALOHOVE_LISTY" ||
                     Agenda_id == "FA_OSTATNI_PRIJMY" ||
                     Agenda_id == "AC_POHLEDAVKY_ZALOZENI")
                 {
