@@ -158,9 +158,10 @@ namespace CYVETO.AvisME.SharedClasses
 
         private void btnOK_Click(object sender, EventArgs e)
         {
-            // Only a confirmed choice sets VolitelnyText; after cancel it stays null. The selected
-            // row must have a "volitelnyText" column holding a non-null value, or ToString throws.
-            volitelnyText = grid.CurrentDataRow["volitelnyText"].ToString();
+            // Only a confirmed choice of a row sets VolitelnyText; with no row selected or after
+            // cancel it stays null. The row must have a "volitelnyText" column, or the lookup throws.
+            if (grid.CurrentDataRow != null)
+                volitelnyText = grid.CurrentDataRow["volitelnyText"].ToString();
             Thisform.Close();
         }
         #endregion
