@@ -44,6 +44,10 @@ namespace CYVETO.DMS
         /// Set after any successful save so that closing the form refreshes the menu's agendas.
         /// </summary>
         bool itemUlozOrUlozAPridej_Clicked = false;
+        /// <summary>
+        /// Set when the last save ended with an error, so the callers keep the form as it is.
+        /// </summary>
+        private bool ulozeniSelhalo = false;
         // pokud se má kontrolovat elektronický podpis
         public bool KontrolovatElektronickyPodpis = false;
         //pokud se jedná o elektronickou fakturu
@@ -309,6 +313,8 @@ namespace CYVETO.DMS
             if (Validate())
             {
                 ProcessDokument();
+                if (ulozeniSelhalo)
+                    return;
                 itemUlozOrUlozAPridej_Clicked = true;
                 this.StartNewAcquiring();
                 // Save and add switches the form to a new supplementary document of the same
@@ -329,6 +335,8 @@ namespace CYVETO.DMS
             if (Validate())
             {
                 ProcessDokument();
+                if (ulozeniSelhalo)
+                    return;
                 itemUlozOrUlozAPridej_Clicked = true;
                 // The form is closed through its host window when it has one; otherwise the
                 // control is disposed directly.
@@ -355,6 +363,7 @@ namespace CYVETO.DMS
         void ProcessDokument()
         {
             string wait = null;
+            ulozeniSelhalo = false;
             try
             {
                 wait = CYVETO.WinControls.Custom.CekaciOkno.NahodOkno("Probíhá ukládání dokumentu...");
@@ -432,6 +441,7 @@ namespace CYVETO.DMS
                             }
                         }
                         catch { }
+                        ulozeniSelhalo = true;
                         CYVETOErrors.UserErrors(ex, Session.Current.ID, Session.Current.LoginName);
                     }
                     finally
