@@ -80,6 +80,13 @@ namespace CYVETO.DMS {
             comboCodeFontSize.BeginUpdate();
             comboReadableFontSize.BeginUpdate();
 
+            comboNadpisFont.Items.Clear();
+            comboCodeFont.Items.Clear();
+            comboReadableFont.Items.Clear();
+            comboNadpisFontSize.Items.Clear();
+            comboCodeFontSize.Items.Clear();
+            comboReadableFontSize.Items.Clear();
+
             foreach (FontFamily family in FontFamily.Families)
             {
                 comboNadpisFont.Items.Add(family);
@@ -127,6 +134,8 @@ namespace CYVETO.DMS {
         {
             string defaultPrinterName = new PrinterSettings().PrinterName;
             string printerName = Nastaveni_GetString("printerName", defaultPrinterName);
+
+            ddPrinter.Items.Clear();
 
             foreach (string printerInstalledName in PrinterSettings.InstalledPrinters)
             {
@@ -217,7 +226,7 @@ namespace CYVETO.DMS {
             printDocument.PrinterSettings = settings;
             // The page settings are assigned to the document too, so the margins and orientation
             // reach the PrintPage bounds.
-            printDocument.DefaultPageSettings = settings.DefaultPageSettings;
+            printDocument.DefaultPageSettings = pageSettings;
         }
 
         private void ddPrinter_SelectedIndexChanged(object sender, EventArgs e)
@@ -359,14 +368,17 @@ namespace CYVETO.DMS {
                 // A left click zooms in by 0.1 and a right click zooms out by 0.1.
                 printPreviewControl.Zoom += 0.1;
             }
-            else if (mouseEvent.Button == MouseButtons.Right)
+            else if (mouseEvent.Button == MouseButtons.Right && printPreviewControl.Zoom > 0.1)
             {
                 printPreviewControl.Zoom -= 0.1;
             }
         }
 
         private void btnPreview_Click(object sender, EventArgs e) {
-            RefreshPreview();
+            if (this.Validate())
+            {
+                RefreshPreview();
+            }
         }
 
         private void RefreshPreview()
@@ -422,7 +434,7 @@ namespace CYVETO.DMS {
                     {
                         sf.Alignment = StringAlignment.Center;
                         sf.LineAlignment = StringAlignment.Far;
-                        using (Font font = new Font((FontFamily)comboReadableFont.SelectedItem, readableFontSize))
+                        using (Font font = new Font((comboReadableFont.SelectedItem as FontFamily) ?? FontFamily.GenericSansSerif, readableFontSize))
                         {
                             e.Graphics.DrawString(idKTisku, font, Brushes.Black, rect, sf);
                         }
@@ -441,7 +453,7 @@ namespace CYVETO.DMS {
                     {
                         sf.Alignment = StringAlignment.Center;
                         sf.LineAlignment = StringAlignment.Near;
-                        using (Font font = new Font((FontFamily)comboNadpisFont.SelectedItem, nadpisFontSize))
+                        using (Font font = new Font((comboNadpisFont.SelectedItem as FontFamily) ?? FontFamily.GenericSansSerif, nadpisFontSize))
                         {
                             e.Graphics.DrawString(nadpisKTisku, font, Brushes.Black, rect, sf);
                         }
