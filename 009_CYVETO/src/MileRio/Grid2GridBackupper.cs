@@ -119,9 +119,9 @@ namespace CYVETO.MileRio
 
                 currentItem = new Grid2GridData();
                 currentItem.Key = currentKey;
-                // Once a left table has been fetched, later new keys reuse it instead of fetching
-                // again, whatever the shared-left flag says.
-                if (univerzalniLevaStrana == null)
+                // With the shared-left flag on, once a left table has been fetched, later new keys
+                // reuse it instead of fetching again.
+                if (univerzalniLevaStrana == null || !levaStranaProVsechnyStejna)
                 {
                     currentItem.LeftGridDataTable = CYVETODataCommunication.GetDataTableFromDataStore(LeftGridObjectName, Session.Current.ID, LeftGridAdditionalParameters);
                     univerzalniLevaStrana = currentItem.LeftGridDataTable;
