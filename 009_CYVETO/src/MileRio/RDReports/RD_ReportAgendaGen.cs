@@ -103,13 +103,16 @@ namespace CYVETO.MileRio.RDReports
     }
 
     /// <summary>
-    /// Values are stored per session ID under the "RD" group; Boolean.Parse throws if a stored flag
-    /// is missing or not "true"/"false".
+    /// Values are stored per session ID under the "RD" group; a stored flag that is missing or not
+    /// "true"/"false" reads as unchecked.
     /// </summary>
     protected override void AfterDataDoFormu(DataDoFormuPoAkciEnum jak)
     {
-      chbUseInterval.Checked = Boolean.Parse(cParametry.DejHodnotu("RDUseInterval", CYVETO.MileRio.Session.Current.ID, "RD"));
-      chbJsemAdmin.Checked = Boolean.Parse(cParametry.DejHodnotu("RDJsemAdmin", CYVETO.MileRio.Session.Current.ID, "RD"));
+      bool flag;
+      Boolean.TryParse(cParametry.DejHodnotu("RDUseInterval", CYVETO.MileRio.Session.Current.ID, "RD"), out flag);
+      chbUseInterval.Checked = flag;
+      Boolean.TryParse(cParametry.DejHodnotu("RDJsemAdmin", CYVETO.MileRio.Session.Current.ID, "RD"), out flag);
+      chbJsemAdmin.Checked = flag;
       string timeFrom = cParametry.DejHodnotu("RDTimeFrom", CYVETO.MileRio.Session.Current.ID, "RD");
       // An empty stored time leaves the picker at its current value instead of letting
       // TimeSpan.Parse throw.
@@ -129,7 +132,7 @@ namespace CYVETO.MileRio.RDReports
 
     private bool ulozParametry()
     {
-      // Flags are saved lower-cased, "true"/"false", which Boolean.Parse reads back on load.
+      // Flags are saved lower-cased, "true"/"false", which Boolean.TryParse reads back on load.
       cParametry.UlozHodnotu("RDUseInterval", CYVETO.MileRio.Session.Current.ID, chbUseInterval.Checked.ToString().ToLower(), "RD");
       // TimeSpan.ToString gives the constant format, e.g. "08:30:00", which TimeSpan.Parse accepts
       // on the next load.
