@@ -429,8 +429,8 @@ namespace CYVETO.MileRio.RDReports
         /// <returns>Metoda vrací výsledek kontroly vstupních dat.</returns>
         private bool Uloz()
         {
-            // The return value reflects only the validation result. Errors thrown while saving are
-            // reported through UserErrors and do not change it.
+            // The return value reflects the validation result and whether saving succeeded. Errors
+            // thrown while saving are reported through UserErrors.
             bool 
                 save = this.CheckControl();
             if (save)
@@ -447,6 +447,7 @@ namespace CYVETO.MileRio.RDReports
                 catch (Exception e)
                 {
                     CYVETOErrors.UserErrors(e, Session.Current.ID, Session.Current.LoginName);
+                    save = false;
                 }
             }
             return save;
@@ -713,6 +714,9 @@ namespace CYVETO.MileRio.RDReports
             if (_bottomVisible) g.DrawLine(pen, _label.Left, _label.Bounds.Bottom + 1, _label.Bounds.Right, _label.Bounds.Bottom + 1);
             if (_leftVisible) g.DrawLine(pen, _label.Left - 1, _label.Bounds.Top, _label.Left - 1, _label.Bounds.Bottom + 1);
             if (_rightVisible) g.DrawLine(pen, _label.Bounds.Right, _label.Bounds.Top, _label.Bounds.Right, _label.Bounds.Bottom + 1);
+            g.Dispose();
+            pen.Dispose();
+            borderBrush.Dispose();
         }
 
         private int convert_mm_to_px(int number)
