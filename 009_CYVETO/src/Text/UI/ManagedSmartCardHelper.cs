@@ -57,7 +57,7 @@ namespace CYVETO.Text.UI
         public static extern Int32 SCardGetAttrib(UIntPtr hContext, UInt32 dwAttrId, ref Byte[] bytRecvAttr, ref Int32 nRecLen);
 
         [DllImport("winscard.dll")]
-        public static extern Int32 SCardFreeMemory(UIntPtr hContext, String cResourceToFree);
+        public static extern Int32 SCardFreeMemory(UIntPtr hContext, IntPtr cResourceToFree);
 
         /// <summary>
         /// In/Out copies updated event states back into the array; cReaders should equal the array
