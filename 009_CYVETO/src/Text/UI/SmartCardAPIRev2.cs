@@ -415,8 +415,8 @@ namespace CYVETO.Text.UI
                     }
                 }
 
-                // The value passed here is the reader buffer length, not the context handle.
-                ManagedSmartCardHelper.SCardReleaseContext(ReaderCount);
+                // Release the context opened for this read.
+                ManagedSmartCardHelper.SCardReleaseContext(hContext0);
 
                 if (result != null)
                 {
