@@ -35,7 +35,7 @@ namespace CYVETO.WinControls.Ciselniky
 
 		public void SetFiltrOrganizacniStrukturaStav(VyberPodleOrgStrukturaStav orgStrukturaStav)
 		{
-			ciselnikStredisko.SetFiltrOrganizacniStrukturaStav(VyberPodleOrgStrukturaStav.JednaPouzeObeRUvP);
+			ciselnikStredisko.SetFiltrOrganizacniStrukturaStav(orgStrukturaStav);
 		}
 
 
