@@ -247,15 +247,16 @@ namespace CYVETO.MileRio.CYVETODataProviders.Utils
 
                         if (ltmp != null && ltmp.Count > 0)
                         {
-                            if (dicCYVETODataProviderActionParams != null)
-                                dicCYVETODataProviderActionParams.Clear();
+                            Dictionary<string, T> dicNew = new Dictionary<string, T>();
 
                             foreach (T item in ltmp)
                             {
-                                if (dicCYVETODataProviderActionParams != null && dicCYVETODataProviderActionParams.ContainsKey(item.ID))
+                                if (dicNew.ContainsKey(item.ID))
                                     throw new Exception("Settings for " + item.Description + " are defined multiple times in config file.");
-                                Add(item);
+                                dicNew.Add(item.ID, item);
                             }
+
+                            dicCYVETODataProviderActionParams = dicNew;
                         }
                         else
                             dicCYVETODataProviderActionParams = null;
@@ -285,7 +286,13 @@ namespace CYVETO.MileRio.CYVETODataProviders.Utils
 
         void configFileName_Changed(object sender, FileSystemEventArgs e)
         {
-            LoadFromXml();
+            try
+            {
+                LoadFromXml();
+            }
+            catch (Exception)
+            {
+            }
         }
 
         public void WriteToXml()
