@@ -376,13 +376,13 @@ namespace CYVETO.MileRio
                     PerformanceCounterCategory category = new PerformanceCounterCategory(PerformanceCounterCategoryName);
 
                     // vyjom kategorii delame jen tehdy, pokud se lisi jeji pocet citacu od pole avPerformanceCounters
-                    if (category.GetCounters().Length < avPerformanceCounters.Length)
+                    if (category.ReadCategory().Count < avPerformanceCounters.Length)
                         PerformanceCounterCategory.Delete(PerformanceCounterCategoryName);
                 }
             }
             catch (Exception e)
             {
-                EventLog.WriteEntry(e.Message, "Application", EventLogEntryType.Warning);
+                EventLog.WriteEntry("Application", e.Message, EventLogEntryType.Warning);
             }
         }
     }
