@@ -29,7 +29,7 @@ namespace CYVETO.MileRio.CYVETODataProviders.Utils
 
         public CYVETOTransactionInfo()
         {
-            TransactionId = new Guid();
+            TransactionId = Guid.NewGuid();
         }
 
         /// <summary>
