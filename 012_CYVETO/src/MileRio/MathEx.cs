@@ -198,7 +198,7 @@ namespace CYVETO.MileRio
 
                 // A carry that makes the kept digits roll over, such as 99 turning into 100, moves
                 // into the integer part or into the preceding zero.
-                if (odd > 9 && odd.ToString().Substring(odd.ToString().Length - 1, 1) == "0" && plus == 1 && odd.ToString().Substring(0, 1) == "1")
+                if (odd > 9 && odd.ToString().Substring(odd.ToString().Length - 1, 1) == "0" && plus == 1 && odd.ToString().Substring(0, 1) == "1" && odd.ToString().Length > oddtext.Length - doplnit.Length)
                 {
                     if (doplnit == "")
                     {
@@ -278,8 +278,8 @@ namespace CYVETO.MileRio
                     odd += "0";
 
                 decimal prictiKeZbytku = 1;
-                // Adds nothing only when the digit at position and the last digit are both 0.
-                if (odd.Substring(position, 1) == "0" && odd.Substring(odd.Length - 1, 1) == "0")
+                // Adds nothing only when every digit from position on is 0.
+                if (odd.Substring(position).Trim('0').Length == 0)
                     prictiKeZbytku = 0;
 
                 odd = odd.Substring(0, position);
