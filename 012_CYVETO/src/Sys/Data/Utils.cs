@@ -107,7 +107,12 @@ namespace CYVETO.Sys.Data
 
 
 
-                res = ProbehPingResultEnum.OK;
+                if (reply.Status == System.Net.NetworkInformation.IPStatus.Success)
+                    res = ProbehPingResultEnum.OK;
+                else if (reply.Status == System.Net.NetworkInformation.IPStatus.TimedOut)
+                    res = ProbehPingResultEnum.TimeOutExpired;
+                else
+                    res = ProbehPingResultEnum.UnknowError;
             }
 
             catch (System.Net.NetworkInformation.PingException pingEx)
