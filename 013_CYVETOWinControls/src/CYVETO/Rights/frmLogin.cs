@@ -725,7 +725,7 @@ namespace CYVETO.Rights
                 xmlDde.Flush();
 
                 Cryptography cryptography = new Cryptography();
-                string t = Encoding.UTF8.GetString(ms.GetBuffer());
+                string t = Encoding.UTF8.GetString(ms.GetBuffer(), 0, (int)ms.Length);
                 string encrypted = cryptography.EncryptRijndael(t, "CACHE_ENCRYPTION_KEY_PLACEHOLDER");
 
                 System.IO.File.WriteAllText(Path.Combine(perannoDir, u_file_prefix + "cacheCrc.mem"), encrypted);
