@@ -32,7 +32,7 @@ namespace CYVETO.WinControls.Crypto.UI
         /// The states array is marshalled in and out, so event state and ATR come back in the same
         /// elements; cReaders must not exceed its length.
         /// </summary>
-        [DllImport("WinSCard.dll", SetLastError = true)]
+        [DllImport("WinSCard.dll", CharSet = CharSet.Auto, SetLastError = true)]
         internal static extern int SCardGetStatusChange(uint hContext, uint dwTimeout, [In, Out] SCard_ReaderState[] rgReaderStates, uint cReaders);
 
         /// <summary>
@@ -48,9 +48,9 @@ namespace CYVETO.WinControls.Crypto.UI
             public uint m_dwEventState; //'State of reader after state changes.
             public uint m_cbAtr; //'Number of bytes in the returned ATR.
             /// <summary>
-            /// The ATR buffer is fixed at 32 bytes; m_cbAtr says how many are valid.
+            /// The ATR buffer is fixed at 36 bytes; m_cbAtr says how many are valid.
             /// </summary>
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 32)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 36)]
             public byte[] m_rgbAtr; //'Atr of inserted card.
         }
 
