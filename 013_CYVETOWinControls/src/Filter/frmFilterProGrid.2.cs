@@ -131,19 +131,19 @@ namespace CYVETO.WinControls.Filter
                         if (o is ICiselnikWrapper)
                         {
                             o = vratObjektHostovanehoWpfCiselniku((o as ICiselnikWrapper).Ciselnik);
+                            control = (IWhereAbleControl)o;
                         }
                         else
                         {
-                            control = new EMSeznamyWhere(columnType);
+                            control = o is ObecnyCiselnikWhere ? (IWhereAbleControl)o : new EMSeznamyWhere(columnType);
                         }
-                        control = (IWhereAbleControl)o;
                         return control;
                     }
             }
             // Replacement lookups are checked before the built-in switch, so a configured
             // replacement overrides a built-in editor of the same type name. This applies to the
             // history path as well.
-            if (ciselnikyNahradni.ContainsKey(columnType))
+            if (columnType != null && ciselnikyNahradni.ContainsKey(columnType))
             {
                 CiselnikInfo nah = ciselnikyNahradni[columnType];
                 Object aa = Activator.CreateInstance(nah.Assembly, nah.Type).Unwrap();
