@@ -195,13 +195,13 @@ namespace CYVETO.WinControls.Filter
 					}
 
 
-					// ColumnNames and FilterColumnNames are parallel by index. Only a name
-					// followed by a space is replaced, e.g. "CENA > 5" becomes "T.CENA > 5" when
-					// FilterColumnNames[j] is "T.CENA".
+					// ColumnNames and FilterColumnNames are parallel by index. Only a whole name
+					// followed by a space and outside quoted values is replaced, e.g. "CENA > 5"
+					// becomes "T.CENA > 5" when FilterColumnNames[j] is "T.CENA".
 					if (definice.FilterColumnNames != null && definice.Vyraz != null && definice.Vyraz.Length > 0)
 						for (int j = 0; j < definice.FilterColumnNames.Length; j++)
 							if (definice.FilterColumnNames[j] != null)
-								definice.Vyraz = definice.Vyraz.Replace(definice.ColumnNames[j] + " ", definice.FilterColumnNames[j] + " ");
+								definice.Vyraz = nahradNazevSloupce(definice.Vyraz, definice.ColumnNames[j], definice.FilterColumnNames[j]);
 
 					definice.LogicOperator = this.getLogicOperator();
 
@@ -225,6 +225,32 @@ namespace CYVETO.WinControls.Filter
 			// After a reset thread abort, vrat is returned as it stood at that point.
 			return vrat;
 		}
+
+    private static string nahradNazevSloupce(string vyraz, string nazev, string novy)
+    {
+        string hledany = nazev + " ";
+        System.Text.StringBuilder sb = new System.Text.StringBuilder();
+        bool vUvozovkach = false;
+        int i = 0;
+        while (i < vyraz.Length)
+        {
+            char c = vyraz[i];
+            if (c == '\'')
+                vUvozovkach = !vUvozovkach;
+            else if (!vUvozovkach
+                && (i == 0 || !(char.IsLetterOrDigit(vyraz[i - 1]) || vyraz[i - 1] == '_' || vyraz[i - 1] == '.'))
+                && vyraz.Length - i >= hledany.Length
+                && string.CompareOrdinal(vyraz, i, hledany, 0, hledany.Length) == 0)
+            {
+                sb.Append(novy).Append(' ');
+                i += hledany.Length;
+                continue;
+            }
+            sb.Append(c);
+            i++;
+        }
+        return sb.ToString();
+    }
 
     /// <summary>
     /// Returns OK for every ESTest user, even when no test agenda is found. For other users the
