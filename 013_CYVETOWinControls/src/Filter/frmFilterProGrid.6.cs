@@ -965,6 +965,7 @@ namespace CYVETO.WinControls.Filter
 
         private void cmdImplicitni_Click(object sender, System.EventArgs e)
         {
+			if (this.jsemInImplicitClick) return;
 			try
 			{
 				// Reentry guard. grid_ColumnValueChanged calls this handler, and this handler
