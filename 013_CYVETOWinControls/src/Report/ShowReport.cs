@@ -478,7 +478,7 @@ namespace CYVETO.WinControls.Report
                                         //musíme jít od zadu
                                         for (int i = avSeznamSCudly.ColorStyles.Length - 1; i > -1 ; i--)
                                         {
-                                            string Field = avSeznamSCudly.ColorStyles[i].ColumnName;
+                                            string Field = avSeznamSCudly.ColorStyles[i].ColumnName.Replace("$", "_");
                                             //muze to podbarvovat sloupec, který není ve výpisu - není do nej zabráno místo - více neškodí - pouze potencionálnì jinı pomìr v citelnosti
                                             if (!generalReportRdlc.ReportColumnDefinition.ContainsKey(Field))
                                             {
@@ -524,8 +524,8 @@ namespace CYVETO.WinControls.Report
                                                 else if (avSeznamSCudly.ColorStyles[i].Hodnota1 is string)
                                                 {
                                                     // String values are quoted and booleans lower-cased.
-                                                    // Other types, and operators other than "=", use the
-                                                    // value's ToString text as it stands.
+                                                    // Other types use the value's ToString text as it
+                                                    // stands.
                                                     valueCondition = "\"" + valueCondition + "\"";
                                                 }
                                                 else if (avSeznamSCudly.ColorStyles[i].Hodnota1 is bool)
@@ -533,6 +533,8 @@ namespace CYVETO.WinControls.Report
                                                     valueCondition = valueCondition.ToLower();
                                                 }
                                             }
+                                            if (!condition.Equals("=") && avSeznamSCudly.ColorStyles[i].Hodnota1 is string)
+                                                valueCondition = "\"" + valueCondition + "\"";
                                             //posledni in true, nekonci es
                                             if (i == avSeznamSCudly.ColorStyles.Length - 1)
                                             {
