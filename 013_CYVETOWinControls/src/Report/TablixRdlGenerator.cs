@@ -26,7 +26,7 @@ namespace CYVETO.WinControls.Report
 
         /// <summary>
         /// Sets the shared state that all the builder methods read, so it must run before any of
-        /// them. The body built here is the grid body.
+        /// them. The body built here is the form body.
         /// </summary>
         public TablixType CreateTablixForm(GeneralReportRdlc generalReportRdlc)
         {
@@ -40,7 +40,7 @@ namespace CYVETO.WinControls.Report
             {
                 Name = "Table1",
                 Items = new object[] {
-                    createTablixBodyGrid(),
+                    createTablixBodyForm(),
                     createTablixColumnHierarchyForm(),
                     createTablixRowHierarchyForm(),
                     true//RepeatRowHeaders
@@ -364,7 +364,7 @@ namespace CYVETO.WinControls.Report
                     colIndex++;
 
                     //TableHeader
-                    string name = "table_header_" + columnName;
+                    string name = "table_header_" + columnName.Replace("$", "_");
                     string value = _generalReportRdlc.ReportColumnDefinition[columnName].ColumnMapping[columnName].ToString();
 
                     string textAlign = determineTextAlign(_generalReportRdlc.ReportColumnDefinition[columnName].Type);
@@ -920,9 +920,9 @@ namespace CYVETO.WinControls.Report
                         tablixRowTypeFooterList.Add(tablixRowTypeFooterGroup);
 
                         // Steps the indentation back out after this group's footers. It subtracts
-                        // this group's own padding, while the header loop added the padding of the
-                        // enclosing groups.
-                        groupCounter = groupCounter - groupDefinition.GroupHeader.GroupPadding;
+                        // the padding of the enclosing group, which the header loop added.
+                        if (i > 0)
+                            groupCounter = groupCounter - _generalReportRdlc.ReportGroupDefinition[keys[i - 1]].GroupHeader.GroupPadding;
                     }
 
                     // Final row order for grouped reports: group headers from outer to inner,
