@@ -298,10 +298,9 @@ namespace CYVETO.EDS.Ciselniky
         public static _eKodyCinnostAgendaP2O GetSingleOrNull(DBGuid sId, Expression<Func<_eKodyCinnostAgendaP2O, bool>> expression,
             Dictionary<AdditionalParamsEnum, object> parameters = null, string textProViceZaznamuOnlyMessageBoxException = null)
         {
-            // With an empty result SingleOrDefault gives null. With more than one row LINQ's
-            // SingleOrDefault throws InvalidOperationException, unless the load with
-            // SingleOrDefaultMustFind has already stopped on it.
-            return getListFromDBStore(sId, parameters, expression, SmallBaseObjectUtils.LoadToListDefinitionEnum.SingleOrDefaultMustFind
+            // With an empty result SingleOrDefault gives null. More than one row is already
+            // stopped by the load with SingleOrNull.
+            return getListFromDBStore(sId, parameters, expression, SmallBaseObjectUtils.LoadToListDefinitionEnum.SingleOrNull
               , textProViceZaznamuOnlyMessageBoxException: textProViceZaznamuOnlyMessageBoxException).SingleOrDefault();
         }
 
