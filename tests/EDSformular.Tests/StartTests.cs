@@ -94,6 +94,13 @@ namespace EDSformular.Tests
             Assert.Equal("CYVETO.EDS.Akce.AgendaEDS", okno[7]);
             Assert.Equal("EDSformular", okno[8]);
             Assert.Equal(soubor, okno[9]);
+
+            // An .SMVS form file becomes the working file the same way.
+            string smvs = System.IO.Path.ChangeExtension(soubor, ".SMVS");
+            System.IO.File.Move(soubor, smvs);
+            okno = spustOkno(smvs);
+            Assert.Equal("Oprava školy", okno[1]);
+            Assert.Equal(smvs, okno[9]);
         }
 
         /// <summary>
