@@ -175,6 +175,17 @@ namespace EDSformular.Tests
             Assert.Equal(160m * 1000000, soucty.Select("kodRadku = '7111'")[0]["R2025"]);
             Assert.Equal(162m * 1000000, soucty.Select("kodRadku = '74ps'")[0]["R2025"]);
             Assert.Equal("Neinvestiční bilance", soucty.Select("kodRadku = '5111'")[0]["skupina"]);
+
+            // Rok přidaný jen investiční bilanci (Přidat rok) se v souhrnu také sečte.
+            GridBilancePanel invest = frm.ObjDataZalozek.bilance.InvestPanel;
+            prvek<TabControl>(frm, "zalozky").SelectedIndex = 3;
+            Application.DoEvents();
+            prvek<Button>(invest, "isButtonPridatRok").PerformClick();
+            string novyRok = "R" + invest.MaxRok;
+            invest.VratBusinessVzdy<DataTable>().Rows[0][novyRok] = 5m;
+            frm.PrepocitejSouctovouBilanci();
+            soucty = frm.ObjDataZalozek.bilance.gridBilanceSoucet.GetDataTable();
+            Assert.Equal(5m * 1000000, soucty.Select("kodRadku = '6111'")[0][novyRok]);
         }
 
         /// <summary>Řádek bilance bez kódu řádku (formulář ho dovolí uložit) otevření formuláře nezastaví.</summary>
