@@ -249,9 +249,9 @@ namespace CYVETO.MileRio
             /// <summary>
             /// getdate() is evaluated on the database server when the query runs, so validity is
             /// judged by server time rather than client time. Rows whose user join found nothing
-            /// fail this test and are left out.
+            /// fail this test and are left out. With JenPlatneUzivatele false the test is skipped.
             /// </summary>
-            String jenPlatneUzivatele_expression { get { return "dbo.fnc_ValidOdDo(UZ.platnostOd, UZ.platnostDo, getdate())=1 and UZ.deleted=0"; } }
+            String jenPlatneUzivatele_expression { get { return "@jenPlatneUzivatele = 0 or (dbo.fnc_ValidOdDo(UZ.platnostOd, UZ.platnostDo, getdate())=1 and UZ.deleted=0)"; } }
             [System.ComponentModel.DefaultValue(null)]
             public DBBool JenPlatneUzivatele { get; set; }
 
