@@ -33,10 +33,9 @@ namespace CYVETO.EDS.Akce
             public DBBool AktualniRok { get; set; }
             /// <summary>
             /// Keeps only documents whose year equals the year the database function returns for
-            /// the project's chapter; the expression has no placeholder, so AktualniRok = false
-            /// filters the same as true.
+            /// the project's chapter; AktualniRok = false skips this test.
             /// </summary>
-            private string aktualniRok_expression {get { return "HL.rok = dbo.fnc__eGetRokKapitola(PR.eKodyKapitola_id)"; } }
+            private string aktualniRok_expression {get { return "@aktualniRok = 0 or HL.rok = dbo.fnc__eGetRokKapitola(PR.eKodyKapitola_id)"; } }
 
             [System.ComponentModel.DefaultValue(null)]
             public DBString Stav { get; set; }
