@@ -25,10 +25,10 @@ namespace CYVETO.Text.UI
             public uint m_dwEventState;
             public uint m_cbAtr;
             /// <summary>
-            /// ATR bytes are inline with a fixed size of 32; the array must have exactly that
+            /// ATR bytes are inline with a fixed size of 36; the array must have exactly that
             /// length when marshaled.
             /// </summary>
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 32)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 36)]
             public Byte[] m_rgbAtr;
         }
 
