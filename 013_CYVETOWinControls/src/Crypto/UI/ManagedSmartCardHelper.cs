@@ -65,7 +65,7 @@ namespace CYVETO.WinControls.Crypto.UI
         public static extern int SCardListReaders(uint hContext, [MarshalAs(UnmanagedType.LPTStr)] string mszGroups, IntPtr mszReaders, out uint pcchReaders);
 
         [DllImport("WinSCard.dll")]
-        public static extern int SCardFreeMemory(UIntPtr hContext, string cResourceToFree);
+        public static extern int SCardFreeMemory(UIntPtr hContext, IntPtr cResourceToFree);
 
         [DllImport("WinSCard.dll")]
         public static extern int SCardGetAttrib(UIntPtr hContext, uint dwAttrId, ref byte[] bytRecvAttr, ref int nRecLen);
