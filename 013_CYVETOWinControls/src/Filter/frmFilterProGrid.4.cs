@@ -364,7 +364,7 @@ namespace CYVETO.WinControls.Filter
 					if (definice.FilterColumnNames != null && definice.Vyraz != null && definice.Vyraz.Length > 0)
 						for (int j = 0; j < definice.FilterColumnNames.Length; j++)
 							if (definice.FilterColumnNames[j] != null)
-								definice.Vyraz = definice.Vyraz.Replace(definice.ColumnNames[j] + " ", definice.FilterColumnNames[j] + " ");
+								definice.Vyraz = nahradNazevSloupce(definice.Vyraz, definice.ColumnNames[j], definice.FilterColumnNames[j]);
 
 					definice.LogicOperator = this.getLogicOperator();
 					definice.Nazev = this.txtNazev.Text.Trim();
