@@ -211,8 +211,8 @@ namespace CYVETO.EDS.Ciselniky
 			if (cyvetoOrderByColumns != null)
 			{
 				// Entries keyed None are dropped so the placeholder enum value never reaches the
-				// ORDER BY text; key and direction are passed by their enum names.
-				return base.getOrderByString(cyvetoOrderByColumns.Where(p => p.Key != SSWSQLSelectColumnNamesEnum.None).ToDictionary(k => k.Key.ToString(), v => v.Value.ToString()));
+				// ORDER BY text; the key is passed by its enum name, the direction as asc or desc.
+				return base.getOrderByString(cyvetoOrderByColumns.Where(p => p.Key != SSWSQLSelectColumnNamesEnum.None).ToDictionary(k => k.Key.ToString(), v => v.Value));
 			
 			}
 			else

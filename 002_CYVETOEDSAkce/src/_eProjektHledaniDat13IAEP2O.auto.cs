@@ -165,7 +165,7 @@ namespace CYVETO.EDS.Akce
         {
             string strOrderByString = null;
             if (cyvetoOrderByColumns != null)
-                strOrderByString = base.getOrderByString(cyvetoOrderByColumns.Where(p => p.Key != SSWSQLSelectColumnNamesEnum.None).ToDictionary(k => k.Key.ToString(), v => v.Value.ToString()));
+                strOrderByString = base.getOrderByString(cyvetoOrderByColumns.Where(p => p.Key != SSWSQLSelectColumnNamesEnum.None).ToDictionary(k => k.Key.ToString(), v => v.Value));
 
             return strOrderByString;
         }

@@ -348,7 +348,7 @@ namespace CYVETO.EDS.Akce
             // Columns marked None are skipped; each remaining column is sent by its enum name with
             // its direction.
             if (cyvetoOrderByColumns != null)
-                resultStr = getOrderByString(cyvetoOrderByColumns.Where(p => p.Key != SSWSQLSelectColumnNamesEnum.None).ToDictionary(k => k.Key.ToString(), v => v.Value.ToString()));
+                resultStr = getOrderByString(cyvetoOrderByColumns.Where(p => p.Key != SSWSQLSelectColumnNamesEnum.None).ToDictionary(k => k.Key.ToString(), v => v.Value));
 
             return resultStr;
         }
