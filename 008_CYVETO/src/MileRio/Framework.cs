@@ -9,12 +9,12 @@ namespace CYVETO.MileRio
     /// <summary>
     /// Logovací třída pro testy agend na spotřebu paměti.
     /// </summary>
-    class MemoryLoger
+    class MemoryLogger
     {
         private string protokolFileName;
-        private OutpuTypeEnum outputType = OutpuTypeEnum.None;
+        private OutputTypeEnum outputType = OutputTypeEnum.None;
 
-        public MemoryLoger(string protokolFileName, OutpuTypeEnum outputType)
+        public MemoryLogger(string protokolFileName, OutputTypeEnum outputType)
         {
             this.outputType = outputType;
             this.protokolFileName = protokolFileName;
@@ -38,9 +38,9 @@ namespace CYVETO.MileRio
             // The threshold is 1 MB = 1048576 bytes. Exactly 1 MB is not flagged.
             if (memoryDiff > 1024 * 1024)
             {
-                if (outputType == OutpuTypeEnum.Text)
+                if (outputType == OutputTypeEnum.Text)
                     LogText("[MLW] MEMORY LAKE WARNING: ");
-                else if (outputType == OutpuTypeEnum.Csv)
+                else if (outputType == OutputTypeEnum.Csv)
                 {
                     // In CSV these cells follow the ID and the empty WARNINGS/ERRORS column,
                     // matching the header columns ID;WARNINGS/ERRORS;MLW.
@@ -48,15 +48,15 @@ namespace CYVETO.MileRio
                 }
 
             }
-            else if (outputType == OutpuTypeEnum.Csv)
+            else if (outputType == OutputTypeEnum.Csv)
             {
                 LogText(";NE;");
             }
             var strMemoryDiff = "";
-            if (outputType == OutpuTypeEnum.Text)
+            if (outputType == OutputTypeEnum.Text)
                 strMemoryDiff = "Velikost neuvolněné paměti: " + bytesCountToString(memoryDiff) + Environment.NewLine +
                 "Velikost zabrané paměti celkem: " + bytesCountToString(closeAgendaMemory) + Environment.NewLine;
-            else if (outputType == OutpuTypeEnum.Csv)
+            else if (outputType == OutputTypeEnum.Csv)
                  strMemoryDiff = bytesCountToString(memoryDiff) + bytesCountToString(closeAgendaMemory);
 
 
@@ -69,11 +69,11 @@ namespace CYVETO.MileRio
         private string bytesCountToString(long bytes)
         {
             var res = "";
-            if (outputType == OutpuTypeEnum.Text)
+            if (outputType == OutputTypeEnum.Text)
                 res = bytes + " B = " +
                 bytes / 1024 + " KB = " +
                 bytes / (1024 * 1024) + " MB";
-            else if (outputType == OutpuTypeEnum.Csv)
+            else if (outputType == OutputTypeEnum.Csv)
                 res = bytes + ";" +
                 bytes / 1024 + ";" +
                 bytes / (1024 * 1024) + ";";
@@ -87,7 +87,7 @@ namespace CYVETO.MileRio
         /// <param name="text"></param>
         public void LogWarning(string text)
         {
-            if (outputType == OutpuTypeEnum.Text)
+            if (outputType == OutputTypeEnum.Text)
             LogText("WARNING: " + text + Environment.NewLine);
             else 
                 LogText("\"" + text + Environment.NewLine + "\"");
@@ -99,7 +99,7 @@ namespace CYVETO.MileRio
         /// <param name="text"></param>
         public void LogCYVETOError(string text)
         {
-            if (outputType == OutpuTypeEnum.Text)
+            if (outputType == OutputTypeEnum.Text)
             LogText("ERROR: " + text + Environment.NewLine);
              else LogText("\"" + text + Environment.NewLine + "\"");
         }
@@ -110,9 +110,9 @@ namespace CYVETO.MileRio
         /// <param name="text"></param>
         public void LogError(string text)
         {
-            if (outputType == OutpuTypeEnum.Text)
+            if (outputType == OutputTypeEnum.Text)
                 LogCYVETOError(text);
-            else if (outputType == OutpuTypeEnum.Csv)
+            else if (outputType == OutputTypeEnum.Csv)
             LogText("\"" + text + Environment.NewLine + "\"");
         }
 
@@ -122,7 +122,7 @@ namespace CYVETO.MileRio
         /// <param name="text"></param>
         public void LogMTError(string text)
         {
-            if (outputType == OutpuTypeEnum.Text)
+            if (outputType == OutputTypeEnum.Text)
             LogText("MEMORY TEST ERROR: " + text + Environment.NewLine);
              else LogText("\"" + text + Environment.NewLine + "\"");
         }
@@ -132,7 +132,7 @@ namespace CYVETO.MileRio
         /// </summary>
         public void LogProtocolHeader()
         {
-            if (outputType == OutpuTypeEnum.Text)
+            if (outputType == OutputTypeEnum.Text)
             LogText(Environment.NewLine +
                     "=============================================" + Environment.NewLine +
                     "ZAČÁTEK PROTOKOLU z " + DateTime.Now.ToString("s") + Environment.NewLine +
@@ -148,12 +148,12 @@ namespace CYVETO.MileRio
         /// </summary>
         public void LogProtocolFooter()
         {
-            if (outputType == OutpuTypeEnum.Text)
+            if (outputType == OutputTypeEnum.Text)
             LogText(Environment.NewLine +
                     "=============================================" + Environment.NewLine +
                     "KONEC PROTOKOLU " + DateTime.Now.ToString("s") + Environment.NewLine +
                     "=============================================");
-            else if(outputType == OutpuTypeEnum.Csv)
+            else if(outputType == OutputTypeEnum.Csv)
             {
                 LogText(Environment.NewLine 
                     + "Konec protokolu z " + DateTime.Now.ToString("s") +
@@ -167,9 +167,9 @@ namespace CYVETO.MileRio
         public void LogAgendaHeader(MemoryTestItem item)
         {
             var masterTableName = "";
-            if (outputType == OutpuTypeEnum.Text)
+            if (outputType == OutputTypeEnum.Text)
                 masterTableName = Environment.NewLine + Environment.NewLine + "ID agendy: " + item.DefiniceAgendy.ID + Environment.NewLine;
-            else if (outputType == OutpuTypeEnum.Csv)
+            else if (outputType == OutputTypeEnum.Csv)
                 masterTableName = Environment.NewLine + item.DefiniceAgendy.ID + ";";
 
             LogText(masterTableName);
@@ -186,7 +186,7 @@ namespace CYVETO.MileRio
             System.IO.File.AppendAllText(protokolFileName, text, Encoding.UTF8);
         }
 
-        public enum OutpuTypeEnum
+        public enum OutputTypeEnum
         {
             None = 0,
             Text,
@@ -212,11 +212,11 @@ namespace CYVETO.MileRio
             new MemoryTestLauncher(items, formProAgendy, aProtokolFileName);
         }
 
-        private MemoryLoger log;
+        private MemoryLogger log;
         private IMemoryTestFormProAgendu formProAgendy;
         private MemoryTestLauncher(IEnumerable<MemoryTestItem> items, IMemoryTestFormProAgendu formProAgendy, string aProtokolFileName)
         {
-            log = new MemoryLoger(aProtokolFileName, MemoryLoger.OutpuTypeEnum.Csv);
+            log = new MemoryLogger(aProtokolFileName, MemoryLogger.OutputTypeEnum.Csv);
             this.formProAgendy = formProAgendy;
             log.LogProtocolHeader();
             foreach (var item in items)
@@ -298,7 +298,7 @@ namespace CYVETO.MileRio
         #region private
 
         private IMemoryTestFormProAgendu formProAgendy;
-        internal MemoryLoger log; 
+        internal MemoryLogger log; 
         #endregion
 
         /// <summary>
@@ -311,7 +311,7 @@ namespace CYVETO.MileRio
             if(MemoryTestLauncher.IsMemoryTestDefined)
             {
                 var args = Environment.GetCommandLineArgs();
-               var log = new MemoryLoger(args[3], MemoryLoger.OutpuTypeEnum.Csv);
+               var log = new MemoryLogger(args[3], MemoryLogger.OutputTypeEnum.Csv);
                 var item = new MemoryTestItem();
                 item.DefiniceAgendy = definiceAgendy;
                 var mtt = new MemoryTestThread();
@@ -319,7 +319,7 @@ namespace CYVETO.MileRio
             }
         }
 
-        internal void doIt(MemoryLoger log,MemoryTestItem item,IMemoryTestFormProAgendu formProAgendy)
+        internal void doIt(MemoryLogger log,MemoryTestItem item,IMemoryTestFormProAgendu formProAgendy)
         {
             this.formProAgendy = formProAgendy;
             this.log = log;
@@ -449,18 +449,18 @@ namespace CYVETO.MileRio
         /// Logs every missing field, not only the first, and returns false if any is missing.
         /// definiceAgendy must not be null.
         /// </summary>
-        internal static bool CheckDefiniceAgendy(MemoryLoger memoryLoger, IDefiniceAgendy definiceAgendy)
+        internal static bool CheckDefiniceAgendy(MemoryLogger memoryLogger, IDefiniceAgendy definiceAgendy)
         {
              bool check = true;
             if (string.IsNullOrWhiteSpace(definiceAgendy.AssemblyName))
             {
-                memoryLoger.LogMTError("Definice agendy neobsahuje assemblyName.");
+                memoryLogger.LogMTError("Definice agendy neobsahuje assemblyName.");
                 check = false;
             }
 
             if (string.IsNullOrWhiteSpace(definiceAgendy.ClassName))
             {
-                memoryLoger.LogMTError("Definice agendy neobsahuje className.");
+                memoryLogger.LogMTError("Definice agendy neobsahuje className.");
                 check = false;
             }
 
