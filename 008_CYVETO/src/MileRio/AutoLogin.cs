@@ -20,7 +20,7 @@ namespace CYVETO.MileRio
 
         public static DBGuid Login(string loginName)
         {
-            return (string)null;
+            return DBGuid.Null;
         }
 
         public static bool Logout(DBGuid sessionId)
