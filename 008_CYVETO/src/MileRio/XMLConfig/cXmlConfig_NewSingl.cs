@@ -32,14 +32,14 @@ namespace CYVETO.MileRio.XMLConfig
         public DataTable VratSeznamNastaveni(DBGuid sId, string cUzivatel_id, string FullNodePath)
         {
             return CYVETODataCommunication.GetDataTableFromDataStore(SQLObjekt, sId, null,
-                podminkaUzivatele((DBGuid)cUzivatel_id) + " and kod = '" + FullNodePath.Replace("'", "''") + "'");
+                podminkaUzivatele(cUzivatel_id) + " and kod = '" + FullNodePath.Replace("'", "''") + "'");
         }
 
         public DBGuid VratIDZaznamu(DBGuid sId, string cUzivatel_id, string pcname, string kod)
         {
             foreach (DataRow dr in VratSeznamNastaveni(sId, cUzivatel_id, kod).Rows)
                 if (dr["pcname"].ToString() == (pcname ?? ""))
-                    return (DBGuid)dr["id"].ToString();
+                    return dr["id"].ToString();
             return DBGuid.Null;
         }
 
@@ -58,10 +58,10 @@ namespace CYVETO.MileRio.XMLConfig
         {
             if (vlozene != null)
                 foreach (DataRow dr in vlozene.Rows)
-                    uloz(sId, null, (DBGuid)dr["cUzivatel_id"].ToString(), dr["pcname"].ToString(), dr["kod"].ToString(), dr["hodnota"].ToString());
+                    uloz(sId, null, dr["cUzivatel_id"].ToString(), dr["pcname"].ToString(), dr["kod"].ToString(), dr["hodnota"].ToString());
             if (zmenene != null)
                 foreach (DataRow dr in zmenene.Rows)
-                    uloz(sId, dr["id"].ToString(), (DBGuid)dr["cUzivatel_id"].ToString(), dr["pcname"].ToString(), dr["kod"].ToString(), dr["hodnota"].ToString());
+                    uloz(sId, dr["id"].ToString(), dr["cUzivatel_id"].ToString(), dr["pcname"].ToString(), dr["kod"].ToString(), dr["hodnota"].ToString());
         }
 
         private static void uloz(DBGuid sId, string id, DBGuid cUzivatel_id, string pcname, string kod, string hodnota)
@@ -162,7 +162,7 @@ namespace CYVETO.MileRio.XMLConfig
                 vysledek.Nalezeno = true;
                 try
                 {
-                    zmena((DBGuid)klic.ToString());
+                    zmena(klic.ToString());
                     vysledek.PocetUspesnych++;
                 }
                 catch (Exception ex)
