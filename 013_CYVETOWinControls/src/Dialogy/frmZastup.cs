@@ -54,7 +54,7 @@ namespace CYVETO.WinControls.Dialogy
             if (i == 1)
                 result = new InnerSession.ZastupInfo(null, null, InnerSession.TypZastupu.Mixed);
             else if (i > 1)
-                result = new InnerSession.ZastupInfo((DBGuid)zastupovani.Rows[i - 2]["cUzivatel_id"].ToString(), null, InnerSession.TypZastupu.SpecificUser);
+                result = new InnerSession.ZastupInfo(zastupovani.Rows[i - 2]["cUzivatel_id"].ToString(), null, InnerSession.TypZastupu.SpecificUser);
             else
                 result = new InnerSession.ZastupInfo(null, null, InnerSession.TypZastupu.Nezastupuje);
             base.btnOK_Click(sender, e);

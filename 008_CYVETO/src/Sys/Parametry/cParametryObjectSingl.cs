@@ -17,7 +17,7 @@ namespace CYVETO.Sys.Parametry
         [MethodSingl]
         public string DejHodnotu(string cParametryKlic, string cModul_id, string cObject_id, string cObject_name, string session_id)
         {
-            cParametry parametr = new cParametry((DBGuid)session_id);
+            cParametry parametr = new cParametry(session_id);
             parametr.ServerLoadByKeyAndModul(cParametryKlic, cModul_id);
             return DejHodnotu(parametr.ID, cObject_id, cObject_name, session_id);
         }
@@ -29,7 +29,7 @@ namespace CYVETO.Sys.Parametry
             parametry.Add("cParametry_id", cParametry_id);
             parametry.Add("cObject_id", cObject_id);
             parametry.Add("cObject_name", cObject_name);
-            DataTable dt = CYVETODataCommunication.GetDataTableFromDataStore("cParametryObject", (DBGuid)session_id, "cParametry_id = @cParametry_id and cObject_id = @cObject_id and cObject_name = @cObject_name", parametry);
+            DataTable dt = CYVETODataCommunication.GetDataTableFromDataStore("cParametryObject", session_id, "cParametry_id = @cParametry_id and cObject_id = @cObject_id and cObject_name = @cObject_name", parametry);
             if (dt == null || dt.Rows.Count == 0)
                 return null;
             return dt.Rows[0]["hodnota"].ToString();
