@@ -142,7 +142,7 @@ namespace CYVETO.EDS.Ciselniky
                 {
                     // Counts 4-character codes whose first character matches this parent; any
                     // match blocks the delete.
-                    int num_of_cols = CYVETODataCommunication.GetResultRowCountFromDataStore(SQLObjectName, this.SessionId, where: " len(kod_vp) = 4 and left(kod_vp, 1) = '" + ((string)kod_vp.Value).ToString().Trim().Replace("'", "''") + "' ");
+                    int num_of_cols = CYVETODataCommunication.GetResultRowCountFromDataStore(SQLObjectName, this.SessionId, where: " len(kod_vp) = 4 and left(kod_vp, 1) = '" + ((string)kod_vp.Value).Trim().Replace("'", "''") + "' ");
                     if (num_of_cols != 0)
                     {
                         smaz = false;
