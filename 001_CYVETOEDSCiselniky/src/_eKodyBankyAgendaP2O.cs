@@ -102,13 +102,13 @@ namespace CYVETO.EDS.Ciselniky
 
     public void SetAdditionalParam(AdditionalParamsEnum _param, object _value)
     {
-      string _key = ((object) _param).ToString();
+      string _key = _param.ToString();
       base.SetAdditionalParam(_key, _value);
     }
 
     public object GetAdditionalParam(AdditionalParamsEnum _param)
     {
-      string _key = ((object) _param).ToString();
+      string _key = _param.ToString();
       return base.GetAdditionalParam(_key);
     }
 
@@ -151,7 +151,7 @@ namespace CYVETO.EDS.Ciselniky
       // The literal must match ProcedureName. Parameter keys are converted to enum names, as in
       // SetAdditionalParam, so the count filters the same way the list does. A null dictionary
       // passes null instead of an empty set.
-      return CYVETODataCommunication.GetResultRowCountFromDataStoreViaSelectCountParametr("_eKodyBankyAgenda", sId, where, CYVETODataCommunication.GetCYVETODataProviderParametersFromDictionary(parameters == null ? (Dictionary<string, object>) null : parameters.ToDictionary<KeyValuePair<AdditionalParamsEnum, object>, string, object>((Func<KeyValuePair<AdditionalParamsEnum, object>, string>) (k => ((object) k.Key).ToString()), (Func<KeyValuePair<AdditionalParamsEnum, object>, object>) (v => v.Value))));
+      return CYVETODataCommunication.GetResultRowCountFromDataStoreViaSelectCountParametr("_eKodyBankyAgenda", sId, where, CYVETODataCommunication.GetCYVETODataProviderParametersFromDictionary(parameters == null ? (Dictionary<string, object>) null : parameters.ToDictionary<KeyValuePair<AdditionalParamsEnum, object>, string, object>((Func<KeyValuePair<AdditionalParamsEnum, object>, string>) (k => k.Key.ToString()), (Func<KeyValuePair<AdditionalParamsEnum, object>, object>) (v => v.Value))));
     }
     #endregion
 
@@ -307,7 +307,7 @@ namespace CYVETO.EDS.Ciselniky
         // Entries keyed None are dropped. For example, {None: ASC, nazev: DESC} orders only by
         // nazev.
         IEnumerable<KeyValuePair<_eKodyBankyAgendaP2O.SSWSQLSelectColumnNamesEnum, CYVETOOrderByAscDescEnum>> temp = this.cyvetoOrderByColumns.Where<KeyValuePair<_eKodyBankyAgendaP2O.SSWSQLSelectColumnNamesEnum, CYVETOOrderByAscDescEnum>>((Func<KeyValuePair<_eKodyBankyAgendaP2O.SSWSQLSelectColumnNamesEnum, CYVETOOrderByAscDescEnum>, bool>) (p => p.Key != _eKodyBankyAgendaP2O.SSWSQLSelectColumnNamesEnum.None));
-        Func<KeyValuePair<_eKodyBankyAgendaP2O.SSWSQLSelectColumnNamesEnum, CYVETOOrderByAscDescEnum>, string> keySelector = (Func<KeyValuePair<_eKodyBankyAgendaP2O.SSWSQLSelectColumnNamesEnum, CYVETOOrderByAscDescEnum>, string>) (k => ((object) k.Key).ToString());
+        Func<KeyValuePair<_eKodyBankyAgendaP2O.SSWSQLSelectColumnNamesEnum, CYVETOOrderByAscDescEnum>, string> keySelector = (Func<KeyValuePair<_eKodyBankyAgendaP2O.SSWSQLSelectColumnNamesEnum, CYVETOOrderByAscDescEnum>, string>) (k => k.Key.ToString());
         Func<KeyValuePair<_eKodyBankyAgendaP2O.SSWSQLSelectColumnNamesEnum, CYVETOOrderByAscDescEnum>, string> elementSelector = (Func<KeyValuePair<_eKodyBankyAgendaP2O.SSWSQLSelectColumnNamesEnum, CYVETOOrderByAscDescEnum>, string>) (p =>
           {
             _eKodyBankyAgendaP2O.SSWSQLSelectColumnNamesEnum _columnName = p.Key;
@@ -329,10 +329,10 @@ namespace CYVETO.EDS.Ciselniky
                 // it is assigned.
                 throw new ArgumentOutOfRangeException("cyvetoOrderByAscDescMode", string.Concat(new object[4]
                 {
-              (object) "Invalid ",
-              (object) ascDescEnum.GetType(),
-              (object) " value: ",
-              (object) ascDescEnum
+              "Invalid ",
+              ascDescEnum.GetType(),
+              " value: ",
+              ascDescEnum
                 }));
             }
             string direction = str;
