@@ -22,7 +22,7 @@ namespace CYVETO.EDS.Ciselniky
 		{
 			// Fields are read in a different order than in the other records, but only by column
 			// name, so the order has no effect.
-			DataSet tabDataSet = (DataSet)LoadDataset(Guid);
+			DataSet tabDataSet = LoadDataset(Guid);
 
 			kod_dm = tabDataSet.Tables[0].Rows[0]["kod_dm"].ToString();
 			popis = tabDataSet.Tables[0].Rows[0]["popis"].ToString();

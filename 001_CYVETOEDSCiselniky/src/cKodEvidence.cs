@@ -22,7 +22,7 @@ namespace CYVETO.EDS.Ciselniky
 		{
 			// Reads the first row only; duplicate rows for one Guid would be ignored past the
 			// first.
-			DataSet tabDataSet = (DataSet)LoadDataset(Guid);
+			DataSet tabDataSet = LoadDataset(Guid);
 
 			kod_evidence = tabDataSet.Tables[0].Rows[0]["kod_evidence"].ToString();
 			popis = tabDataSet.Tables[0].Rows[0]["popis"].ToString();

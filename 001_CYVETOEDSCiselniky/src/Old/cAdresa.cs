@@ -23,7 +23,7 @@ namespace CYVETO.EDS.Ciselniky.Old
 		{
 			// Expects exactly the shape returned for _eAdresa; a renamed column throws on the
 			// indexer rather than yielding an empty value.
-			DataSet tabDataSet = (DataSet)LoadDataset(Guid);
+			DataSet tabDataSet = LoadDataset(Guid);
 			this.ID = tabDataSet.Tables[0].Rows[0]["id"].ToString();
 
 			// The column name "cStat_ID" here differs in case from "cStat_id" in cKodyBanky;

@@ -22,7 +22,7 @@ namespace CYVETO.EDS.Ciselniky.Old
 		public override void ServerLoad(string Guid)
 		{
 			// Requires a row to exist; every value is read from the first row of the first table.
-			DataSet tabDataSet = (DataSet)LoadDataset(Guid);
+			DataSet tabDataSet = LoadDataset(Guid);
 			this.ID = tabDataSet.Tables[0].Rows[0]["id"].ToString();
 
 			kodBanky = tabDataSet.Tables[0].Rows[0]["kodBanky"].ToString();

@@ -23,7 +23,7 @@ namespace CYVETO.EDS.Ciselniky.Old
 		{
 			// Assumes the dataset holds at least one table with at least one row; an unknown Guid
 			// fails on Rows[0] instead of leaving the fields empty.
-			DataSet tabDataSet = (DataSet)LoadDataset(Guid);
+			DataSet tabDataSet = LoadDataset(Guid);
 			this.ID = tabDataSet.Tables[0].Rows[0]["id"].ToString();
 
 			// Each column is turned into a string and assigned to the typed field, so the DB
