@@ -177,7 +177,7 @@ namespace CYVETO.MileRio
             string[] keyValues = new string[directoryHtb.Count];
             foreach (object key in directoryHtb.Keys)
             {
-                keyValues[keyIndex] = (string)key.ToString();
+                keyValues[keyIndex] = key.ToString();
                 keyIndex++;
             }
             string root = path.Substring(0, path.LastIndexOf("\\"));
