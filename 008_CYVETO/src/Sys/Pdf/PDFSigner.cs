@@ -101,7 +101,7 @@ namespace CYVETO.Sys.Pdf
                 sap.CryptoDictionary = dic;
                 int contentEstimated = 8192;
                 System.util.INullValueDictionary<PdfName, int> exc = new System.util.NullValueDictionary<PdfName, int>();
-                exc[PdfName.Contents] = (int)(contentEstimated * 2 + 2);
+                exc[PdfName.Contents] = contentEstimated * 2 + 2;
                 sap.PreClose(exc);
 
                 HashAlgorithm sha = new SHA1CryptoServiceProvider();
