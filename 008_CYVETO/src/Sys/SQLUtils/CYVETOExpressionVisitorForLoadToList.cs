@@ -24,8 +24,7 @@ namespace CYVETO.Sys.SQLUtils
 		public static string GetSQLWhere(System.Linq.Expressions.Expression expression, DBGuid sId, Dictionary<string, string> _propertyTrans = null)
 		{
 			CYVETODataCommunication.CYVETODataProviderParameters emptyDataItems = null;
-			string whereVystup = CYVETOExpressionVisitorForLoadToList.toMSSqlString(expression, _propertyTrans, sId, ref emptyDataItems, canUseXMLParameterInsteadOfCTemp: false);
-			return whereVystup;
+			return CYVETOExpressionVisitorForLoadToList.toMSSqlString(expression, _propertyTrans, sId, ref emptyDataItems, canUseXMLParameterInsteadOfCTemp: false);
 		}
 
 		/// <summary>
@@ -34,8 +33,7 @@ namespace CYVETO.Sys.SQLUtils
 		/// </summary>
 		public static string GetSQLWhere(System.Linq.Expressions.Expression expression, DBGuid sId, ref CYVETODataCommunication.CYVETODataProviderParameters whereParameters, Dictionary<string, string> _propertyTrans = null, bool canUseXMLParameterInsteadOfCTemp = true)
 		{
-			string whereVystup = CYVETOExpressionVisitorForLoadToList.toMSSqlString(expression, _propertyTrans, sId, ref whereParameters, canUseXMLParameterInsteadOfCTemp);
-			return whereVystup;
+			return CYVETOExpressionVisitorForLoadToList.toMSSqlString(expression, _propertyTrans, sId, ref whereParameters, canUseXMLParameterInsteadOfCTemp);
 		}
 
 		private static string toMSSqlString(System.Linq.Expressions.Expression expression, Dictionary<string, string> _propertyTrans, DBGuid sId, ref CYVETODataCommunication.CYVETODataProviderParameters whereParameters, bool canUseXMLParameterInsteadOfCTemp)
