@@ -1,6 +1,6 @@
 // Stand-in for the zip calls of CYVETO.MileRio.Compression, the framework's wrapper of the Xceed Zip library
 // (not served here): unpacking an archive into a folder and zipping one stream, with System.IO.Compression.
-// Its class name in the first commit (Compression) clashes with the namespace, so callers name it Compression.Zip.
+// A class named Compression would clash with the namespace, so the class is Zip and callers name it Compression.Zip.
 using System.IO;
 using System.IO.Compression;
 

@@ -4,8 +4,8 @@ namespace CYVETO.Prizpusobeni
 {
     public partial class CYVETOAplication
     {
-        // Written under the MileRio core issue: the configuration of the database connections
-        // (CYVETODb.config.xml) was read again.
+        // Raised when the configuration of the database connections (CYVETODb.config.xml)
+        // was read again.
         public event EventHandler DBConfigChanged;
 
         public void RaiseDBConfigChanged()

@@ -2,8 +2,8 @@ namespace CYVETO.Prizpusobeni
 {
     public partial class CYVETOAplication
     {
-        // The state server object of the application server (written under the MileRio core issue for
-        // cActiveUsersStack.Initialize, which registers the CYVETO.Sys.StateServer it creates).
+        // The state server object of the application server (cActiveUsersStack.Initialize registers
+        // the CYVETO.Sys.StateServer it creates).
         private object stateServerObjekt;
 
         /// <summary>The registered state server object (null until SetStateServerObject).</summary>

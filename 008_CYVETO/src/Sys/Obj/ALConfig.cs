@@ -4,8 +4,8 @@ using System.Xml.Serialization;
 namespace CYVETO.Sys.Obj
 {
     /// <summary>
-    /// Minimal ALConfig (written under the MileRio core issue for the conversion of the old auto-login
-    /// configuration SSWALConfig.xml; the Sys issue owns it): reads the file, the XML of ConfigALContainer.
+    /// Minimal ALConfig (for the conversion of the old auto-login configuration SSWALConfig.xml):
+    /// reads the file, the XML of ConfigALContainer.
     /// </summary>
     public class ALConfig
     {
