@@ -1447,7 +1447,7 @@ namespace CYVETO.XAMLControls.Agendy
             DataTable dt = cBaseDataCommunication.VratTabulkuZSQL(null, "cUtvar", Session.Current.ID, null, htCond);
             dt = cBaseDataCommunication.VratTabulkuZSQL(dt.Rows[0]["cUzel_id"].ToString(), "cUzel", Session.Current.ID, null, null);
 
-            if (dt.Rows[0]["typUzlu"].ToString() != "M")
+            if (dt.Rows[0]["typUzlu"].ToString() != PrevodniTabulka.cTypUzlu.Polozka.UFDR_GRC)
             {
                 Prizpusobeni.CYVETOAplication.MessageBox.Show("Tuto funkci je mozne provest pouze na databazi UFDŘ!", "Upozornění",
                                 CYVETOMessageBoxButtons.OK, CYVETOMessageBoxIcon.Warning);
