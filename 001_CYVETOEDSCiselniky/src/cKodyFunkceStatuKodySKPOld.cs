@@ -22,7 +22,7 @@ namespace CYVETO.EDS.Ciselniky
 		{
 			// Requires at least one row; ID comes from the "id" column before the two link Guids
 			// are read.
-			DataSet tabDataSet = (DataSet)LoadDataset(Guid);
+			DataSet tabDataSet = LoadDataset(Guid);
 			this.ID = tabDataSet.Tables[0].Rows[0]["id"].ToString();
 
 			eKodyFunkceStatu_id = tabDataSet.Tables[0].Rows[0]["eKodyFunkceStatu_id"].ToString();
