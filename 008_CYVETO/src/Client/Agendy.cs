@@ -206,7 +206,7 @@ namespace CYVETO.Client
                                 // Memory snapshots are taken only for top-level agendas, so the
                                 // AfterEnd snapshot in ZavriAgendu has a matching BeforeStart.
                                 if (string.IsNullOrWhiteSpace(agenda.IDNadrizenaAgenda) && Enviroment.JsemNaProseku())
-                                    MemoryDifferenceLoger.MakeSnapShot(agenda.ID, MemoryDifferenceLoger.TimeLinePointEnum.BeforeStart);
+                                    MemoryDifferenceLogger.MakeSnapShot(agenda.ID, MemoryDifferenceLogger.TimeLinePointEnum.BeforeStart);
 
                                 if (CYVETO.Prizpusobeni.CYVETOAplication.Instance.CYVETORozhrani == CYVETOAplication.CYVETOTypRozhrani.Winform)
                                 {
@@ -546,7 +546,7 @@ namespace CYVETO.Client
                             thisform.ZavriAgendu(agenda.ID);
 
                         if (string.IsNullOrWhiteSpace(agenda.IDNadrizenaAgenda) && Enviroment.JsemNaProseku())
-                            MemoryDifferenceLoger.MakeSnapShot(agenda.ID, MemoryDifferenceLoger.TimeLinePointEnum.AfterEnd);
+                            MemoryDifferenceLogger.MakeSnapShot(agenda.ID, MemoryDifferenceLogger.TimeLinePointEnum.AfterEnd);
 
                         // The next current agenda is the parent for a sub-agenda, otherwise the
                         // first entry in Hashtable order.

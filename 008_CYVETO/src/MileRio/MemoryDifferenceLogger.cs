@@ -12,7 +12,7 @@ namespace CYVETO.MileRio
   /// Nástroj pro logování velikosti alokované paměti k jednotlivým akcím.
   /// - zapíná se parametrem v agendě parametrů.
   /// </summary>
-  public static class MemoryDifferenceLoger
+  public static class MemoryDifferenceLogger
   {
     /// <summary>
     /// Počet bajtů v jednom megabajtu
@@ -308,13 +308,13 @@ namespace CYVETO.MileRio
 
             // Logujeme cokoliv co má rozdíl větší než 1M tak jako
             // tak varující kvůli možnému pozdějšímu chyboslavení
-            if (difference > MemoryDifferenceLoger.mega)
+            if (difference > MemoryDifferenceLogger.mega)
               sb.Append("VAROVÁNÍ: ");
             else
               sb.Append("          ");
 
             // Whole megabytes by integer division, e.g. 3000000 B gives 2 MB.
-            sb.Append((item.ActionId + " ").PadRight(40, '.') + " " + difference + " B ~ " + (difference / MemoryDifferenceLoger.mega) + " MB" + Environment.NewLine);
+            sb.Append((item.ActionId + " ").PadRight(40, '.') + " " + difference + " B ~ " + (difference / MemoryDifferenceLogger.mega) + " MB" + Environment.NewLine);
           }
           catch (Exception ex)
           {
