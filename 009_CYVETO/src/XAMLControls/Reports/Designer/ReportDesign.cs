@@ -21,7 +21,7 @@ namespace CYVETO.XAMLControls.Reports.Designer {
     /// CollectionChanged.
     /// </summary>
     public class ReportDesign : IReportDesign, IPropertyEditorFocusable, INotifyPropertyChanged {
-        public ReportDesign(ColumnFactroy columnFactory) {
+        public ReportDesign(ColumnFactory columnFactory) {
             // A new definition is always owned by the user of the current session; Owner can be
             // changed later only where IsCurrentUserRDAdmin allows editing.
             this.Owner = Session.Current.CUzivatel_id.ToGuid();
@@ -52,7 +52,7 @@ namespace CYVETO.XAMLControls.Reports.Designer {
         private string jmeno = "";
         private string nadpis = "";
         private bool portrait = true;
-        private ColumnFactroy columnFactory;
+        private ColumnFactory columnFactory;
         private IRDDatovyZdroj rDDatovyZdroj;
         private bool isOrganizaceVisble;
         private bool showUcelVznikuOrganizace;

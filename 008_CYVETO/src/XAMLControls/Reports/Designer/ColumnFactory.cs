@@ -6,7 +6,7 @@ namespace CYVETO.XAMLControls.Reports.Designer
     /// <summary>
     /// Vytváří položky návrhu sestavy: seskupení, sloupce a filtrovací sloupce.
     /// </summary>
-    public class ColumnFactroy
+    public class ColumnFactory
     {
         public virtual Group CreateGroup()
         {
