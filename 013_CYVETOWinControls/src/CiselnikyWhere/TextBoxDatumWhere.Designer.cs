@@ -14,7 +14,7 @@ using CYVETO.WinControls.Custom;
 
 namespace CYVETO.WinControls.CiselnikyWhere
 {
-    public class TextBoxDatumWhere : AvUserControl, CYVETO.WinControls.Interfaces.IWhereAbleControl, CYVETO.WinControls.Interfaces.IWhereAbleControlPlus, CYVETO.WinControls.Interfaces.IUID, CYVETO.WinControls.Interfaces.IEnumerable, ICloneable, IHasAvTextBoxButton
+    public class TextBoxDatumWhere : AvUserControl, CYVETO.WinControls.Interfaces.IWhereAbleControl, CYVETO.WinControls.Interfaces.IWhereAbleControlPlus, CYVETO.WinControls.Interfaces.IUID, CYVETO.WinControls.Interfaces.IVycetWhere, ICloneable, IHasAvTextBoxButton
     {
         #region Windows kód návrháře
         private AvTextBoxDatum txtOd;

@@ -322,25 +322,25 @@ namespace CYVETO.WinControls.Filter
                             c.Enter += new System.EventHandler(getFocus);
                             c.Leave += new System.EventHandler(lostFocus);
 
-                            if (c is IEnumerable)
+                            if (c is IVycetWhere)
                             {
-                                ((IEnumerable)c).DefiniceEnum.PopisColumn = lblS.Text;
-                                ((IEnumerable)c).DefiniceEnum.SqlColumnSyntax = this.predanaDefinice.SQLColumnNames[j] == null ? columnNames : (string)this.predanaDefinice.SQLColumnNames[j];
-                                ((IEnumerable)c).DefiniceEnum.ColumnAlias = columnNames;
+                                ((IVycetWhere)c).DefiniceEnum.PopisColumn = lblS.Text;
+                                ((IVycetWhere)c).DefiniceEnum.SqlColumnSyntax = this.predanaDefinice.SQLColumnNames[j] == null ? columnNames : (string)this.predanaDefinice.SQLColumnNames[j];
+                                ((IVycetWhere)c).DefiniceEnum.ColumnAlias = columnNames;
                                 // The procedure name is taken from seznamSCudly. AnyObject is
                                 // passed on only when there is no seznamSCudly.
                                 if (seznamSCudly != null)
                                 {
-                                    ((IEnumerable)c).DefiniceEnum.ProcName = ((ISeznamProMenu)seznamSCudly).ObjektProLoad.SQLObjectName;
+                                    ((IVycetWhere)c).DefiniceEnum.ProcName = ((ISeznamProMenu)seznamSCudly).ObjektProLoad.SQLObjectName;
                                 }
                                 else
                                 {
                                     if (anyObject != null)
-                                        ((IEnumerable)c).DefiniceEnum.AnyObject = anyObject;
+                                        ((IVycetWhere)c).DefiniceEnum.AnyObject = anyObject;
                                 }
 
-                                ((IEnumerable)c).DefiniceEnum.Hash = (System.Collections.Hashtable)this.predanaDefinice.AdditionalParms.Clone();
-                                ((IEnumerable)c).ZobrazitOperatorVycet = true;
+                                ((IVycetWhere)c).DefiniceEnum.Hash = (System.Collections.Hashtable)this.predanaDefinice.AdditionalParms.Clone();
+                                ((IVycetWhere)c).ZobrazitOperatorVycet = true;
                             }
                         }
                         #endregion
@@ -578,24 +578,24 @@ namespace CYVETO.WinControls.Filter
                     originalC.Enter += new System.EventHandler(getFocus);
                     originalC.Leave += new System.EventHandler(lostFocus);
 
-                    if (originalC is IEnumerable)
+                    if (originalC is IVycetWhere)
                     {
-                        ((IEnumerable)originalC).DefiniceEnum.PopisColumn = lbl.Text;
-                        ((IEnumerable)originalC).DefiniceEnum.SqlColumnSyntax = this.predanaDefinice.SQLColumnNames[i] == null ? columnNames : (string)this.predanaDefinice.SQLColumnNames[i];
-                        ((IEnumerable)originalC).DefiniceEnum.ColumnAlias = columnNames;
+                        ((IVycetWhere)originalC).DefiniceEnum.PopisColumn = lbl.Text;
+                        ((IVycetWhere)originalC).DefiniceEnum.SqlColumnSyntax = this.predanaDefinice.SQLColumnNames[i] == null ? columnNames : (string)this.predanaDefinice.SQLColumnNames[i];
+                        ((IVycetWhere)originalC).DefiniceEnum.ColumnAlias = columnNames;
                         if (seznamSCudly != null)
                         {
-                            ((IEnumerable)originalC).DefiniceEnum.ProcName = ((ISeznamProMenu)seznamSCudly).ObjektProLoad.SQLObjectName;
+                            ((IVycetWhere)originalC).DefiniceEnum.ProcName = ((ISeznamProMenu)seznamSCudly).ObjektProLoad.SQLObjectName;
                             if (seznamSCudly.GuidProText == "HL_REDITELSKA_HOTLINE")
-                                ((IEnumerable)originalC).ZobrazitOperatorVycet = false;
+                                ((IVycetWhere)originalC).ZobrazitOperatorVycet = false;
                         }
                         else
                         {
                             if (anyObject != null)
-                                ((IEnumerable)originalC).DefiniceEnum.AnyObject = anyObject;
+                                ((IVycetWhere)originalC).DefiniceEnum.AnyObject = anyObject;
                         }
 
-                        ((IEnumerable)originalC).DefiniceEnum.Hash = (System.Collections.Hashtable)this.predanaDefinice.AdditionalParms.Clone();
+                        ((IVycetWhere)originalC).DefiniceEnum.Hash = (System.Collections.Hashtable)this.predanaDefinice.AdditionalParms.Clone();
                     }
 
 

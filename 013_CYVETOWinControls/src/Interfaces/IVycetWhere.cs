@@ -5,7 +5,7 @@ namespace CYVETO.WinControls.Interfaces
     /// <summary>
     /// Prvek filtru, který nabízí operátor výčet (in) s výběrem hodnot sloupce podle DefiniceEnum.
     /// </summary>
-    public interface IEnumerable
+    public interface IVycetWhere
     {
         cDefiniceEnum DefiniceEnum { get; set; }
 
