@@ -117,7 +117,7 @@ namespace CYVETO.MileRio
     public List<T> GetAllParentObjects<T>(T busObject, CYVETODataCommunication.CYVETODataProviderParameters aparams = null, string where = null) where T : SmallBaseObject, ITreeParent
     {
       List<T> list = new List<T>();
-      if ((object) busObject != null)
+      if (busObject != null)
         UserFunction.GetAllParentObjects<T>(busObject, busObject.LoadToList<T>(where, aparams), list);
       return list;
     }
@@ -134,16 +134,16 @@ namespace CYVETO.MileRio
       if (aparams == null)
         aparams = new CYVETODataCommunication.CYVETODataProviderParameters();
       aparams.Add("table", (object) typeof (T).Name);
-      string str1 = string.Join(",", (IEnumerable<string>) propertiesColumnNames);
+      string sloupce = string.Join(",", propertiesColumnNames);
       if (!aparams.ContainsKey("columns"))
-        aparams.Add("columns", (object) str1);
+        aparams.Add("columns", (object) sloupce);
       else
-        aparams["columns"] = (object) (aparams["columns"] + "," + str1);
-      string str2 = "HL." + string.Join(", HL.", (IEnumerable<string>) propertiesColumnNames);
+        aparams["columns"] = (object) (aparams["columns"] + "," + sloupce);
+      string sloupceSPrefixem = "HL." + string.Join(", HL.", propertiesColumnNames);
       if (!aparams.ContainsKey("columnsWithPrefix"))
-        aparams.Add("columnsWithPrefix", (object) str2);
+        aparams.Add("columnsWithPrefix", (object) sloupceSPrefixem);
       else
-        aparams["columnsWithPrefix"] = (object) (aparams["columnsWithPrefix"] + "," + str2);
+        aparams["columnsWithPrefix"] = (object) (aparams["columnsWithPrefix"] + "," + sloupceSPrefixem);
       DataTable dataTableUseTempTable = UserFunctionSingl_Proxy.GetDataTableUseTempTable(sId, "LoadTreeBranches", parentIds, "id", aparams, where, false);
       dataTableUseTempTable.TableName = "Table";
       dataTableUseTempTable.Columns["TreeLevel"].ReadOnly = true;
@@ -159,21 +159,21 @@ namespace CYVETO.MileRio
         (object) sessionId
       })).RemoteObject;
       List<T> objList = new List<T>();
-      if (columnJoinIds != null && ((IEnumerable<string>) columnJoinIds).Count<string>() > 0)
+      if (columnJoinIds != null && columnJoinIds.Count<string>() > 0)
       {
         CYVETODataCommunication.CYVETODataProviderParameters aparams = new CYVETODataCommunication.CYVETODataProviderParameters();
-        string str1 = "";
-        string[] strArray1 = columnJoinIds;
-        string[] strArray2 = Array.FindAll<string>(strArray1, (Predicate<string>) (s => !string.IsNullOrEmpty(s)));
-        string str2 = "'" + string.Join("','", strArray2.Select(s => s.Replace("'", "''"))) + "'";
-        string str3 = string.Format(" {0} in ({1}) ", (object) idColumnForJoin, (object) str2);
-        if (str3.Length < 4000 && !useTempTable)
-          str1 = str3;
+        string where = "";
+        string[] zadanaIds = columnJoinIds;
+        string[] neprazdneIds = Array.FindAll<string>(zadanaIds, s => !string.IsNullOrEmpty(s));
+        string seznamIds = "'" + string.Join("','", neprazdneIds.Select(s => s.Replace("'", "''"))) + "'";
+        string podminkaIn = string.Format(" {0} in ({1}) ", (object) idColumnForJoin, (object) seznamIds);
+        if (podminkaIn.Length < 4000 && !useTempTable)
+          where = podminkaIn;
         else
-          UserFunction.SetTempTable(sessionId, strArray2, type.Name, idColumnForJoin, aparams, ref str1);
+          UserFunction.SetTempTable(sessionId, neprazdneIds, type.Name, idColumnForJoin, aparams, ref where);
         this.setAdditionalParams(_params, aparams);
-        UserFunction.SetAdditionalWhere(_where, ref str1, UserFunction.WhereConditionOperator.and);
-        return remoteObject.LoadToList<T>(str1, aparams);
+        UserFunction.SetAdditionalWhere(_where, ref where, UserFunction.WhereConditionOperator.and);
+        return remoteObject.LoadToList<T>(where, aparams);
       }
       return objList;
     }
@@ -182,15 +182,15 @@ namespace CYVETO.MileRio
     public DataTable GetDataTableUseTempTable(DBGuid sessionId, string sqlObjectName, string[] columnJoinIds, string idColumnForJoin, CYVETODataCommunication.CYVETODataProviderParameters _params = null, string _where = null, bool useTempTable = false)
     {
             DataTable dataTable = new DataTable();
-            if (columnJoinIds != null && ((IEnumerable<string>) columnJoinIds).Count<string>() > 0)
+            if (columnJoinIds != null && columnJoinIds.Count<string>() > 0)
             {
                 CYVETODataCommunication.CYVETODataProviderParameters aparams = new CYVETODataCommunication.CYVETODataProviderParameters();
                 string where = "";
-                columnJoinIds = Array.FindAll<string>(columnJoinIds, (Predicate<string>)(s => !string.IsNullOrEmpty(s)));
-                string str1 = "'" + string.Join("','", columnJoinIds.Select(s => s.Replace("'", "''"))) + "'";
-                string str2 = string.Format(" {0} in ({1}) ", (object)idColumnForJoin, (object)str1);
-                if (str2.Length < 4000 && !useTempTable)
-                    where = str2;
+                columnJoinIds = Array.FindAll<string>(columnJoinIds, s => !string.IsNullOrEmpty(s));
+                string seznamIds = "'" + string.Join("','", columnJoinIds.Select(s => s.Replace("'", "''"))) + "'";
+                string podminkaIn = string.Format(" {0} in ({1}) ", (object)idColumnForJoin, (object)seznamIds);
+                if (podminkaIn.Length < 4000 && !useTempTable)
+                    where = podminkaIn;
                 else
                     UserFunction.SetTempTable(sessionId, columnJoinIds, sqlObjectName, idColumnForJoin, aparams, ref where);
                 this.setAdditionalParams(_params, aparams);
@@ -248,12 +248,12 @@ private void setAdditionalParams(CYVETODataCommunication.CYVETODataProviderParam
     {
       foreach (string key in parametrs.Keys)
       {
-        string hashtable = key;
+        string klic = key;
         DBGuid sessionId = Session_ID;
         object obj = parametrs[(object) key];
-        string str1 = obj == null ? (string) null : obj.ToString();
-        string str2 = modul;
-        cParametry.UlozHodnotu(hashtable, sessionId, str1, str2);
+        string hodnota = obj == null ? (string) null : obj.ToString();
+        string modulParametru = modul;
+        cParametry.UlozHodnotu(klic, sessionId, hodnota, modulParametru);
       }
     }
 
