@@ -112,7 +112,7 @@ namespace CYVETO.MileRio.Email
 
             List<FieldRFC822> fields = new List<FieldRFC822>();
             String[] lines = rawData.Split(delimitor, StringSplitOptions.RemoveEmptyEntries);
-            int foo = -1;
+            int poziceDvojtecky = -1;
             int inKey = 0;
 
             String currentKey = String.Empty;
@@ -120,21 +120,21 @@ namespace CYVETO.MileRio.Email
 
             bool flag = false;
             bool flagMime = false;
-            bool glagFlag = false;
+            bool mozneZalomeni = false;
 
             foreach (String x in lines)
             {
-                foo = isFieldX(x);
-                if (foo != -1)
+                poziceDvojtecky = isFieldX(x);
+                if (poziceDvojtecky != -1)
                 {
-                    currentKey = x.Substring(0, foo);
-                    if (x.Length > currentKey.Length) currentVal = x.Substring(foo + 1).Trim();
-                    glagFlag = true;//Moze byt RFC822-fold
+                    currentKey = x.Substring(0, poziceDvojtecky);
+                    if (x.Length > currentKey.Length) currentVal = x.Substring(poziceDvojtecky + 1).Trim();
+                    mozneZalomeni = true;//Moze byt RFC822-fold
                     if (inKey + 1 >= lines.Length || isFieldX(lines[inKey + 1]) != -1) flag = true;
                 }
                 else
                 {
-                    if (glagFlag) currentVal += x;//Folding
+                    if (mozneZalomeni) currentVal += x;//Folding
                     if (inKey + 1 < lines.Length)
                     {
                         if (mimeb(lines[inKey + 1]))
@@ -144,13 +144,13 @@ namespace CYVETO.MileRio.Email
                         if (isFieldX(lines[inKey + 1]) != -1)
                         {
                             flag = true;
-                            glagFlag = false;//Pripravenost na folding
+                            mozneZalomeni = false;//Pripravenost na folding
                         }
                     }
                     else
                     {
                         flag = true;
-                        glagFlag = false;//Pripravenost na folding
+                        mozneZalomeni = false;//Pripravenost na folding
                     }
                 }
 
