@@ -1523,11 +1523,11 @@ namespace CYVETO.MileRio
             {
                 if (definiceSestavy.Titulek != null)
                 {
-                    string xx = definiceSestavy.Titulek.Replace("/", "_").Replace(":", " ");
+                    string nazevListu = definiceSestavy.Titulek.Replace("/", "_").Replace(":", " ");
                     // The sheet name is cut to 30 characters, below Excel's 31-character limit.
                     // "/" and ":" are replaced because Excel does not allow them in sheet names.
-                    xx = (xx.Length > 30 ? xx.Substring(0, 30) : xx);
-                    variables.Add("varSheetName", xx);
+                    nazevListu = (nazevListu.Length > 30 ? nazevListu.Substring(0, 30) : nazevListu);
+                    variables.Add("varSheetName", nazevListu);
                 }
                 else
                     variables.Add("varSheetName", "Sestava");
