@@ -870,11 +870,11 @@ namespace CYVETO.WinControls.Report
                 // Every column except the last becomes a group level with no footer, and the last
                 // column is the sorted detail. The table header, detail and footer are made almost
                 // invisible, so only the group headers draw the tree.
-                int jj = 0;
+                int poradiSloupce = 0;
                 //musime ohradit tree view z obou stran - taktik jdeme vzhurù, pokud není sloupec prázdnı (pokud je sloupec prázdný -> pak je zarazen mezi posledním nevyplnìnım sloupcem a sloupec s názvem sloupcem -> zpusobuje grupování vepøed - tím nedostaneme poadovanı vzhled
                 foreach (DataColumn column in dataTableTree.Columns)
                 {
-                    jj++;
+                    poradiSloupce++;
                     generalReportRdlc.ColumnsMapping.Add(column.ColumnName, column.ColumnName);
                     GeneralReportRdlc.ColumnDefinition colDef = new GeneralReportRdlc.ColumnDefinition();
                     colDef.ColumnMapping.Add(column.ColumnName, column.ColumnName);
@@ -895,7 +895,7 @@ namespace CYVETO.WinControls.Report
                     groupHeader.Font = new Font("Arial", 8f);
                     generalReportRdlc.GroupDefinitionStyle.GroupHeader.BackgroundColor = Color.White;
                     generalReportRdlc.GroupDefinitionStyle.GroupFooter.BackgroundColor = Color.White;
-                    if (jj < dataTableTree.Columns.Count)
+                    if (poradiSloupce < dataTableTree.Columns.Count)
                     {
                         generalReportRdlc.ReportGroupDefinition.Add(column.ColumnName, new GeneralReportRdlc.GroupDefinition(groupFooter, groupHeader, GeneralReportRdlc.Aggregate.None, GeneralReportRdlc.SortDirection.NoSort, null, false));
                     }
