@@ -273,13 +273,13 @@ namespace CYVETO.MileRio
         {
             ArrayList AppServers = new ArrayList();
             ArrayList ids = new ArrayList();
-            int tmpx = 0;
+            int i = 0;
             string tmpId, tmpAppServ;
             DataTable StavUc = CYVETO.Sys.StateServer.GetDataTableCopy(JmenoStateTabulky, true);
-            for (tmpx = 0; tmpx < StavUc.Rows.Count; tmpx++)
+            for (i = 0; i < StavUc.Rows.Count; i++)
             {
-                tmpId = StavUc.Rows[tmpx]["id"].ToString();
-                tmpAppServ = StavUc.Rows[tmpx]["dbServerName"].ToString() + StavUc.Rows[tmpx]["dbName"].ToString();
+                tmpId = StavUc.Rows[i]["id"].ToString();
+                tmpAppServ = StavUc.Rows[i]["dbServerName"].ToString() + StavUc.Rows[i]["dbName"].ToString();
                 if (!AppServers.Contains(tmpAppServ))
                 {
                     AppServers.Add(tmpAppServ);
