@@ -71,8 +71,8 @@ namespace CYVETO.EDS.Akce
       if (formular != "") {
         (AdditionalParams = AdditionalParams ?? new System.Collections.Hashtable())
           .Add("formular", formular);
-        var sswc = CYVETOAplication.Instance;
-        AdditionalParams.Add("AppIdentifier", sswc.ApplicationIdentifier.ToString());
+        var aplikace = CYVETOAplication.Instance;
+        AdditionalParams.Add("AppIdentifier", aplikace.ApplicationIdentifier.ToString());
       }
     }
     
