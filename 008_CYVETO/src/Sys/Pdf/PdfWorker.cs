@@ -38,8 +38,8 @@ namespace CYVETO.Sys.Pdf
 
                 for (int i = 0; i < pdfDataItem.signCounts; i++)
                 {
-                    string var = reader.AcroFields.GetSignatureNames()[i].ToString();
-                    PdfPkcs7 pkc = reader.AcroFields.VerifySignature(var);
+                    string nazevPodpisu = reader.AcroFields.GetSignatureNames()[i].ToString();
+                    PdfPkcs7 pkc = reader.AcroFields.VerifySignature(nazevPodpisu);
                     if (pkc.TimeStampToken != null)
                     {
                         pdfDataItem.stamped = true;
