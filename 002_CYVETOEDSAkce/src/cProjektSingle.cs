@@ -428,7 +428,7 @@ namespace CYVETO.EDS.Akce
                 //bylo něněco novárho přidáno, nebo změněno
                 //vezmi tabulku z formuláře, projdi ji všechyn záínamyz a zjisti co je s nimi
 
-                cHarmonogram hls;
+                cHarmonogram objekt;
                 foreach (DataRow row in harmonogram.Rows)
                 {
 
@@ -436,33 +436,33 @@ namespace CYVETO.EDS.Akce
                     if (row.RowState == DataRowState.Unchanged)
                         continue;
 
-                       hls = new cHarmonogram(SessionId);
+                       objekt = new cHarmonogram(SessionId);
                        
 
                         //nactu objekt z db, pokud se změnil existujici řádek a nebo pokud se ukládají všechny
                         if (row.RowState == DataRowState.Modified || ulozVsechno)
                         {
-                            hls.ServerLoad(row["ID"].ToString());
+                            objekt.ServerLoad(row["ID"].ToString());
                         }
              
                         if (Convert.ToBoolean(row["deleteRow"]))
                         {
                             //pokud je položka zaškrtnutá a smazat, tak se označí jako smazaná
-                            hls.Deleted = true;
+                            objekt.Deleted = true;
                         }
                         else
                         {
-                            hls.EProjekt_id = eProjekt_ID.ToString();
-                            hls.EKodyHarmonogram_id = row["eKodyHarmonogram_id"].ToString();
-                            hls.PoradoveCislo = row["poradoveCislo"].ToString();
-                            hls.DatumZahajeni = row["datumZahajeni"].ToString();
-                            hls.DatumUkonceni = row["datumUkonceni"].ToString();
-                            hls.ZavaznostDatumZahajeni = row["zavaznostDatumZahajeni"].ToString();
-                            hls.ZavaznostDatumUkonceni = row["zavaznostDatumUkonceni"].ToString();
+                            objekt.EProjekt_id = eProjekt_ID.ToString();
+                            objekt.EKodyHarmonogram_id = row["eKodyHarmonogram_id"].ToString();
+                            objekt.PoradoveCislo = row["poradoveCislo"].ToString();
+                            objekt.DatumZahajeni = row["datumZahajeni"].ToString();
+                            objekt.DatumUkonceni = row["datumUkonceni"].ToString();
+                            objekt.ZavaznostDatumZahajeni = row["zavaznostDatumZahajeni"].ToString();
+                            objekt.ZavaznostDatumUkonceni = row["zavaznostDatumUkonceni"].ToString();
 
-                            hls.ID = row["ID"].ToString();
+                            objekt.ID = row["ID"].ToString();
                         }
-                        results.Add(hls);
+                        results.Add(objekt);
                     
 
 
@@ -565,14 +565,14 @@ namespace CYVETO.EDS.Akce
             sqlParametr += String.Format(" eProjekt_ID='{0}'", guidProSql(eProjekt_ID));
 
 
-            var hlss = cParametr.LoadToList(SessionId, sqlParametr);
+            var parametryVDatabazi = cParametr.LoadToList(SessionId, sqlParametr);
             //přídají se záznamy které jsou ještě v databaze a ani ve zpracovávaném formuláři
-            if (hlss.Count > 0)
+            if (parametryVDatabazi.Count > 0)
             {
-                foreach (cParametr hls in hlss)
+                foreach (cParametr item in parametryVDatabazi)
                 {
-                    hls.Deleted = true;
-                    results.Add(hls);
+                    item.Deleted = true;
+                    results.Add(item);
 
                 }
 
@@ -644,14 +644,14 @@ namespace CYVETO.EDS.Akce
             sqlParametr += String.Format(" eProjekt_ID='{0}'", guidProSql(eProjekt_ID));
 
 
-            var hlss = cCil.LoadToList(SessionId, sqlParametr);
+            var cileVDatabazi = cCil.LoadToList(SessionId, sqlParametr);
             //přídají se záznamy které jsou ještě v databaze a ani ve zpracovávaném formuláři
-            if (hlss.Count > 0)
+            if (cileVDatabazi.Count > 0)
             {
-                foreach (cCil hls in hlss)
+                foreach (cCil item in cileVDatabazi)
                 {
-                    hls.Deleted = true;
-                    results.Add(hls);
+                    item.Deleted = true;
+                    results.Add(item);
 
                 }
 
@@ -726,14 +726,14 @@ namespace CYVETO.EDS.Akce
             sqlParametr += String.Format(" eProjekt_ID='{0}'", guidProSql(eProjekt_ID));
 
 
-            var hlss = cIndikator.LoadToList(SessionId, sqlParametr);
+            var indikatoryVDatabazi = cIndikator.LoadToList(SessionId, sqlParametr);
             //přídají se záznamy které jsou ještě v databaze a ani ve zpracovávaném formuláři
-            if (hlss.Count > 0)
+            if (indikatoryVDatabazi.Count > 0)
             {
-                foreach (cIndikator hls in hlss)
+                foreach (cIndikator item in indikatoryVDatabazi)
                 {
-                    hls.Deleted = true;
-                    results.Add(hls);
+                    item.Deleted = true;
+                    results.Add(item);
 
                 }
 
