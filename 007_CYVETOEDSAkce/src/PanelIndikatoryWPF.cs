@@ -36,18 +36,18 @@ namespace CYVETO.EDS.Akce
     /// parameters.
     /// </summary>
     public override void CreateMapping() {
-      int w1 = 20;
-      int w2 = 20;
-      rwDataGrid.AddMetaDataInfo("poradoveCislo", "Kód řádku", true, null, w1, w2);
+      int maxSirka = 20;
+      int minSirka = 20;
+      rwDataGrid.AddMetaDataInfo("poradoveCislo", "Kód řádku", true, null, maxSirka, minSirka);
       rwDataGrid.AddMetaDataInfo("indikator", "Název indikátoru", false, null);                  
-      rwDataGrid.AddMetaDataInfo("typIndikatoru", "Typ indikátoru", true, null, w1, w2);
-      rwDataGrid.AddMetaDataInfo("jednotka", "Měrná jednotka", false, null, w1, w2);
-      rwDataGrid.AddMetaDataInfo("zdroj", "Zdroj", true, null, w1, w2);
-      rwDataGrid.AddMetaDataInfo("vychoziHodnota", "Výchozí hodnota", false, null, w1, w2);
-      rwDataGrid.AddMetaDataInfo("cilovaHodnota", "Cílová hodnota", false, null, w1, w2);
+      rwDataGrid.AddMetaDataInfo("typIndikatoru", "Typ indikátoru", true, null, maxSirka, minSirka);
+      rwDataGrid.AddMetaDataInfo("jednotka", "Měrná jednotka", false, null, maxSirka, minSirka);
+      rwDataGrid.AddMetaDataInfo("zdroj", "Zdroj", true, null, maxSirka, minSirka);
+      rwDataGrid.AddMetaDataInfo("vychoziHodnota", "Výchozí hodnota", false, null, maxSirka, minSirka);
+      rwDataGrid.AddMetaDataInfo("cilovaHodnota", "Cílová hodnota", false, null, maxSirka, minSirka);
       // The caption holds "\n\r", in reverse of the usual order, to break the header over two
       // lines.
-      rwDataGrid.AddMetaDataInfo("datumCile", "Datum cílové\n\rhodnoty", false, null, w1, w2);
+      rwDataGrid.AddMetaDataInfo("datumCile", "Datum cílové\n\rhodnoty", false, null, maxSirka, minSirka);
     }
 
     /// <summary>
