@@ -26,7 +26,7 @@ namespace CYVETO.EDS.Akce
     {
       // The year captions are relative to the working year, e.g. Rok 2024 gives "Do 2023", "2023",
       // "Návrh 2024", then 2025 to 2028 and "Po 2028".
-      int ing = caMain.Rok;
+      int rok = caMain.Rok;
       // Field names and captions are paired by position, so both arrays must keep the same length
       // and order.
       Init("_eBilanceGrid",
@@ -57,10 +57,10 @@ namespace CYVETO.EDS.Akce
               "Kód IISSP Účel ", "Název IISSP Účel",
               "Účelový znak", "Název účelového znaku",
               "Typ výdaje SR", 
-              "Do " + (ing - 1), (ing - 1) +"",
+              "Do " + (rok - 1), (rok - 1) +"",
               "Schvál.r.", "Uprav.r.", "Dokumentace",
-              "Návrh " + ing, "Skutečnost",
-              (ing+1) + "", (ing+2) + "", (ing+3) + "", (ing+4) + "", "Po " + (ing+4) ,"Datum",
+              "Návrh " + rok, "Skutečnost",
+              (rok+1) + "", (rok+2) + "", (rok+3) + "", (rok+4) + "", "Po " + (rok+4) ,"Datum",
               "Celkem",
               "Skut. projektu v Kč", "Do agregace", "Odvod SR",
               "Závaznost", "Min. hodnota", "Max. hodnota"

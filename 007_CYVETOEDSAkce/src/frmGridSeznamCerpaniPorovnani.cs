@@ -27,7 +27,7 @@ namespace CYVETO.EDS.Akce
     {
       // The proposal column caption carries the current working year, e.g. Rok 2024 gives "Návrh
       // 2024".
-      int ing = caMain.Rok;
+      int rok = caMain.Rok;
       Init("_eBilanceSkutecnostPorovnaniGrid",
         new string[] {
           "kodRadku", "popis",
@@ -54,7 +54,7 @@ namespace CYVETO.EDS.Akce
           "Počáteční stav",
           "Stav po změnách",
           "Dokumentace",            
-          "Návrh " + ing,
+          "Návrh " + rok,
           "Skutečnost IISSP ", "Skutečnost UCB ", "Skutečnost rozdíl ",
         },
         false, "id", "eProjekt_ID", "eGridSeznamAkceBilance" + formular);
