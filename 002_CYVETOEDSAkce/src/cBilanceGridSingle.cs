@@ -357,10 +357,10 @@ namespace CYVETO.EDS.Akce
 
                 sqlWhere = sqlWhere + String.Format(" eProjekt_ID='{0}'", ceProjekt_ID.ToString()) + " and left(kodRadku,1)='6'";
 
-                List<cBilance> ll = cBilance.LoadToList(SessionId, sqlWhere,
+                List<cBilance> investicniVDatabazi = cBilance.LoadToList(SessionId, sqlWhere,
                     new MileRio.CYVETODataCommunication.CYVETODataProviderParameters("join", " inner join isp_eKodyRadku as KR on KR.id=HL.eKodyRadku_id "));
                 // Any stored line missing from the file rejects the whole save.
-                if (ll.Count > 0) throw new MileRio.Exceptions.OnlyMessageBoxException("Nelze nahrát, investiční bilance není v  aktuální verzi. V databázi existují řádky bilance k tomuto projektu, které  nejsou uvedené v importovaném formuláři. ");
+                if (investicniVDatabazi.Count > 0) throw new MileRio.Exceptions.OnlyMessageBoxException("Nelze nahrát, investiční bilance není v  aktuální verzi. V databázi existují řádky bilance k tomuto projektu, které  nejsou uvedené v importovaném formuláři. ");
                 //Neivestiční bilance
                 sqlWhere = String.Empty;
                 if (neinvest != null && neinvest.Rows.Count > 0)
@@ -369,9 +369,9 @@ namespace CYVETO.EDS.Akce
 
                 sqlWhere = sqlWhere + String.Format(" eProjekt_ID='{0}'", ceProjekt_ID.ToString()) + "  and left(kodRadku,1)='5'";
 
-                List<cBilance> l2 = cBilance.LoadToList(SessionId, sqlWhere,
+                List<cBilance> neinvesticniVDatabazi = cBilance.LoadToList(SessionId, sqlWhere,
                     new MileRio.CYVETODataCommunication.CYVETODataProviderParameters("join", " inner join isp_eKodyRadku as KR on KR.id=HL.eKodyRadku_id "));
-                if (l2.Count > 0) throw new MileRio.Exceptions.OnlyMessageBoxException("Nelze nahrát, neinvestiční bilance není v  aktuální verzi. V databázi existují řádky bilance k tomuto projektu, které  nejsou uvedené v importovaném formuláři. ");
+                if (neinvesticniVDatabazi.Count > 0) throw new MileRio.Exceptions.OnlyMessageBoxException("Nelze nahrát, neinvestiční bilance není v  aktuální verzi. V databázi existují řádky bilance k tomuto projektu, které  nejsou uvedené v importovaném formuláři. ");
 
             }
 
@@ -391,7 +391,7 @@ namespace CYVETO.EDS.Akce
             cBilance cb = null;
             if (zdroj != null && zdroj.Rows.Count > 0)
             {
-                int iki;
+                int rok;
                 cBilanceRoky cBR;
                 cIsprofinCommunication cIC = new cBilance(SessionId);
                 // This new random Guid stands in for null on both sides of the comparisons below,
@@ -485,16 +485,16 @@ namespace CYVETO.EDS.Akce
                         cb.EProjekt_id = ceProjekt_ID.ToString();
                         // The loop covers the passed year range, inclusive at both ends, so the
                         // range must match the grid's year columns.
-                        for (iki = ai_minRok; iki < ai_maxRok + 1; iki++)
+                        for (rok = ai_minRok; rok < ai_maxRok + 1; rok++)
                         {
                             cBR = null;
 
                             // A year with no stored record gets a new record only for a non-zero
                             // amount, so empty years create no rows. An empty amount counts as
                             // zero.
-                            if (dr["IDR" + iki.ToString()] == System.Convert.DBNull)
+                            if (dr["IDR" + rok.ToString()] == System.Convert.DBNull)
                             {
-                                if (dr["R" + iki.ToString()] != System.Convert.DBNull && (decimal)dr["R" + iki.ToString()] != 0)
+                                if (dr["R" + rok.ToString()] != System.Convert.DBNull && (decimal)dr["R" + rok.ToString()] != 0)
                                     cBR = new cBilanceRoky(SessionId);
                             }
                             else
@@ -502,7 +502,7 @@ namespace CYVETO.EDS.Akce
                                 // A year with a stored record is always loaded and updated, even
                                 // when its amount is now zero.
                                 cBR = new cBilanceRoky(SessionId);
-                                cBR.ServerLoad(dr["IDR" + iki.ToString()].ToString());
+                                cBR.ServerLoad(dr["IDR" + rok.ToString()].ToString());
                             }
 
                             if (cBR != null)
@@ -510,13 +510,13 @@ namespace CYVETO.EDS.Akce
                                 // The split by year mirrors dataDoTabulky: past years store the
                                 // actual amount, and the current and later years store the planned
                                 // amount.
-                                if (iki < aktualniRok)
-                                    cBR.Skutecnost = Convert.ToDecimal(dr["R" + iki.ToString()]);
+                                if (rok < aktualniRok)
+                                    cBR.Skutecnost = Convert.ToDecimal(dr["R" + rok.ToString()]);
                                 else
-                                    cBR.Castka = Convert.ToDecimal(dr["R" + iki.ToString()]);
+                                    cBR.Castka = Convert.ToDecimal(dr["R" + rok.ToString()]);
 
-                                cBR.Rok = iki.ToString();
-                                cBR.ID = dr["IDR" + iki.ToString()].ToString();
+                                cBR.Rok = rok.ToString();
+                                cBR.ID = dr["IDR" + rok.ToString()].ToString();
                                 cb.AddRok(cBR);
                             }
                         }//for
