@@ -365,25 +365,25 @@ namespace CYVETO.EDS.Akce
         /// </summary>
         public override object SestavDetailX()
         {
-            var tt = (CYVETODetailTabProAgendu)base.SestavDetailX();
-            if (tt == null)
+            var zalozky = (CYVETODetailTabProAgendu)base.SestavDetailX();
+            if (zalozky == null)
             {
                 // This form only seeds the container; the indicators tab added below is a separate
                 // instance.
-                tt = new CYVETODetailTabProAgendu(this.getProjektDetailTabIdentifikatory());
-                ((IDataGridProAgendu)Seznam).ObjektProSynchronizaci = tt;
+                zalozky = new CYVETODetailTabProAgendu(this.getProjektDetailTabIdentifikatory());
+                ((IDataGridProAgendu)Seznam).ObjektProSynchronizaci = zalozky;
             }
 
             // Tabs appear in the order they are added here.
-            tt.AddFormAsTabPage(this.getProjektDetailTabIdentifikatory(), "Indikátory");
-            tt.AddFormAsTabPage(this.getProjektDetailTabTerminy(), "Termíny");
-            tt.AddFormAsTabPage(this.getProjektDetailTabParametry(), "Parametry");
-            tt.AddFormAsTabPage(this.getProjektDetailTabCil(), "Cíl");
-            tt.AddFormAsTabPage(this.getProjektDetailTabLimity(), "Limity");
-            tt.AddFormAsTabPage(this.getProjektDetailTabRidiciDokumentace(), "Řídící dokumentace");
-            tt.AddFormAsTabPage(this.getProjektDetailTabBankaImportExport(), "Banka Export-import, jen CYVETO účty");
-            tt.AddFormAsTabPage(this.getProjektDetailTabInvesticniBilance(), "Investiční bilance");
-            return tt;
+            zalozky.AddFormAsTabPage(this.getProjektDetailTabIdentifikatory(), "Indikátory");
+            zalozky.AddFormAsTabPage(this.getProjektDetailTabTerminy(), "Termíny");
+            zalozky.AddFormAsTabPage(this.getProjektDetailTabParametry(), "Parametry");
+            zalozky.AddFormAsTabPage(this.getProjektDetailTabCil(), "Cíl");
+            zalozky.AddFormAsTabPage(this.getProjektDetailTabLimity(), "Limity");
+            zalozky.AddFormAsTabPage(this.getProjektDetailTabRidiciDokumentace(), "Řídící dokumentace");
+            zalozky.AddFormAsTabPage(this.getProjektDetailTabBankaImportExport(), "Banka Export-import, jen CYVETO účty");
+            zalozky.AddFormAsTabPage(this.getProjektDetailTabInvesticniBilance(), "Investiční bilance");
+            return zalozky;
         }
 
         protected override CYVETOObecneMenu GetMenu() {
