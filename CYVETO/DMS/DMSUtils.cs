@@ -56,7 +56,6 @@ namespace CYVETO.DMS
                     if (lockTaken1) Monitor.Exit(dicCacheSaveDocumentsToSQLInsteadOfELOByServerNameAndDB);
                 }
             }
-            else lock (dicCacheSaveDocumentsToSQLInsteadOfELOByServerNameAndDB) retVal = dicCacheSaveDocumentsToSQLInsteadOfELOByServerNameAndDB[serverNameDB];
             // false when the parameter is anything other than "true".
             return retVal;
         }
