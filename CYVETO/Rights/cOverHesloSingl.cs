@@ -165,7 +165,8 @@ namespace CYVETO.Rights
 
 			if (!rtv)
 			{
-				_params["heslo"] = ((string)passwordOriginal.Value).ToString();
+				// The older stored form: the password hashed by Password, as vratSeznamUzivatelu accepts.
+				_params["heslo"] = new MileRio.Security.Password(passwordOriginal).Hash.ToString();
 				count = CYVETODataCommunication.GetResultRowCountFromDataStore("cOverHeslo", sId, cUzivatel_id, null, _params);
 				rtv = count > 0;
 			}
