@@ -14,10 +14,10 @@ namespace CYVETO.EDS.Ciselniky.ZakladniDimenze
         [MethodSingl]
         public void AkceUlozeniANastaveniPlatnostiProPodrizeneZaznamy(cKodyFunkceStatu kodyStatu)
         {
+            kodyStatu.BeginTransaction();
             try
             {
                 kodyStatu.ServerSave();
-                kodyStatu.BeginTransaction();
                 // Children are found through the "eKodyFunkceStatu_id" foreign key and receive the
                 // parent's validity; only the returned set is saved.
                 var vysledneZaznamy = SmallBaseObjectUtils.NastavPlatnostPodrizenym(kodyStatu, "eKodyFunkceStatu_id");
@@ -29,8 +29,8 @@ namespace CYVETO.EDS.Ciselniky.ZakladniDimenze
             }
             catch
             {
-                // Rollback undoes only the child saves made after BeginTransaction, and the
-                // exception is rethrown to the caller.
+                // Rollback undoes the parent and child saves, and the exception is rethrown to
+                // the caller.
                 kodyStatu.RollbackTransaction();
                 throw;
             }
