@@ -424,13 +424,13 @@ namespace CYVETO.EDS.Ciselniky
         [Serializable]
         public class CYVETOWhereParamsDef : SSWSQLWhereParamsBase
         {
-            DBBool idObjektu;
+            DBGuid idObjektu;
 
             public CYVETOWhereParamsDef()
             {
-                // Starts IdObjektu as a null DBBool so that GetComposedWhere treats it as unset
+                // Starts IdObjektu as a null DBGuid so that GetComposedWhere treats it as unset
                 // until a caller assigns it.
-                IdObjektu = (DBBool)(string)null;
+                IdObjektu = (DBGuid)(string)null;
             }
 
             private string idObjektu_expression
@@ -439,7 +439,7 @@ namespace CYVETO.EDS.Ciselniky
             }
 
             [DefaultValue((string)null)]
-            public DBBool IdObjektu
+            public DBGuid IdObjektu
             {
                 get { return idObjektu; }
                 set { idObjektu = value; }
@@ -453,8 +453,7 @@ namespace CYVETO.EDS.Ciselniky
             /// <summary>
             /// Id takes precedence: when Id is set, IdObjektu is ignored even if also set, because
             /// the branches are exclusive. When neither is set the result is null, which adds no
-            /// condition. The Id value is wrapped in single quotes as a literal; IdObjektu is sent
-            /// as 1 or 0 from IsTrue.
+            /// condition. The Id and IdObjektu values are wrapped in single quotes as literals.
             /// </summary>
             public override string GetComposedWhere()
             {
@@ -462,7 +461,7 @@ namespace CYVETO.EDS.Ciselniky
                 if (!base.Id.IsNull)
                     where = base.addWhereParamToWhere(where, id_expression, "@id", "'" + base.Id.ToString() + "'");
                 else if (!IdObjektu.IsNull)
-                    where = base.addWhereParamToWhere(where, idObjektu_expression, "@idObjektu", IdObjektu.IsTrue ? "1" : "0");
+                    where = base.addWhereParamToWhere(where, idObjektu_expression, "@idObjektu", "'" + IdObjektu.ToString() + "'");
 
                 return where;
             }
