@@ -70,6 +70,9 @@ namespace CYVETO.EDS.Akce
 			castkaR1Vyhovuje = (CYVETO.MileRio.DBString)ds.Tables[0].Rows[0]["castkaR1Vyhovuje"].ToString();
 			castkaR2 = (CYVETO.MileRio.DBDecimal)ds.Tables[0].Rows[0]["castkaR2"].ToString();
 			castkaR3 = (CYVETO.MileRio.DBDecimal)ds.Tables[0].Rows[0]["castkaR3"].ToString();
+			castkaR4 = (CYVETO.MileRio.DBDecimal)ds.Tables[0].Rows[0]["castkaR4"].ToString();
+			castkaR5 = (CYVETO.MileRio.DBDecimal)ds.Tables[0].Rows[0]["castkaR5"].ToString();
+			castkaPoR5 = (CYVETO.MileRio.DBDecimal)ds.Tables[0].Rows[0]["castkaPoR5"].ToString();
 			castkaPoR3 = (CYVETO.MileRio.DBDecimal)ds.Tables[0].Rows[0]["castkaPoR3"].ToString();
 			castkaPoR1 = (CYVETO.MileRio.DBDecimal)ds.Tables[0].Rows[0]["castkaPoR1"].ToString();
 			castkaPoR1Skutecne = (CYVETO.MileRio.DBDecimal)ds.Tables[0].Rows[0]["castkaPoR1Skutecne"].ToString();
@@ -122,6 +125,9 @@ namespace CYVETO.EDS.Akce
 			r["castkaR1Vyhovuje"]=castkaR1Vyhovuje.Value;
 			r["castkaR2"]=castkaR2.Value;
 			r["castkaR3"]=castkaR3.Value;
+			r["castkaR4"]=castkaR4.Value;
+			r["castkaR5"]=castkaR5.Value;
+			r["castkaPoR5"]=castkaPoR5.Value;
 			r["castkaPoR3"]=castkaPoR3.Value;
 			r["castkaPoR1"]=castkaPoR1.Value;
 			r["castkaPoR1Skutecne"]=castkaPoR1Skutecne.Value;
