@@ -319,7 +319,8 @@ namespace CYVETO.EDS.Akce
                 "minHodnota",
                 "maxHodnota"
             };
-            // These strings are used verbatim as headers; nothing here evaluates them.
+            // The five future-year headers count on from the current year.
+            int prom = cIsprofinMain_Proxy.vratRok(Session.Current.ID);
             var headerTitle = new string[] {
 				"Kód",
 				"Popis",
@@ -341,11 +342,11 @@ namespace CYVETO.EDS.Akce
 				"Dokumentace",
 				"Návrh - dodělej",
 				"Skutečnost",
-				"(prom+1).ToString()",
-				"(prom+2).ToString()",
-				"(prom+3).ToString()",
-				"(prom+4).ToString()",
-				"(prom+5).ToString()",
+				(prom+1).ToString(),
+				(prom+2).ToString(),
+				(prom+3).ToString(),
+				(prom+4).ToString(),
+				(prom+5).ToString(),
 				"Datum",
 				"Celkem",
 				"Skut. projektu v Kč",
