@@ -12,6 +12,7 @@ namespace CYVETO.AvisME.RegistrZamestnancu
 	{
 	    private DBString login;
 	    private DBString heslo;
+	    private string nactenyHash;
 		 
 		public cPassword(DBGuid sId)
 			: base(sId)
@@ -34,11 +35,13 @@ namespace CYVETO.AvisME.RegistrZamestnancu
 			ID = ds.Tables[0].Rows[0]["id"].ToString();
 			login = (DBString)ds.Tables[0].Rows[0]["login"].ToString();
 			heslo = (DBString)ds.Tables[0].Rows[0]["heslo"].ToString();
+			nactenyHash = heslo.ToString();
 		}
 
 		/// <summary>
-		/// Saving is refused unless CanPasswordChange allows this login. heslo is held encrypted
-		/// with Cipher, is decrypted here, and only a hash salted with the login is written.
+		/// Saving is refused unless CanPasswordChange allows this login. A heslo set anew is held
+		/// encrypted with Cipher, is decrypted here, and only a hash salted with the login is
+		/// written; the hash loaded by ServerLoad and not set anew is written as it is.
 		/// </summary>
 		public override void ServerSave()
 		{
@@ -51,12 +54,17 @@ namespace CYVETO.AvisME.RegistrZamestnancu
             Cipher crypto = new Cipher();
             DBString decryptedPassword = null;
             DBString newcryptedHash = (DBString)null;
-            // Decrypt is called on heslo before any check for empty, so heslo must be set before
-            // saving.
-            decryptedPassword = (DBString)crypto.Decrypt(this.heslo.ToString());
+            if (this.heslo.ToString() == nactenyHash)
+                newcryptedHash = this.heslo;
+            else
+            {
+                // Decrypt is called on heslo before any check for empty, so heslo must be set
+                // before saving.
+                decryptedPassword = (DBString)crypto.Decrypt(this.heslo.ToString());
 
-            PasswordTools pTools = new PasswordTools();
-            newcryptedHash = (DBString) pTools.GetHash(decryptedPassword.ToString(), login.ToString());
+                PasswordTools pTools = new PasswordTools();
+                newcryptedHash = (DBString) pTools.GetHash(decryptedPassword.ToString(), login.ToString());
+            }
 
 			dr["login"] = login.Value;
             dr["heslo"] = newcryptedHash.Value;
