@@ -167,7 +167,7 @@ namespace CYVETO.DMS
                 case EloDocumentType.Spis:
                     return "Spis";
                 case EloDocumentType.Arch:
-                    return "Archu";
+                    return "Arch";
                 case EloDocumentType.Objednavka:
                     return "Objednávka";
                 case EloDocumentType.Smlouva:
@@ -221,7 +221,7 @@ namespace CYVETO.DMS
                 case EloDocumentType.Spis:
                     return "Spis";
                 case EloDocumentType.Arch:
-                    return "Arch";
+                    return "Archu";
                 case EloDocumentType.Objednavka:
                     return "Objednávky";
                 case EloDocumentType.Smlouva:
