@@ -67,9 +67,9 @@ namespace CYVETO.DMS
 
                 }
 
-                // Last throws when no version is a regular one, so the null check below never
-                // runs; with several regular versions, the one latest in the list becomes current.
-                cDMSVerzeSouboru aktualni = dmsSoubor.DMSVerzeSouboru.Last(v => v.CharakterVerze.ToString() == MileRio.PrevodniTabulka.cDMSVerzeSouboru.CharakterVerze.Radna_verze);
+                // With no regular version the current version stays unset; with several regular
+                // versions, the one latest in the list becomes current.
+                cDMSVerzeSouboru aktualni = dmsSoubor.DMSVerzeSouboru.LastOrDefault(v => v.CharakterVerze.ToString() == MileRio.PrevodniTabulka.cDMSVerzeSouboru.CharakterVerze.Radna_verze);
                 if (aktualni != null)
                 {
                     dmsSoubor.CDMSVerzeSouboru_id_Aktualni = aktualni.ID;
@@ -118,9 +118,8 @@ namespace CYVETO.DMS
                 souborContainer.DMSSoubor.ServerSave();
                 souborContainer.DMSSoubor.DMSVerzeSouboru.ForEach(v => v.ServerSave());
 
-                // As in SaveToSQL, Last throws if there is no regular version, and that error
-                // rolls back the transaction.
-                cDMSVerzeSouboru aktualni = souborContainer.DMSSoubor.DMSVerzeSouboru.Last(v => v.CharakterVerze.ToString() == CYVETO.MileRio.PrevodniTabulka.cDMSVerzeSouboru.CharakterVerze.Radna_verze);
+                // As in SaveToSQL, with no regular version the current version stays unset.
+                cDMSVerzeSouboru aktualni = souborContainer.DMSSoubor.DMSVerzeSouboru.LastOrDefault(v => v.CharakterVerze.ToString() == CYVETO.MileRio.PrevodniTabulka.cDMSVerzeSouboru.CharakterVerze.Radna_verze);
                 if (aktualni != null)
                 {
                     souborContainer.DMSSoubor.CDMSVerzeSouboru_id_Aktualni = aktualni.ID; //aktuální verze slouží k zobrazení náhledu či uživateli aby věděl která verze je aktuálně používaná
