@@ -84,9 +84,9 @@ namespace CYVETO.MileRio
             {
                 foreach (DataRowView row in seznamObjektu)
                     kontrolniSoucet += (int)row["verze"];                
+                if (posledniKontrolniSoucet != kontrolniSoucet)//nahrej nova data
+                    result = seznamObjektu.Table.Copy();
             }
-            if (posledniKontrolniSoucet != kontrolniSoucet)//nahrej nova data
-                result = seznamObjektu.Table.Copy();
 
             return result;
         }
