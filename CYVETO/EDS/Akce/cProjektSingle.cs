@@ -150,27 +150,38 @@ namespace CYVETO.EDS.Akce
                 //smazat existujici projekt, muzu to udelat takto protoze hodnota v projekt objektu 
                 //je docela dost vycistena od vsedavasi protoze se posila pres web sluzby
                 cProjekt smazProjekt = new cProjekt(projekt.SessionId);
-                smazProjekt.ServerHardDelete(projekt.ID);
+                // Delete and save are one transaction: a failed save restores the deleted project.
+                smazProjekt.BeginTransaction();
+                try
+                {
+                    smazProjekt.ServerHardDelete(projekt.ID);
 
-                //ulož projekt
-                nhProjekt.Hlaska = UlozData(
-                    SessionId,
-                    eProjekt_ID,
-                    projekt,
-                    ucastnik,
-                    investTable,
-                    neinvestTable,
-                    ai_minRokI,
-                    ai_maxRokI,
-                    ai_minRokN,
-                    ai_maxRokN,
-                    harmonogramTable,
-                    parametryTable,
-                    cileTable,
-                    indikatoryTable,
-                    poznamkyTable,
-                    false, //ImportovanoZeSouboru
-                    true); //ulozVsechno
+                    //ulož projekt
+                    nhProjekt.Hlaska = UlozData(
+                        SessionId,
+                        eProjekt_ID,
+                        projekt,
+                        ucastnik,
+                        investTable,
+                        neinvestTable,
+                        ai_minRokI,
+                        ai_maxRokI,
+                        ai_minRokN,
+                        ai_maxRokN,
+                        harmonogramTable,
+                        parametryTable,
+                        cileTable,
+                        indikatoryTable,
+                        poznamkyTable,
+                        false, //ImportovanoZeSouboru
+                        true); //ulozVsechno
+                    smazProjekt.CommitTransaction();
+                }
+                catch
+                {
+                    smazProjekt.RollbackTransaction();
+                    throw;
+                }
 
                 //nově vytvořený projekt se načte a vrátí se jeho číslo žádosti
                 projekt.ServerLoad(nhProjekt.Hlaska);
