@@ -53,10 +53,10 @@ namespace CYVETO.DMS
                     // zero, null or several aborts the whole save.
                     if (v.TransportFiles == null || v.TransportFiles.Count != 1) throw new Exception("K jednomu záznamu cDMSVerzeSouboru lze připojit pouze jeden záznam cFMSSouborVDB, počet připojovaných: " + (v.TransportFiles == null ? "null" : v.TransportFiles.Count.ToString()));
 
-                    // For an existing file, each version must map to exactly one stored file
-                    // record, whose ID is passed on so that record is updated instead of a new one
-                    // being created.
-                    if (!dmsSoubor.BylToNovyObjekt) //přidávání do existujícího DMS souboru
+                    // For an existing file, each stored version must map to exactly one stored
+                    // file record, whose ID is passed on so that record is updated instead of a
+                    // new one being created; a new version creates its record.
+                    if (!dmsSoubor.BylToNovyObjekt && !v.jeToNovyObjekt) //přidávání do existujícího DMS souboru
                     {
                         var cFMSSouborVDB_forUpdate = cSSouborVifIDToCSouborVDB[v.IdentifikaceVerzeVUlozisti.ToString()];
                         if (cFMSSouborVDB_forUpdate == null || cFMSSouborVDB_forUpdate.Count() != 1) throw new Exception("K jednomu záznamu cDMSVerzeSouboru ('" + v.ID + "') není připojen právě jeden záznam cFMSSouborVDB, což není přípustné. Počet připojených: " + (cFMSSouborVDB_forUpdate == null ? "null" : cFMSSouborVDB_forUpdate.Count().ToString()));
