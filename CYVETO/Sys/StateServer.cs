@@ -180,14 +180,15 @@ namespace CYVETO.Sys
                 DataTable dt = dr.Table.Clone();// tabule bude nove vytvorena v DataSetu
 
                 DataRow new_dr = dt.NewRow();   //nove vytvoreny radek v tabulce bude nove vytvoren v DataSetu
-                // The row is added before the values are copied, so it is in the Added state when
-                // the copy finishes; the caller's dr is never attached to the new table and keeps
-                // its own state.
-                dt.Rows.Add(new_dr);
 
                 //bude kopirovano
                 foreach (DataColumn col in dt.Columns)
                     new_dr[col.ColumnName] = dr[col.ColumnName];
+
+                // The row is added after the values are copied, so the cloned key and not-null
+                // constraints check the copied values; it is in the Added state, and the caller's
+                // dr is never attached to the new table and keeps its own state.
+                dt.Rows.Add(new_dr);
 
                 // A cloned table is not in any DataSet. It is wrapped in a new one here because
                 // the proxy takes a DataSet, and ds is then read back through dt.DataSet.
