@@ -20,7 +20,7 @@ namespace CYVETO.MileRio
 
     /// <summary>
     /// Returns true when the new entry may be saved. It returns false only when overlaps are
-    /// checked and every overlapping entry merely touches the new one at a boundary.
+    /// checked and an existing entry overlaps the new one more than at a boundary.
     /// </summary>
     [MethodSinglAttribute()]
     public bool KontrolaPrekryvaniCasu(DBGuid sessionId, DateTime datumOd, DateTime datumDo, DBGuid zamestnanec_id, bool pracovni, DBGuid idZaznamu, bool jeDovolenka)
@@ -61,13 +61,12 @@ namespace CYVETO.MileRio
         
         if (isDocPracovniOrEn)
         {
-          // True only when every overlapping entry just touches the new one at an end. In that
-          // case the result stays false.
+          // True only when every overlapping entry just touches the new one at an end. Only in
+          // that case is the result true; a real overlap leaves it false.
           if ((pocetCasovychUsecekZacinajicichNaDatumDo > 0 || pocetCasovychUsecekZacinajicichNaDatumOd > 0) && ((pocetCasovychUsecekZacinajicichNaDatumDo + pocetCasovychUsecekZacinajicichNaDatumOd) == pocetDatoveNekompatibilnichCasovychUsecekPrekryvajicichTryDatumOdaDo))
           {
-
+            datoveKombinaceJsouVporadku = true;
           }
-          else { datoveKombinaceJsouVporadku = true; }
         }
         else { datoveKombinaceJsouVporadku = true; }
       }
