@@ -245,7 +245,7 @@ namespace CYVETO.MileRio
             public DBGuid CSkupinaUziv_id { get; set; }
             String cUzivatel_id_expression { get { return "HL.cUzivatel_id" + " = @cUzivatel_id"; } }
             [System.ComponentModel.DefaultValue(null)]
-            public DBBool CUzivatel_id { get; set; }
+            public DBGuid CUzivatel_id { get; set; }
             /// <summary>
             /// getdate() is evaluated on the database server when the query runs, so validity is
             /// judged by server time rather than client time. Rows whose user join found nothing
@@ -269,7 +269,7 @@ namespace CYVETO.MileRio
                     if (!CSkupinaUziv_id.IsNull)
                         where = addWhereParamToWhere(where, cSkupinaUziv_id_expression, "@cSkupinaUziv_id", "'" + CSkupinaUziv_id.ToString() + "'");
                     if (!CUzivatel_id.IsNull)
-                        where = addWhereParamToWhere(where, cUzivatel_id_expression, "@cUzivatel_id", CUzivatel_id.IsTrue ? "1" : "0");
+                        where = addWhereParamToWhere(where, cUzivatel_id_expression, "@cUzivatel_id", "'" + CUzivatel_id.ToString() + "'");
                     if (!JenPlatneUzivatele.IsNull)
                         where = addWhereParamToWhere(where, jenPlatneUzivatele_expression, "@jenPlatneUzivatele", JenPlatneUzivatele.IsTrue ? "1" : "0");
                 }
