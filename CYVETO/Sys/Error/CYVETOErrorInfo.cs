@@ -905,7 +905,7 @@ namespace CYVETO.Sys.Error
 
         public void SaveErrorFile(string oddelovac, string kam, string errorFileName)
         {
-            using (StreamWriter errorFile = new StreamWriter(new FileStream(errorFileName, FileMode.OpenOrCreate)))
+            using (StreamWriter errorFile = new StreamWriter(new FileStream(errorFileName, FileMode.Create)))
             {
 
                 // When no user is logged in, "Nezalogován" is written.
