@@ -39,10 +39,12 @@ namespace CYVETO.AvisME.Servis
 
                     OpenPop.Pop3.Pop3Client pop3Client = new OpenPop.Pop3.Pop3Client();
                     pop3Client.Connect(connection.Server, connection.Port, enabledSSL);
-                    pop3Client.Authenticate(connection.User, connection.Password);
 
                     try
                     {
+                        // A failed login is logged in the catch below and the client is still
+                        // disconnected; the next mailbox is then processed.
+                        pop3Client.Authenticate(connection.User, connection.Password);
                         List<cMail> messageList = loadEmailMessagesNew(sId, pop3Client, itemSVW);
 
                         foreach (cMail mail in messageList)
