@@ -230,7 +230,8 @@ namespace CYVETO.WF4
 
         private SqlWorkflowInstanceStore getInstanceStore()
         {
-            string connectionString = @"Server=sql-host.example;Initial Catalog=CYVETO_WF4_Test;Integrated Security=SSPI";
+            // Instances are persisted in the database that the workflow service user logs into.
+            string connectionString = new CYVETO.MileRio.CYVETODataProviders.CYVETODataProviderServerOnly(Utils.GetSessionIdForWF()).GetConnectionString();
 
             SqlWorkflowInstanceStore store = new SqlWorkflowInstanceStore(connectionString);
             return store;
