@@ -36,7 +36,7 @@ namespace CYVETO.Text.UI
         /// The caller allocates mszReaders; pcchReaders receives the length the list needs.
         /// </summary>
         [DllImport("winscard.dll")]
-        public static extern Int32 SCardListReaders(UInt32 hContext, [MarshalAs(UnmanagedType.LPTStr)] String mszGroups, IntPtr mszReaders, out UInt32 pcchReaders);
+        public static extern Int32 SCardListReaders(IntPtr hContext, [MarshalAs(UnmanagedType.LPTStr)] String mszGroups, IntPtr mszReaders, out UInt32 pcchReaders);
 
         [DllImport("winscard.dll")]
         public static extern Int32 SCardListReaderGroups(UIntPtr hContext, ref String cGroups, ref Int32 nStringSize);
@@ -48,10 +48,10 @@ namespace CYVETO.Text.UI
         internal static extern Int32 SCardEstablishContext(UInt32 dwScope, IntPtr pvReserved1, IntPtr pvReserved2, IntPtr phContext);
 
         [DllImport("winscard.dll")]
-        public static extern Int32 SCardReleaseContext(UInt32 phContext);
+        public static extern Int32 SCardReleaseContext(IntPtr phContext);
 
         [DllImport("winscard.dll", SetLastError = true, CharSet = CharSet.Auto)]
-        internal static extern Int32 SCardConnect(UInt32 hContext, [MarshalAs(UnmanagedType.LPTStr)] String szReader, UInt32 dwShareMode, UInt32 dwPreferredProtocols, IntPtr phCard, IntPtr pdwActiveProtocol);
+        internal static extern Int32 SCardConnect(IntPtr hContext, [MarshalAs(UnmanagedType.LPTStr)] String szReader, UInt32 dwShareMode, UInt32 dwPreferredProtocols, IntPtr phCard, IntPtr pdwActiveProtocol);
 
         [DllImport("winscard.dll")]
         public static extern Int32 SCardGetAttrib(UIntPtr hContext, UInt32 dwAttrId, ref Byte[] bytRecvAttr, ref Int32 nRecLen);
@@ -64,9 +64,9 @@ namespace CYVETO.Text.UI
         /// length.
         /// </summary>
         [DllImport("winscard.dll", SetLastError = true)]
-        internal static extern Int32 SCardGetStatusChange(UInt32 hContext, UInt32 dwTimeout, [In, Out] SCard_ReaderState[] rgReaderStates, UInt32 cReaders);
+        internal static extern Int32 SCardGetStatusChange(IntPtr hContext, UInt32 dwTimeout, [In, Out] SCard_ReaderState[] rgReaderStates, UInt32 cReaders);
 
         [DllImport("winscard.dll")]
-        public static extern int SCardDisconnect(UInt32 hCard, UInt32 Disposition); 
+        public static extern int SCardDisconnect(IntPtr hCard, UInt32 Disposition); 
     }
 }

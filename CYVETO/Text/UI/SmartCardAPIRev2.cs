@@ -9,7 +9,7 @@ namespace CYVETO.Text.UI
 {
     /// <summary>
     /// PC/SC wrapper for one reader: connect, disconnect, list readers and poll for insertion and
-    /// removal. Handles are stored as 32-bit values.
+    /// removal. Handles are stored pointer-sized (IntPtr).
     /// </summary>
     public class SmartCardAPIRev2
     {
@@ -108,7 +108,7 @@ namespace CYVETO.Text.UI
 
         //If you want to receive notifications about card events, use these fields
 
-        private uint m_hCard = 0;
+        private IntPtr m_hCard = IntPtr.Zero;
         /// <summary>
         /// Active protocol reported by the last successful Connect; T0 until then.
         /// </summary>
@@ -210,7 +210,7 @@ namespace CYVETO.Text.UI
 
             if (ret == 0)                 // Connection was successfull
             {
-                m_hCard = (uint)(Marshal.ReadInt32(hCard)); // get hCard handle
+                m_hCard = Marshal.ReadIntPtr(hCard); // get hCard handle
                 m_nProtocol = (uint)(Marshal.ReadInt32(nProtocol)); // get active protocol
             }
             else
@@ -229,7 +229,7 @@ namespace CYVETO.Text.UI
         {
                 // Zero means no connection, so nothing is disconnected. m_hCard is not cleared
                 // afterwards.
-                if (m_hCard != 0)
+                if (m_hCard != IntPtr.Zero)
                 {
                     int ret = ManagedSmartCardHelper.SCardDisconnect(m_hCard, (uint)Mode); // Disconnect the card
 
@@ -260,8 +260,8 @@ namespace CYVETO.Text.UI
             if (ManagedSmartCardHelper.SCardEstablishContext(SCARD_SCOPE_USER, IntPtr.Zero, IntPtr.Zero, phContext) == 0)
             {
 
-                // Convert the unmanaged pointer to an integer32 handle.
-                hContext0 = (uint)Marshal.ReadInt32(phContext);
+                // Read the pointer-sized handle from the unmanaged memory.
+                hContext0 = Marshal.ReadIntPtr(phContext);
 
                 // Clean up.
                 Marshal.FreeHGlobal(phContext);
@@ -430,7 +430,7 @@ namespace CYVETO.Text.UI
         }
 
 
-        private uint hContext0 = 0;
+        private IntPtr hContext0 = IntPtr.Zero;
         /// <summary>
         /// Replaces hContext0 with a new context on each call; a failed establish throws.
         /// </summary>
@@ -442,8 +442,8 @@ namespace CYVETO.Text.UI
             // Create the Resource Manager Context
             if (ManagedSmartCardHelper.SCardEstablishContext(SCARD_SCOPE_USER, System.IntPtr.Zero, System.IntPtr.Zero, phContext) == 0)
             {
-                // Convert the unmanaged context back to an integer32 handle.
-                hContext0 = (uint)Marshal.ReadInt32(phContext);
+                // Read the pointer-sized context handle from the unmanaged memory.
+                hContext0 = Marshal.ReadIntPtr(phContext);
 
                 // Clean up.
                 Marshal.FreeHGlobal(phContext);
