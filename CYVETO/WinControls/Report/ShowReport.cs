@@ -841,17 +841,18 @@ namespace CYVETO.WinControls.Report
                 }
                 dataTableTree.AcceptChanges();
 
-                // Keeps only rows with every remaining Node column filled, which normally means
-                // the deepest paths.
+                // Keeps the leaves, whatever their depth: the rows are in tree order, so a row is a
+                // parent exactly when the next row has more columns filled; parents are left out.
                 string formatStringRows = "";
                 //sestava korektne nefunguje se všanmi prázdnými sloupci.
-                foreach (DataColumn column in dataTableTree.Columns)
+                for (int k = 0; k + 1 < dataTableTree.Rows.Count; k++)
                 {
-                    if (column.ColumnName.IndexOf("Node") > -1)
+                    if (dataTableTree.Rows[k + 1].ItemArray.Count(v => v != DBNull.Value) > dataTableTree.Rows[k].ItemArray.Count(v => v != DBNull.Value))
                     {
-                        formatStringRows += formatStringRows == "" ? column.ColumnName + " is not null" : " and " + column.ColumnName + " is not null";
+                        formatStringRows += formatStringRows == "" ? "poradi not in (" + dataTableTree.Rows[k]["poradi"] : ", " + dataTableTree.Rows[k]["poradi"];
                     }
                 }
+                if (formatStringRows != "") formatStringRows += ")";
                 dataTableTree.DefaultView.RowFilter = formatStringRows;
                 // ToTable makes a new table, so the earlier reference is no longer used.
                 dataTableTree = dataTableTree.DefaultView.ToTable();
